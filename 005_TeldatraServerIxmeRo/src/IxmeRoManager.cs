@@ -1,0 +1,41 @@
+using System;
+using System.Configuration;
+using ExpirableDictionary;
+
+namespace Teldatra.Server.IxmeRo {
+    public class IxmeRoManager {
+        private static ExpirableItemDictionary<string, IxmeRoItem> dictionary  = new ExpirableItemDictionary<string, IxmeRoItem>();
+        private static bool m_s_IsSSL;
+        
+        static IxmeRoManager() {
+            dictionary.ItemExpired +=
+                (s, e) =>
+                {
+                    var key = e.Key;
+                    var value = e.Value;
+                    if (value != null) { value.Logout(); }
+                };
+            dictionary.DefaultTimeToLive = TimeSpan.FromMinutes(15);
+            dictionary.AutoClearExpiredItemsFrequency = TimeSpan.FromMinutes(60);
+            string isSSLSetting = ConfigurationManager.AppSettings["IsSSLOnDeviceLogin"];
+            bool.TryParse(isSSLSetting, out m_s_IsSSL);
+        }
+
+        public static IxmeRoItem GetDeviceController(string ipAddress) {
+
+            IxmeRoItem newController;
+            if (dictionary.ContainsKey(ipAddress)) {
+                dictionary.TryGetValue(ipAddress, out newController);
+            } else {
+                newController = new IxmeRoItem(ipAddress, m_s_IsSSL);
+                dictionary.Add(ipAddress, newController);
+            }
+            return newController;
+        }
+        public static void CleanUp() {
+            if (dictionary != null) {
+                dictionary.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace FennoNo.PlugIn.WindowsAuthProxy;
+
+internal enum NegotiateMethod { Kerberos, NTLM };

@@ -1,0 +1,6 @@
+namespace FennoNo.PlugIn.WindowsAuthProxy;
+
+/// <summary>
+/// Security options for Negotiate/NTLM authentication
+/// </summary>
+internal record SecurityOptions(bool KerberosOnly = false, bool UseDeprecatedNtlmModule = false);

@@ -1,0 +1,147 @@
+using log4net;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Web;
+using System.IO;
+using Privovio.Common;
+using Apache.FennoNo;
+using System.Collections.Generic;
+using System;
+using Teldatra.Server.ThriftClient;
+using System.Text;
+using System.Linq;
+
+namespace Teldatra.Server.Services.UserAccess
+{
+    public static class IPPAndIPPSHelperClass
+    {
+        public static List<int> IndexOfSequence(this byte[] buffer, byte[] pattern, int startIndex)
+        {
+            List<int> positions = new List<int>();
+            int i = Array.IndexOf(buffer, pattern[0], startIndex);
+            while (i >= 0 && i <= buffer.Length - pattern.Length)
+            {
+                byte[] segment = new byte[pattern.Length];
+                Buffer.BlockCopy(buffer, i, segment, 0, pattern.Length);
+                if (segment.SequenceEqual<Byte>(pattern))
+                    positions.Add(i);
+
+                i = Array.IndexOf(buffer, pattern[0], i + 1);
+            }
+            return positions;
+        }
+    }
+
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,
+        ConcurrencyMode = ConcurrencyMode.Multiple,
+        AddressFilterMode = AddressFilterMode.Any)]
+    class IPPAccessService : IIPPAccessService
+    {
+
+        private static ILog _log = LogManager.GetLogger(typeof(IPPAccessService));
+
+        public void loginPost(Stream payload)
+        {
+            string clientIp = null;
+            try
+            {
+                clientIp = Utils.GetCurrentAccessPoint();  //OperationContext current client ip address. Used to find sender
+            }
+            catch (Exception)
+            {
+                clientIp = "127.0.0.1";
+            }
+
+            _log.DebugFormat("PolicyManager IPPAccessService loginPost Called from mobile or port monitorat IP {0}", clientIp);
+            FennoNoThriftClient client = new FennoNoThriftClient();
+
+            GetNewJobLocationRequest getLoc_req = new GetNewJobLocationRequest();
+            GetNewJobLocationResponse getLoc_res = client.GetJobLocation(getLoc_req);
+
+            if (getLoc_res.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
+            {
+                try
+                {
+                    // File.Create is creating an issue with file locks dring save.
+                    // use alternate method by using MemoryStream object.
+                    using (MemoryStream memorystream = new MemoryStream())
+                    {
+                        payload.CopyTo(memorystream);
+                        byte[] pea1 = memorystream.ToArray();
+
+                        BinaryReader reader = new BinaryReader(memorystream);
+
+                        byte[] KMheader = Encoding.UTF8.GetBytes("%-12345X");
+
+                        List<int> KMheaderPositions = pea1.IndexOfSequence(KMheader, 0);
+                        int karixheaderFound = KMheaderPositions.Count > 0 ? KMheaderPositions[0] : -1;
+                        int len = 0;
+                        
+                        if (karixheaderFound != -1)
+                        {
+                            reader.BaseStream.Position = karixheaderFound - 1;
+                            len = Convert.ToInt32(reader.BaseStream.Length - reader.BaseStream.Position);
+
+                            // Save File
+                            using (FileStream fs = new FileStream(getLoc_res.File_location, System.IO.FileMode.Create, FileAccess.Write))
+                            {
+                                BinaryWriter binaryWriter = new BinaryWriter(fs);
+                                fs.Write(reader.ReadBytes(len), 0, len);
+                                fs.Close();
+                                payload.Close();
+
+                                // Spool Job
+                                CreateJobRequest create_job_req = new CreateJobRequest();
+                                create_job_req.File_location = getLoc_res.File_location;
+                                create_job_req.Client_ip = clientIp;
+
+                                CreateJobResponse create_job_res = client.CreateJob(create_job_req);
+                                if (create_job_res.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
+                                {
+                                    _log.DebugFormat("PolicyManager IPPAccessService loginPost Called and Header is removed {0}", "File is spooled successfully");
+
+                                }
+                                    
+                            }
+                                
+                        }
+                        else
+                        {
+                            _log.DebugFormat("PolicyManager IPPAccessService loginPost Called AND percePosition is negative {0}", "Header was not removed");
+
+                            // Save File
+                            using (Stream output = System.IO.File.Create(getLoc_res.File_location))
+                            {
+                                memorystream.Position = 0;
+                                memorystream.CopyTo(output);
+                                output.Close();
+                                payload.Close();
+
+                                // Spool Job
+                                CreateJobRequest create_job_req = new CreateJobRequest();
+                                create_job_req.File_location = getLoc_res.File_location;
+
+                                CreateJobResponse create_job_res = client.CreateJob(create_job_req);
+                                if (create_job_res.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
+                                {
+                                }
+                            }
+                        }
+                        _log.DebugFormat("PolicyManager IPPAccessService loginPost Called bytes{0} {1}", karixheaderFound, len);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    _log.DebugFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:stack trace {0}", ex.StackTrace);
+                    _log.DebugFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:Message {0}", ex.Message);
+                }
+            }
+
+            _log.DebugFormat("PolicyManager IPPAccessService loginPost test {0}", "something was received");
+            WebOperationContext.Current.OutgoingResponse.ContentType = "application/ipp"; ;
+            WebOperationContext ctx = new WebOperationContext(OperationContext.Current);
+            Message msg = ctx.CreateTextResponse("anything");
+
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using FennoNo.CSharp.Library.DbDriver.Database.ConfigureHelpers;
+
+namespace CommonUiLibrary.Database.Views.Connection
+{
+    /// <summary>
+    /// Interaction logic for ConnectionSettingsView.xaml
+    /// </summary>
+    public partial class ConnectionSettingsView : UserControl
+    {
+        public ConnectionSettingsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
+{
+    public enum DatabaseEncryptDecryptResult
+    {
+        Encrypted,
+        Decrypted,
+        NotDone
+    }
+}

@@ -1,0 +1,30 @@
+using Caliburn.Micro;
+using CommonUiLibrary.Database.Views.DatabaseBackupRestore;
+using CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt;
+using CommonUiLibrary.Tools;
+
+namespace CommonUiLibrary.Database.Views.VersionControl
+{
+    [View(typeof(VersionControlView))]
+    public class MainVersionControlViewModel : VersionControlViewModel
+    {
+        #region Constructors
+
+        public MainVersionControlViewModel(DatabaseEncryptDecryptViewModel databaseEncryptDecryptViewModel,
+            DatabaseBackupRestoreViewModel databaseBackupRestoreViewModel,
+            IDialogService dialogService, IEventAggregator eventAggregator,
+            IHandleWithTask<DatabaseUpgradeMessage, DatabaseUpgradeResult> databaseUpgradeAction)
+            : base(databaseEncryptDecryptViewModel, databaseBackupRestoreViewModel, dialogService, eventAggregator,
+                databaseUpgradeAction)
+        {
+        }
+
+        #endregion
+
+        #region Public properties
+
+        public override bool IsMainDatabase => true;
+
+        #endregion
+    }
+}

@@ -1,0 +1,103 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Media;
+using Microsoft.Xaml.Behaviors;
+using System.Text.RegularExpressions;
+
+
+namespace CommonUiLibrary.Log.Behaviors;
+
+public class ListViewHighlightBehavior : Behavior<ListView>
+{
+    protected override void OnAttached()
+    {
+        base.OnAttached();
+        AssociatedObject.Loaded += AssociatedObjectOnLoaded;
+        AssociatedObject.Unloaded += AssociatedObjectOnUnloaded;
+    }
+
+    protected override void OnDetaching()
+    {
+        base.OnDetaching();
+        AssociatedObject.Loaded -= AssociatedObjectOnLoaded;
+        AssociatedObject.Unloaded -= AssociatedObjectOnUnloaded;
+    }
+
+    private void AssociatedObjectOnLoaded(object sender, RoutedEventArgs e)
+    {
+        if (AssociatedObject.DataContext is IRequestHighlight dataContext)
+        {
+            dataContext.RequestHighlight += DataContextOnRequestHighlight;
+        }
+    }
+
+    private void AssociatedObjectOnUnloaded(object sender, RoutedEventArgs e)
+    {
+        if (AssociatedObject.DataContext is IRequestHighlight dataContext)
+        {
+            dataContext.RequestHighlight -= DataContextOnRequestHighlight;
+        }
+    }
+
+    void DataContextOnRequestHighlight(object sender, Regex regex)
+    {
+        FindListViewItem(AssociatedObject, regex);
+    }
+
+    void FindListViewItem(DependencyObject obj, Regex regex)
+    {
+        for (var i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
+        {
+            if (obj is ListViewItem item)
+            {
+                HighlightText(item, regex, !item.IsSelected);
+            }
+
+            FindListViewItem(VisualTreeHelper.GetChild(obj, i), regex);
+        }
+    }
+
+    void HighlightText(object itx, Regex regex, bool isHighlightingMatches)
+    {
+        if (itx == null)
+            return;
+
+        if (itx is TextBlock textBlock)
+        {
+            //retrieve the previous value of IsHighlighted
+            var oldValue = (bool?)textBlock.Tag;
+            if (oldValue == true && isHighlightingMatches)
+                return;
+
+            textBlock.Tag = isHighlightingMatches;
+
+            //split the string on the search term
+            var arr = regex.Split(textBlock.Text);
+
+            textBlock.Inlines.Clear();
+            foreach (var s in arr)
+            {
+                //check it for match
+                if (regex.Match(s).Success && isHighlightingMatches)
+                {
+                    //add a highlighted Run
+                    var run = new Run(s) { Background = Brushes.Yellow };
+                    textBlock.Inlines.Add(run);
+                }
+                else
+                {
+                    //else just add the normal text
+                    textBlock.Inlines.Add(s);
+                }
+            }
+        }
+        else
+        {
+            for (var i = 0; i < VisualTreeHelper.GetChildrenCount(itx as DependencyObject); i++)
+            {
+                HighlightText(VisualTreeHelper.GetChild(itx as DependencyObject, i), regex, isHighlightingMatches);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace CommonUiLibrary.Settings.Views.ChangeLocation;
+
+public partial class ChangeLocationView : Window
+{
+    public ChangeLocationView()
+    {
+        InitializeComponent();
+    }
+}

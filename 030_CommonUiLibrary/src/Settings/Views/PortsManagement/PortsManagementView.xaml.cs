@@ -1,0 +1,10 @@
+using System.Windows.Controls;
+namespace CommonUiLibrary.Settings.Views.PortsManagement;
+
+public partial class PortsManagementView : UserControl
+{
+    public PortsManagementView()
+    {
+        InitializeComponent();
+    }
+}

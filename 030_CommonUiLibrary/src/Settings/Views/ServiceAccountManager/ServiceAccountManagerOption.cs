@@ -1,0 +1,8 @@
+namespace CommonUiLibrary.Settings.Views.ServiceAccountManager
+{
+    public enum ServiceAccountManagerOption
+    {
+        LocalSystem,
+        CustomAccount
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace CommonUiLibrary.Settings.Views.SpaceInfo;
+
+public partial class SpaceInfoView : UserControl
+{
+    public SpaceInfoView()
+    {
+        InitializeComponent();
+    }
+
+    
+}

@@ -1,0 +1,8 @@
+namespace CommonUiLibrary.Settings.Views.SystemCleanUp;
+
+public class SystemCleanUpMessage
+{
+    public SystemCleanUpMessage()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace CommonUiLibrary.Tools.HealthChecker
+{
+    public class HealthCheckResult
+    {
+        public List<HealthCheckIssue> Issues { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace CommonUiLibrary;
+
+public class ViewAttribute : Attribute
+{
+    public ViewAttribute(Type type)
+    {
+        Type = type;
+    }
+
+    public Type Type { get; }
+}

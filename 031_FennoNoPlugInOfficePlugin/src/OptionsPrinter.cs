@@ -1,0 +1,7 @@
+namespace FennoNo.PlugIn.OfficePlugin
+{
+    public class OptionsPrinter
+    {
+        public string PrinterName { get; set; }
+    }
+}

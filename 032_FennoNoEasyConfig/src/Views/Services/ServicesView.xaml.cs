@@ -1,0 +1,12 @@
+namespace FennoNo.EasyConfig.Views.Services
+{
+    using System.Windows.Controls;
+
+    public partial class ServicesView : Page
+    {
+        public ServicesView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Xml.Schema;
+using DeviceInfoService;
+using Talmezo.Server.DeviceInfoContract;
+using log4net;
+#pragma warning disable 1591
+
+namespace DeviceInfoService
+{
+	public class DeviceInfoService
+	{
+		public void Close()
+		{
+		}
+
+		public CONSTITUTION_INFORMATION_ENTRY GetConstitution(string loginToken, string ipAddress)
+		{
+			ServicePointManager.ServerCertificateValidationCallback =((object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
+			{
+				return true;
+			});
+			using (device_informationClient device_informationClient =new device_informationClient("device_information"))
+			{
+
+
+				device_informationClient.ChannelFactory.Endpoint.Address = this.GetEndpoint(device_informationClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+				try
+				{
+					get_device_constitution_informationRequest request = new get_device_constitution_informationRequest();
+					get_device_constitution_informationResponse device_constitution_informationResponse = device_informationClient.get_device_constitution_information(request);
+					if (device_constitution_informationResponse != null)
+					{
+						if (device_constitution_informationResponse.result == "SUCCESS")
+						{
+							return device_constitution_informationResponse.information;
+						}
+						if (DeviceInfoService.log.IsDebugEnabled)
+						{
+							DeviceInfoService.log.DebugFormat("PolicyManagerServer: DeviceInfoService.GetConstitution: {0}", device_constitution_informationResponse.result.ToString());
+						}
+					}
+				}
+				catch (Exception arg)
+				{
+					DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetConstitution:", arg);
+				}
+
+			}
+			return null;
+						
+		}
+
+		private EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)
+		{
+			if (endpointAddress == null)
+			{
+				return null;
+			}
+			UriBuilder uriBuilder = new UriBuilder(endpointAddress.Uri);
+			bool flag = false;
+			if (host != null)
+			{
+				uriBuilder.Host = host;
+				flag = true;
+			}
+			if (port > 0)
+			{
+				uriBuilder.Port = port;
+				flag = true;
+			}
+			if (flag)
+			{
+				return new EndpointAddress(uriBuilder.Uri, new AddressHeader[0]);
+			}
+			return endpointAddress;
+		}
+
+		public UNIQUE_INFORMATION_ENTRY GetDeviceIdentification(string loginToken, string ipAddress)
+		{
+			ServicePointManager.ServerCertificateValidationCallback =((object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
+			{
+				return true;
+			});
+			using (device_informationClient device_informationClient =new device_informationClient("device_information"))
+			{
+
+			device_informationClient.ChannelFactory.Endpoint.Address = this.GetEndpoint(device_informationClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+			try
+			{
+				get_device_identification_informationRequest request = new get_device_identification_informationRequest();
+				get_device_identification_informationResponse device_identification_informationResponse = device_informationClient.get_device_identification_information(request);
+				if (device_identification_informationResponse != null && device_identification_informationResponse.result == "SUCCESS")
+				{
+					return device_identification_informationResponse.information.unique_information;
+				}
+			}
+			catch (Exception)
+			{
+			}
+			}
+			return null;
+		}
+
+		private static readonly ILog log = LogManager.GetLogger(typeof(DeviceInfoService));
+	}
+}

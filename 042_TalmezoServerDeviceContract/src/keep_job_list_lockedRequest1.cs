@@ -1,0 +1,18 @@
+namespace Talmezo.Server.DeviceContract {
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class keep_job_list_lockedRequest1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/spooler_server/spooler", Order=0)]
+        public Talmezo.Server.DeviceContract.keep_job_list_lockedRequest keep_job_list_lockedRequest;
+        
+        public keep_job_list_lockedRequest1() {
+        }
+        
+        public keep_job_list_lockedRequest1(Talmezo.Server.DeviceContract.keep_job_list_lockedRequest keep_job_list_lockedRequest) {
+            this.keep_job_list_lockedRequest = keep_job_list_lockedRequest;
+        }
+    }
+}

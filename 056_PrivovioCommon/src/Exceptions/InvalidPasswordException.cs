@@ -1,0 +1,12 @@
+using System;
+
+namespace Privovio.Common.Exceptions
+{
+	public class InvalidPasswordException : Exception
+	{
+		public InvalidPasswordException(string msg)
+			: base(msg)
+		{
+		}
+	}
+}

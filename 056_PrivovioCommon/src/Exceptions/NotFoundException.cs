@@ -1,0 +1,11 @@
+using System;
+
+namespace Privovio.Common.Exceptions
+{
+	public class NotFoundException : Exception
+	{
+		public NotFoundException(string msg) :
+			base(msg)
+		{}
+	}
+}

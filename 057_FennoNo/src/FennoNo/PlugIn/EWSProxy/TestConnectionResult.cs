@@ -1,0 +1,3 @@
+namespace FennoNo.PlugIn.EWSProxy;
+
+internal record TestConnectionResult(int Code, Exception? Exception = null);

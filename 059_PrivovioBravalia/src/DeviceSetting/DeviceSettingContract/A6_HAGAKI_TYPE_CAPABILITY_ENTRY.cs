@@ -1,0 +1,38 @@
+namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public class A6_HAGAKI_TYPE_CAPABILITY_ENTRY {
+        
+        private string[] a6_hagakiField;
+        
+        private string read_writeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("a6_hagaki", Order=0)]
+        public string[] a6_hagaki {
+            get {
+                return this.a6_hagakiField;
+            }
+            set {
+                this.a6_hagakiField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string read_write {
+            get {
+                return this.read_writeField;
+            }
+            set {
+                this.read_writeField = value;
+            }
+        }
+    }
+}

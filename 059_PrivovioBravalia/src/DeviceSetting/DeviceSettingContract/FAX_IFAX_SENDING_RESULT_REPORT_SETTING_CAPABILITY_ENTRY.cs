@@ -1,0 +1,57 @@
+namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public partial class FAX_IFAX_SENDING_RESULT_REPORT_SETTING_CAPABILITY_ENTRY {
+        
+        private FAX_SENDING_REPORT_TYPE_CAPABILITY_ENTRY result_report_settingField;
+        
+        private ON_OFF_TYPE_CAPABILITY_ENTRY sending_image_attachingField;
+        
+        private ATTACHMENT_IMAGE_SETTING_TYPE_CAPABILITY_ENTRY attachment_image_settingField;
+        
+        private ATTACHMENT_PAGE_SETTING_TYPE_CAPABILITY_ENTRY attachment_page_settingField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public FAX_SENDING_REPORT_TYPE_CAPABILITY_ENTRY result_report_setting {
+            get {
+                return this.result_report_settingField;
+            }
+            set {
+                this.result_report_settingField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public ON_OFF_TYPE_CAPABILITY_ENTRY sending_image_attaching {
+            get {
+                return this.sending_image_attachingField;
+            }
+            set {
+                this.sending_image_attachingField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public ATTACHMENT_IMAGE_SETTING_TYPE_CAPABILITY_ENTRY attachment_image_setting {
+            get {
+                return this.attachment_image_settingField;
+            }
+            set {
+                this.attachment_image_settingField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public ATTACHMENT_PAGE_SETTING_TYPE_CAPABILITY_ENTRY attachment_page_setting {
+            get {
+                return this.attachment_page_settingField;
+            }
+            set {
+                this.attachment_page_settingField = value;
+            }
+        }
+    }
+}

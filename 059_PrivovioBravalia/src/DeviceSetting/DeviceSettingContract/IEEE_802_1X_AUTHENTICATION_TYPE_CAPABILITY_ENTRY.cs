@@ -1,0 +1,33 @@
+namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public class IEEE_802_1X_AUTHENTICATION_TYPE_CAPABILITY_ENTRY {
+        
+        private string[] ieee_802_1x_authenticationField;
+        
+        private string read_writeField;
+
+        [System.Xml.Serialization.XmlElementAttribute("ieee_802_1x_authentication", Order=0)]
+        public string[] ieee_802_1x_authentication {
+            get {
+                return this.ieee_802_1x_authenticationField;
+            }
+            set {
+                this.ieee_802_1x_authenticationField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string read_write {
+            get {
+                return this.read_writeField;
+            }
+            set {
+                this.read_writeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public partial class MEDIA_WEIGHT_TYPE_CAPABILITY_ENTRY {
+        
+        private string[] media_weightField;
+        
+        private string read_writeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("media_weight", Order=0)]
+        public string[] media_weight {
+            get {
+                return this.media_weightField;
+            }
+            set {
+                this.media_weightField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string read_write {
+            get {
+                return this.read_writeField;
+            }
+            set {
+                this.read_writeField = value;
+            }
+        }
+    }
+}

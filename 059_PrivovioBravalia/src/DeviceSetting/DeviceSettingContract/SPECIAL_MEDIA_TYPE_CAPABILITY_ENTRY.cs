@@ -1,0 +1,38 @@
+namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
+    public class SPECIAL_MEDIA_TYPE_CAPABILITY_ENTRY {
+        
+        private string[] special_mediaField;
+        
+        private string read_writeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("special_media", Order=0)]
+        public string[] special_media {
+            get {
+                return this.special_mediaField;
+            }
+            set {
+                this.special_mediaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string read_write {
+            get {
+                return this.read_writeField;
+            }
+            set {
+                this.read_writeField = value;
+            }
+        }
+    }
+}

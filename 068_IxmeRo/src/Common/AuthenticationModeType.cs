@@ -1,0 +1,10 @@
+namespace IxmeRo.Common
+{
+    enum AuthenticationModeType
+    {
+        Off,
+        LocalAuthentication,
+        NetworkAuthentication,
+        ExtensionAuthentication
+    }
+}

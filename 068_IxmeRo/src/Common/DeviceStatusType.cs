@@ -1,0 +1,17 @@
+namespace IxmeRo.Common
+{
+    public enum DeviceStatusType
+    {
+        AddPaper,
+        AddToner,
+        CoverOpen,
+        LowPaper,
+        LowToner,
+        NeedsAttention,
+        NotConnected,
+        Offline,
+        Jam,
+        Processing,
+        Ready
+    }
+}

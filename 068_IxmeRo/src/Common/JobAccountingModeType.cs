@@ -1,0 +1,8 @@
+namespace IxmeRo.Common
+{
+    enum JobAccountingModeType
+    {
+        OnDevice,
+        JobAccountingServer
+    }
+}

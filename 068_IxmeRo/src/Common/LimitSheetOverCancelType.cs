@@ -1,0 +1,9 @@
+namespace IxmeRo.Common
+{
+    public enum LimitSheetOverCancelType
+    {
+        Warning,
+        StopNextJob,
+        StopNow
+    }
+}

@@ -1,0 +1,10 @@
+namespace IxmeRo.Common
+{
+    public enum PolicyManagerFunctionType
+    {
+        AdvancedPullPrinting,
+        SimplePullPrinting,
+        SendToMeSMB,
+        SendToMeEmail
+    }
+}

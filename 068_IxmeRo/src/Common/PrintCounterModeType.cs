@@ -1,0 +1,8 @@
+namespace IxmeRo.Common
+{
+    public enum PrintCounterModeType
+    {
+        CopyEachPrint,
+        CopyAndPrint
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxmeRo.Common
+{
+    public enum SecureProtocolsHashType
+    {
+        SHA1,
+        SHA2
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxmeRo.Common
+{
+    public enum SecurityPolicyType
+    {
+        Secure,
+        NonSecure
+    }
+}

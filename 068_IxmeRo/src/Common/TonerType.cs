@@ -1,0 +1,10 @@
+namespace IxmeRo.Common
+{
+    enum TonerType
+    {
+        TonerCyan,
+        TonerMagenta,
+        TonerYellow,
+        TonerBlack,
+    }
+}

@@ -1,0 +1,10 @@
+using IxmeRo.Common;
+
+namespace IxmeRo
+{
+    public interface IAccountCounter
+    {
+        int GetCount();
+        CounterKindType GetCounterKindType();
+    }
+}

@@ -1,0 +1,9 @@
+using IxmeRo.Common;
+
+namespace IxmeRo
+{
+    public interface IDeviceStatus
+    {
+        DeviceStatusType GetHighestStatus();
+    }
+}

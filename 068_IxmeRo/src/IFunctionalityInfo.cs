@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using IxmeRo.Common;
+
+namespace IxmeRo
+{
+    public interface IFunctionalityInfo
+    {
+        List<PolicyManagerFunctionType> GetPolicyManagerFunctions();
+    }
+}

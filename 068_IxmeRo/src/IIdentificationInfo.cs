@@ -1,0 +1,13 @@
+using IxmeRo.Common;
+
+namespace IxmeRo
+{
+    public interface IIdentificationInfo
+    {
+        string GetHostName();
+        string GetModelName();
+        string GetSerialNumber();
+        string GetMACAddress();
+        string GetMFG();
+    }
+}

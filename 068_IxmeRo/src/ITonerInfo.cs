@@ -1,0 +1,10 @@
+namespace IxmeRo
+{
+    public interface ITonerInfo
+    {
+        int GetBlackTonerCurrentLevel();
+        int GetCyanTonerCurrentLevel();
+        int GetMagentaTonerCurrentLevel();
+        int GetYellowTonerCurrentLevel();
+    }
+}

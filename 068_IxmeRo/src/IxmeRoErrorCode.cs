@@ -1,0 +1,9 @@
+namespace IxmeRo
+{
+    public enum IxmeRoErrorCode
+    {
+        Error,
+        ServiceError,
+        CommunicationError
+    }
+}

@@ -1,0 +1,13 @@
+namespace IxmeRo.Service
+{
+    enum KMWSDLClientType
+    {
+        AccountManagement,
+        AuthenticationAuthorization,
+        AuthenticationAuthorizationSetting,
+        CounterInformation,
+        DeviceInfromation,
+        DeviceSetting,
+        DeviceStatus,
+    };
+}
