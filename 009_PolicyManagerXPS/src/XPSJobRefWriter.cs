@@ -79,9 +79,9 @@ namespace PolicyManager.XPS
 			}
 			else
 			{
-				// file is "job_pt.xml"
-				localPath = Path.Combine(settings.ExtractPath, InnerFile2Short);
-				targetPath = Path.Combine(settings.ExtractPath, InnerFile2Short + ".tmp");
+				// file is "job_pt.xml" (in whatever case the XPS names it)
+				localPath = Path.Combine(settings.ExtractPath, extractedFile);
+				targetPath = Path.Combine(settings.ExtractPath, extractedFile + ".tmp");
 				pathInZip = InnerFile2;
 			}
 

@@ -68,8 +68,9 @@ namespace LornebexThriftServer
             }
 
             // Re-arming sits outside the try so that a failed request, which is only logged, does
-            // not end the accept loop.
-            listener.BeginGetContext(OnRequestReceive, listener);
+            // not end the accept loop; a listener closed by Stop is not re-armed.
+            if (listener.IsListening)
+                listener.BeginGetContext(OnRequestReceive, listener);
 
         }
 
@@ -79,6 +80,11 @@ namespace LornebexThriftServer
             {
                 serviceHost.Close();
                 serviceHost = null;
+            }
+            if (listener != null)
+            {
+                listener.Close();
+                listener = null;
             }
         }
     }

@@ -16,6 +16,7 @@ namespace CertificatesTool
         public static EventId CertificateVerifyTrust = new EventId(1008, "CrtVerifyTrust");
         public static EventId CertificateSigning = new EventId(1009, "CrtSign");
         public static EventId CertificateKeyMatchCertificate = new EventId(1010, "CrtKeyMatch");
+        public static EventId CertificateMerge = new EventId(1011, "CrtMerge");
 
     }
 }

@@ -7,7 +7,7 @@ namespace Privovio.Base.Protection
     /// <summary>
     /// HashGenerator use the HashAlgorithm such as MD5/SHA1 et.al to do the hash on input data  
     /// </summary>
-    public class HashGenerator : IHashGenerator
+    public abstract class HashGenerator : IHashGenerator
     {
         private HashAlgorithm _alg;
         private ProtectionUtils mProtectionUtils;
@@ -47,13 +47,14 @@ namespace Privovio.Base.Protection
             return mByteArray;
         }
 
+        public abstract bool IsHash(string hash);
     }
 
     public class MD5HashGenerator : HashGenerator
     {
         public MD5HashGenerator() : base(new MD5CryptoServiceProvider()) { }
 
-        public bool IsHash(string hash)
+        public override bool IsHash(string hash)
         {
             if (string.IsNullOrEmpty(hash))
             {
@@ -68,7 +69,7 @@ namespace Privovio.Base.Protection
     {
         public SHA1HashGenerator() : base(new SHA1CryptoServiceProvider()) { }
 
-        public bool IsHash(string hash)
+        public override bool IsHash(string hash)
         {
             if (string.IsNullOrEmpty(hash))
             {

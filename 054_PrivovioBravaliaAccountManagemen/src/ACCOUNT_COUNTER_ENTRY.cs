@@ -15,7 +15,7 @@ namespace Privovio.Bravalia.AccountManagement.AccountManagementContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/account_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/account_management")]
     public class get_service_informationRequest {
         
         public get_service_informationRequest() {
@@ -26,7 +26,7 @@ namespace Privovio.Bravalia.AccountManagement.AccountManagementContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/account_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/account_management")]
     public class ACCOUNT_COUNTER_ENTRY {
         
         private uint countField;

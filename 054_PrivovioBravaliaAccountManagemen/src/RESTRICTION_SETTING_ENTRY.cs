@@ -15,7 +15,7 @@ namespace Privovio.Bravalia.AccountManagement.AccountManagementContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/account_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/account_management")]
     public class RESTRICTION_SETTING_ENTRY {
         
         private string kindField;

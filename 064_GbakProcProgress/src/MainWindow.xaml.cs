@@ -7,7 +7,8 @@
  */
 using System;
 using System.Windows;
-using FennoNo.DataAccessLayer.Backup;
+using Sellerex;
+using FennoNo.BaseControllers.FileSystem;
 using System.IO;
 using System.ComponentModel;
 using FennoNo.CSharp.Library.WPFUI;

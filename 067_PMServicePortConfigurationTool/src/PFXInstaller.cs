@@ -26,7 +26,7 @@ namespace PMServicePortConfigurationTool
                     return;
                 }
 
-                Logger.Info("Start to install pfx. path =" + path + ", password =" + password.Length);
+                Logger.Info("Start to install pfx. path =" + path + ", password =" + (password == null ? 0 : password.Length));
 
                 // A wrong password or an unreadable file raises CryptographicException, which
                 // becomes FAILED_TO_INSTALL_PFX (-11) and ends Run before the service is stopped
@@ -37,9 +37,10 @@ namespace PMServicePortConfigurationTool
                     X509KeyStorageFlags.PersistKeySet);
 
                 X509Store st = new X509Store(StoreName.My, StoreLocation.LocalMachine);
-                // MaxAllowed opens the store with the highest access the caller holds; adding to
-                // the LocalMachine store needs administrator rights.
-                st.Open(OpenFlags.MaxAllowed);
+                // MaxAllowed opens the store with the highest access the caller holds; ReadWrite is
+                // named too, as Mono opens a MaxAllowed store read-only. Adding to the LocalMachine
+                // store needs administrator rights.
+                st.Open(OpenFlags.ReadWrite | OpenFlags.MaxAllowed);
                 st.Add(cert);
                 st.Close();
 

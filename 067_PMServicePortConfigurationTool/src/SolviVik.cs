@@ -92,7 +92,15 @@ namespace PMServicePortConfigurationTool
                 // final log line and return.
                 if (parameter != null && parameter.NeedStart)
                 {
-                    PMServiceController.StartService();
+                    try
+                    {
+                        PMServiceController.StartService();
+                    }
+                    catch (ToolException te)
+                    {
+                        Logger.Info("ToolException!!! error code = " + te.ErrorCode + " - Details: " + te.Message);
+                        ret = te.ErrorCode;
+                    }
                 }
             }
             Logger.Info("Finished! ret = " + ret);

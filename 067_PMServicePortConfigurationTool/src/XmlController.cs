@@ -82,7 +82,8 @@ namespace PMServicePortConfigurationTool
             var settings = new XmlWriterSettings
                            {
                                Indent = true,
-                               IndentChars = ("  ")
+                               IndentChars = ("  "),
+                               NewLineChars = "\r\n"
                            };
             try
             {

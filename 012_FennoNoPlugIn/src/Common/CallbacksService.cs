@@ -13,7 +13,7 @@ namespace FennoNo.PlugIn.Common
 
     public class CallbacksService : Service
     {
-        private const string OperationName = "runCallback";
+        private const string OperationName = nameof(RunCallbackAsync);
         private long _lastId = 0;
 
         public override string Name { get; } = "Callbacks";

@@ -46,6 +46,7 @@ namespace FennoNo.PlugIn.Common
         public ErrorResult(ServiceException serviceException)
         {
             Result = EServiceResult.EXCEPTION;
+            ErrCode = serviceException.ErrCode;
             ErrMsg = serviceException.Message;
             ErrRef = serviceException.ErrRef;
             Data = serviceException.StackTrace;

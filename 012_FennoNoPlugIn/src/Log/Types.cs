@@ -176,7 +176,11 @@ public enum ELogRecordType
     /// <summary>
     /// Debug message
     /// </summary>
-    TYPE_DEBUG = 4
+    TYPE_DEBUG = 4,
+
+    // Names the plug-ins' PluginAPI and services use for the same levels
+    Info = TYPE_INFO, Warning = TYPE_WARNING, Error = TYPE_ERROR, Notice = TYPE_NOTICE, Debug = TYPE_DEBUG,
+    Trace = TYPE_DEBUG, Message = TYPE_INFO
 }
 
 /// <summary>

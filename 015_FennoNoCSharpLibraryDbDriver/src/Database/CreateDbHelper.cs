@@ -110,7 +110,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             {
                 trycount++;
                 await Task.Delay(2000);
-                connected = await dbFunctionProvider.CheckDatabaseAsync(isMaster:false);
+                connected = await dbFunctionProvider.CheckDatabaseAsync(false);
             }
             if (!connected)
             {

@@ -38,7 +38,9 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
         private string ISqlPath
         {
             get {
-                return Path.Combine(SourcePath.FirebirdBinPath, "isql.exe");
+                var isql = Path.Combine(SourcePath.FirebirdBinPath, "isql.exe");
+                // Debian's firebird3.0-utils install isql as isql-fb
+                return File.Exists(isql) || OperatingSystem.IsWindows() ? isql : Path.Combine(SourcePath.FirebirdBinPath, "isql-fb");
             }
         }
 
@@ -272,7 +274,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
       
         public FennonoDatabaseException ParseError(Exception ex, string dbName)
         {
-           throw new FennonoDatabaseException(ex.Message);
+           return new FennonoDatabaseException(ex.Message);
         }
 
         public async Task CreateAdminPasswordAsync(string password=null)

@@ -17,6 +17,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Exceptions
             LocalDbInstanceDoesNotExist = 6,
             AccessDenied = 7,
             DbDriverNotDefined = 8,
+            UnknownDatabaseDriver = DbDriverNotDefined,
             DbSetupNotDefined = 9,
             ClrNotEnabled = 10,
             OtherSqlError = 0,

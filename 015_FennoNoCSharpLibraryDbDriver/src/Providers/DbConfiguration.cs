@@ -29,5 +29,7 @@ public class DbConfiguration : ICloneable
         cfg.DbName = this.DbName;
         cfg.ConnectionString = this.ConnectionString;
         cfg.IntegratedSecurity = this.IntegratedSecurity;
+        cfg.EncryptedConnection = this.EncryptedConnection;
+        cfg.TrustServerCertificate = this.TrustServerCertificate;
     }
 }

@@ -72,6 +72,17 @@ public class FirebirdProvider : Provider, IDatabaseProvider
     {
         return GenerateConnectionString(false);
     }
+
+    public void CreateDatabase(string dbName, int timeout)
+    {
+        var cs = new FbConnectionStringBuilder(GenerateConnectionString(false)) { Database = dbName, ConnectionTimeout = timeout };
+        FbConnection.CreateDatabase(cs.ToString());
+    }
+
+    public Task<T> ExecuteQueryAsync<T>(string query, bool execOnDb)
+    {
+        return ExecuteListQueryAsync<T>(query, execOnDb, null, DefaultTimeout).FirstOrDefaultAsync().AsTask();
+    }
 }
 
 public interface IDatabaseProvider
@@ -86,7 +97,7 @@ public interface IDatabaseProvider
 
 
     // Test database connection by set parameter = true, 
-    Task<bool> CheckDatabaseAsync(bool rethrow);
+    Task<bool> CheckDatabaseAsync(bool rethrow = true);
 
     // Creates empty database
     void CreateDatabase(string dbName, int timeout);
@@ -141,6 +152,11 @@ public interface IDatabaseProvider
     public IAsyncEnumerable<T> ExecuteListQueryAsync<T>(string query, bool execOnDb, Dictionary<string, object> parameters, CancellationToken token = default(CancellationToken))
     {
         return ExecuteListQueryAsync<T>(query, execOnDb, parameters, DefaultTimeout, token);
+    }
+
+    public Task<T> ExecuteQueryAsync<T>(string query)
+    {
+        return ExecuteQueryAsync<T>(query, true);
     }
 
     public Task<T> ExecuteQueryAsync<T>(string query, bool execOnDb)

@@ -2,6 +2,7 @@ using Org.BouncyCastle.Pkcs;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.X509;
@@ -11,7 +12,7 @@ namespace CertificatesTool.Data
 {
     public class CertificatePairPackage
     {
-        public CertificatePairPackage(String certificateFileName, String keyFileName, String passwordFileName, String algorithm = null)
+        public CertificatePairPackage(String certificateFileName, String keyFileName = null, String passwordFileName = null, String algorithm = null)
         {
             this.MainFileName = certificateFileName;
             this.PrivateKeyFileName = keyFileName;

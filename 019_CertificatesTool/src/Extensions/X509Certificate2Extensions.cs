@@ -4,6 +4,7 @@ using Certificates.Extensions;
 using Org.BouncyCastle.X509;
 using System;
 using System.Security.Cryptography.X509Certificates;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace CertificatesTool.Extensions
 {

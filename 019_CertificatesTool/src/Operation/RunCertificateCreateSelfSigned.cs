@@ -1,9 +1,8 @@
-using Certificates.Installation;
 using Certificates.Model.Request;
 using Certificates.Model.Response;
 using Certificates.Model.Types;
 using Certificates.Operation;
-using Certificates.Operation.BouncyCastle;
+using Certificates.CertificateGenerators;
 using CertificatesTool.Output;
 using Microsoft.Extensions.Logging;
 using Org.BouncyCastle.OpenSsl;
@@ -147,7 +146,7 @@ namespace CertificatesTool.Operation
             }
 
             Log.LogInformation(EventId, "Creating self-signed certificate...");
-            var response = SelfSignedCertificate.CreateSelfSignedCertificate(selfSignedRequest) as BouncyCertificateOperationResponse;
+            var response = CertificateUtils.CreateCertificate(selfSignedRequest) as BouncyCertificateOperationResponse;
 
             var package = new CertificatesTool.Data.CertificatePairPackage(outFile, outKey, null, encryptAlgorithm)
             {

@@ -8,7 +8,7 @@ using Certificates.Extensions;
 using Certificates.Model;
 using Certificates.Model.Request;
 using Certificates.Model.Types;
-using Certificates.Operation.BouncyCastle;
+using Certificates.CertificateGenerators;
 using Microsoft.Extensions.Logging;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.OpenSsl;
@@ -19,6 +19,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 using CertificatesTool.Data;
 
 #endregion
@@ -186,7 +187,7 @@ namespace CertificatesTool.Operation
             Pkcs10CertificationRequest csr = null;
             try
             {
-                csr = CertificateSigningRequest.CreateCSR(request, keypair);
+                csr = CertificateUtils.CreateCSR(request, keypair);
             }
             catch (ArgumentException ex)
             {
@@ -220,7 +221,7 @@ namespace CertificatesTool.Operation
 
             Log.LogInformation(EventId, "Certificate signing request 'CSR' stored to the file [file='{file}']", outFile);
 
-            return ErrorCodes.Success;
+            return WellKnownExitCodes.Success;
         }
 
         private static bool TryGetSubject(X509Certificate2 winCert, X509Certificate bCert, Pkcs10CertificationRequest csr, out string subject)
@@ -265,7 +266,7 @@ namespace CertificatesTool.Operation
 
         private bool ValidateAlterNamesPrefixes(string[] alterNames, bool invokeFail, out int exitCode)
         {
-            exitCode = ErrorCodes.Success;
+            exitCode = WellKnownExitCodes.Success;
             var suc = alterNames
                 .Select(x => x.ToLowerInvariant())
                 .All(a => AlterNamePrefixMatchRegex.Match(a).Success);

@@ -3,12 +3,10 @@
 using CertificatesTool.Data;
 using CertificatesTool.Data.Response;
 using CertificatesTool.Extensions;
-using CertificatesTool.Operation.Windows;
 using CertificatesTool.Output;
 using Certificates.BouncyCastle;
 using Certificates.Extensions;
 using Certificates.Model.Types;
-using Certificates.Operation.BouncyCastle;
 using Certificates.Operation.Windows;
 using Microsoft.Extensions.Logging;
 using Org.BouncyCastle.OpenSsl;
@@ -19,6 +17,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 #endregion
 
@@ -111,7 +110,7 @@ namespace CertificatesTool.Operation
                 }
             }
 
-            return ErrorCodes.Success;
+            return WellKnownExitCodes.Success;
         }
 
         public int InfoAndReturnExitCode(string storeNameStr, string storeLocationStr, string name, string pwdFile, string thumb, bool showInWindow, CommandLineContext commandLineContext)
@@ -188,11 +187,11 @@ namespace CertificatesTool.Operation
                 })
                 .ToList();
 
-            exitCode = ErrorCodes.Success;
+            exitCode = WellKnownExitCodes.Success;
             foreach (var package in list)
             {
                 var certCode = InfoFromFileAndReturnExitCode(package, false, false, commandLineContext);
-                if (certCode != ErrorCodes.Success && exitCode == ErrorCodes.Success)
+                if (certCode != WellKnownExitCodes.Success && exitCode == WellKnownExitCodes.Success)
                 {
                     exitCode = certCode;
                 }
@@ -222,7 +221,7 @@ namespace CertificatesTool.Operation
             }
 
             Log.LogInformation(EventId, text);
-            return ErrorCodes.Success;
+            return WellKnownExitCodes.Success;
         }
 
         public int RunListExtendedKeyUsage(CommandLineContext commandLineContext)
@@ -238,7 +237,7 @@ namespace CertificatesTool.Operation
             }
 
             Log.LogInformation(EventId, text);
-            return ErrorCodes.Success;
+            return WellKnownExitCodes.Success;
         }
 
         public int RunListCipherEncryptionAlgorithm(CommandLineContext commandLineContext)
@@ -263,7 +262,7 @@ namespace CertificatesTool.Operation
             Log.LogInformation(EventId, "Algorithms: {algorithms}", algorithms);
             Log.LogInformation(EventId, "Modes: {modes}", modes);
 
-            return ErrorCodes.Success;
+            return WellKnownExitCodes.Success;
         }
 
         private string[] GetCertificateKeyUsages()

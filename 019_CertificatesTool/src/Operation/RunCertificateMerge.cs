@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using CertificatesTool.CommandExecution;
 using CertificatesTool.Data;
 using Microsoft.Extensions.Logging;
 

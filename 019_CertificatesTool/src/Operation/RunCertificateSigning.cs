@@ -7,7 +7,7 @@ using Microsoft.Extensions.Logging;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.X509;
 using Certificates.Extensions;
-using Certificates.Operation.BouncyCastle;
+using Certificates.CertificateGenerators;
 using Data;
 using Extensions;
 using Output;
@@ -52,7 +52,7 @@ public class RunCertificateSigning : RunCommandBase
                 Log.LogDebug(EventId, $"Issuer certificate {args.Issuer.BCertificate.SubjectDN.GetCN()} contains CrlDistributionPoints extension and it will be copied to signed certificate.");
             }
 
-            signedCertificate = CertificateSigningRequest.GenerateSignedCertificate(
+            signedCertificate = CertificateUtils.GenerateSignedCertificate(
                 args.InCertificate.CSR,
                 args.Issuer.BCertificate,
                 args.Issuer.BPrivateKey,

@@ -299,7 +299,7 @@ namespace FennoNo.PlugIn.KissConnector
                             UniqueInfo.mac_address = "00-C0-EE-AF-D3-74";
                             ScanDeviceJobParams.Detail detail1 = new ScanDeviceJobParams.Detail();
                             ScanDeviceJobParams.DestinationInformation dinf = new ScanDeviceJobParams.DestinationInformation();
-                            dinf.address_kind = new[] { "first.recipient@mail.example", "second.recipient@mail.example" };
+                            dinf.destination = new[] { "first.recipient@mail.example", "second.recipient@mail.example" };
                             dinf.destionation_result = new[] { "OK", "OK" };
                             dinf.address_kind = new string[] { "EMAIL_ADDRESS", "EMAIL_ADDRESS" };
                             detail1.scan_color_mode = "FULL_COLOR";
@@ -319,6 +319,7 @@ namespace FennoNo.PlugIn.KissConnector
                             common.job_kind = "EMAIL";
                             ScanDeviceJobParams.DeviceJobParams deviceJobParams1 = new ScanDeviceJobParams.DeviceJobParams();
                             deviceJobParams1.sendJobLog = sendJobLog;
+                            sendJobLog.common = common; sendJobLog.detail = detail1; detail1.destination_information = dinf;
                             deviceJobParams1.uniqueInformation = UniqueInfo;
                             ScanDeviceJobParams.RootObject deviceJob1 = new ScanDeviceJobParams.RootObject();
                             deviceJob1.deviceJobParams = deviceJobParams1;
@@ -330,7 +331,7 @@ namespace FennoNo.PlugIn.KissConnector
             }
             catch (System.Exception ex)
             {
-                PluginAPI.Log("Error during creation of JobMetadata object from xml file metadata:", Log.ELogRecordType.Error, details: ex.Message);
+                PluginAPI.Log("Error during creation of JobMetadata object from xml file metadata:", Log.ELogRecordType.Error, data: ex.Message);
                 job.DeviceJobParams = null;
             }
             finally

@@ -23,6 +23,15 @@ namespace FennoNo.PlugIn.KissConnector
         static public EventWaitHandle[] SendJobsEventsHandle;
         public static JSettings Jparams;
 
+        /// <summary>Index of each event in SendJobsEventsHandle.</summary>
+        public enum EventHandleType
+        {
+            Resend_JobToImageServer,
+            Restart_NoPrimaryServiceAvailable,
+            Restart_NoSecondaryServiceAvailable,
+            Restart_BothPrimaryAndSecondaryServicesAvailable
+        }
+
         public KissConnector()
         {
             FileToProcess = new PriorityQueue<ItemFileJob>();
@@ -73,6 +82,7 @@ namespace FennoNo.PlugIn.KissConnector
                     else
                     {
                     	WaitHandle.WaitAny(SendJobsEventsHandle, (int) Math.Ceiling((DateTime.Now - itemToProcess.TimetoProcess).TotalMilliseconds));
+                        continue; // the peeked item is still queued
                     }
                 }
                 else
@@ -176,6 +186,20 @@ namespace FennoNo.PlugIn.KissConnector
             }
             else
             {
+                StopProcessing();
+            }
+            return true;
+        }
+
+        public override void StopService()
+        {
+            base.StopService();
+            StopProcessing();
+        }
+
+        private static void StopProcessing()
+        {
+            {
                 // Close all threads
                 if (TprocesJobToImageServer != null)
                 {
@@ -190,7 +214,6 @@ SendJobsEventsHandle[1].Set();
                     PluginAPI.Log("Stopped", Log.ELogRecordType.Trace);
                 }
             }
-            return true;
         }
 
         public JKISSSettings GetKISSSettings()

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
-using PluginCommon;
 using System;
 using System.Security;
-using static PluginCommon.Common;
 
 namespace FennoNo.PlugIn.KissConnector
 {

@@ -66,11 +66,11 @@ public sealed class PasswordRevealControl : UserControl, IComponentConnector
 
 	private void ApplyPressedState()
 	{
-		passwordField.ShowPasswordBox();
+		passwordField.ShowPlainTextBox();
 	}
 
 	private void ApplyReleasedState()
 	{
-		passwordField.ShowPlainTextBox();
+		passwordField.ShowPasswordBox();
 	}
 }

@@ -14,7 +14,6 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
 {
     using System.Net.Security;
     using System.Security.Cryptography.X509Certificates;
-    using WeldetoThriftService;
     using Weldeto.Server;
 
     public class AuthenticationAuthorizationSettingService

@@ -1,5 +1,3 @@
-using Core.CoreServices;
-using Device.Controllers.DeviceController;
 using Privovio.Bravalia.AuthenticationAuthorization;
 using Privovio.Bravalia.DeviceSetting.DeviceSettingContract;
 
@@ -11,7 +9,6 @@ using System.Linq;
 using System.Net;
 using System.ServiceModel;
 using System.Security.Cryptography;
-using Device.Controllers.DevicePACController;
 
 namespace Privovio.Bravalia.DeviceSetting
 {

@@ -7,7 +7,7 @@
  * setter raises change notifications for the three brushes because they are recomputed on each
  * read.
  */
-using FennoNo.CSharp.Library.WPFUI.Helpers;
+using FennoNo.CSharp.Library.WPFUI;
 using System;
 using System.ComponentModel;
 using System.Windows;

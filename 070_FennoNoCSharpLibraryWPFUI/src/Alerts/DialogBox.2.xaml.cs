@@ -6,7 +6,7 @@
  * closing. The Closing handler supplies a default answer when the window is closed any other way.
  * Load and render handlers fit the window to its content, then fix the size.
  */
-using FennoNo.CSharp.Library.WPFUI.Helpers;
+using FennoNo.CSharp.Library.WPFUI;
 using System;
 using System.Windows;
 using System.Windows.Documents;
@@ -63,6 +63,8 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
             Info,
             Warning,
             Error,
+            Question,
+            Information = Info,
         };
 
 
@@ -70,6 +72,8 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
         {
             Ok,
             YesNo,
+            OkCancel,
+            OK = Ok,
         };
 
 
@@ -81,11 +85,15 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
             None,
             Ok,
             Yes,
-            No
+            No,
+            Cancel
         };
 
 
-        public static Buttons Show(Window owner, string text, string caption, DialogLevels level, DialogButtons displayedButtons = DialogButtons.Ok, Action? posAction = null, Action? negAction = null, Inline? inlineElement = null)
+        public static Buttons Show(Window owner, string text, DialogLevels level, DialogButtons displayedButtons = DialogButtons.Ok, Action? posAction = null, Action? negAction = null)
+            => Show(owner, text, string.Empty, level, displayedButtons, posAction, negAction);
+
+        public static Buttons Show(Window owner, string text, string caption, DialogLevels level = DialogLevels.Info, DialogButtons displayedButtons = DialogButtons.Ok, Action? posAction = null, Action? negAction = null, Inline? inlineElement = null)
         {
             var d = new DialogBox
             {
@@ -137,6 +145,10 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
                     ButtonPressed = Buttons.No;
                     NegativeAction?.Invoke();
                     break;
+
+                case DialogButtons.OkCancel:
+                    ButtonPressed = Buttons.Cancel;
+                    break;
             }
         }
 
@@ -171,7 +183,7 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
 
         private void No_Click(object sender, RoutedEventArgs e)
         {
-            ButtonPressed = Buttons.No;
+            ButtonPressed = DisplayedButtons == DialogButtons.OkCancel ? Buttons.Cancel : Buttons.No;
             NegativeAction?.Invoke();
             Close();
         }

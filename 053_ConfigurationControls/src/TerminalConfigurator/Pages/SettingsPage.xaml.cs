@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.IO;
 using ConfigurationControls;
 using TerminalManager;
-using FennoNoWpfUiLibrary;
+using FennoNo.CSharp.Library.WPFUI.SideMenu;
 using MessageBox = System.Windows.MessageBox;
 using OpenFileDialog = Microsoft.Win32.OpenFileDialog;
 

@@ -1,4 +1,3 @@
-using Core.CoreServices;
 using Privovio.Bravalia.AuthenticationAuthorization;
 using BRAVALIA.PasswordEncrypt;
 using log4net;

@@ -14,7 +14,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class COPY_SETTING_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY maximum_number_of_recopyField;
@@ -88,7 +88,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINT_SETTING_CAPABILITY_ENTRY {
         
         private COPY_SETTING_CAPABILITY_ENTRY copy_settingField;
@@ -146,7 +146,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class APL_FILTER_CONVERSION_STRING_ENTRY {
         
         private string startField;
@@ -181,7 +181,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class APL_FILTER_ENTRY {
         
         private string usbField;
@@ -255,7 +255,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class JOB_RETENTION_BOX_ENTRY {
         
         private int max_quick_copy_jobField;
@@ -316,7 +316,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINT_AREA_ADJUSTMENT_ENTRY {
         
         private int landscape_adjustmentField;
@@ -377,7 +377,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINTER_SYSTEM_ENTRY {
         
         private int form_feed_timeoutField;
@@ -503,7 +503,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class COLOR_PRINT_ENTRY {
         
         private string color_modeField;
@@ -525,7 +525,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PAPER_ENTRY {
         
         private string duplex_printField;
@@ -560,7 +560,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINT_QUALITY_ENTRY {
         
         private string toneField;
@@ -647,7 +647,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINTER_PAGE_SET_ENTRY {
         
         private int copiesField;
@@ -864,7 +864,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PEN_ENTRY {
         
         private int widthField;
@@ -912,7 +912,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class KC_GL_ENTRY {
         
         private PEN_ENTRY pen1_settingField;
@@ -1038,7 +1038,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class KPDL_ENTRY {
         
         private string error_notificationField;
@@ -1086,7 +1086,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class PRINTER_EMULATION_ENTRY {
         
         private int emulation_settingField;
@@ -1147,7 +1147,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class CUSTOM_IMAGE_QUALITY_ENTRY {
         
         private string custom_1_nameField;
@@ -1182,7 +1182,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.jalrovikmita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class COPY_SETTING_ENTRY {
         
         private int maximum_number_of_recopyField;

@@ -3,7 +3,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_MANUAL_KEY_SETTING_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_PROTOCOL_TYPE_CAPABILITY_ENTRY protocol_modeField;
@@ -143,7 +143,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_PROTOCOL_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_ike_protocolField;
@@ -175,7 +175,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_HASH_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_ike_hashField;
@@ -219,7 +219,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_AUTHENTICATION_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_AUTHENTICATION_TYPE_CAPABILITY_ENTRY authentication_modeField;
@@ -287,7 +287,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_ADVANCED_PHASE2_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_PROTOCOL_TYPE_CAPABILITY_ENTRY protocol_modeField;
@@ -391,7 +391,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_ENCRYPTION_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_ike_encryptionField;
@@ -435,7 +435,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_DIFFIE_HELLMAN_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_ike_diffie_hellmanField;
@@ -467,7 +467,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_PHASE2_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_PHASE_TYPE_CAPABILITY_ENTRY ike_phase2_modeField;
@@ -499,7 +499,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_PHASE_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_ike_phaseField;
@@ -531,7 +531,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_ADVANCED_IKE_PHASE1_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_HASH_TYPE_CAPABILITY_ENTRY hash_modeField;
@@ -587,7 +587,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_IKE_PHASE1_CAPABILITY_ENTRY {
         
         private IPSEC_IKE_PHASE_TYPE_CAPABILITY_ENTRY ike_phase1_modeField;
@@ -619,7 +619,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_CAPSULATION_MODE_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_capsulation_modeField;
@@ -651,7 +651,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_KEY_MANAGEMENT_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipsec_key_managementField;
@@ -683,7 +683,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IP_TYPE_CAPABILITY_ENTRY {
         
         private string[] ipField;
@@ -715,7 +715,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_POLICY_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_STRING_CAPABILITY_ENTRY nameField;
@@ -843,7 +843,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class IPSEC_RULE_CAPABILITY_ENTRY {
         
         private IPSEC_POLICY_CAPABILITY_ENTRY policyField;

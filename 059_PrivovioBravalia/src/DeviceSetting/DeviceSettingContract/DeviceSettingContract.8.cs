@@ -2,7 +2,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class SMTP_ENTRY {
         
@@ -202,7 +202,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class POP3_USER_ENTRY {
         
@@ -390,7 +390,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class POP3_ENTRY {
         
@@ -458,7 +458,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class APPLETALK_ENTRY {
         
@@ -502,7 +502,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class IPPS_ENTRY {
         
@@ -546,7 +546,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class IPP_ENTRY {
         
@@ -602,7 +602,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class LOGICAL_PRINTER_ENTRY {
         
@@ -670,7 +670,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class NETWARE_ENTRY {
         
@@ -858,7 +858,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class NETBEUI_ENTRY {
         
@@ -938,7 +938,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class IPV6_FILTER_ENTRY {
         
@@ -994,7 +994,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class IPV6_ENTRY {
         

@@ -6,7 +6,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SYSTEM_SETTING_ENTRY {
         
         private ADJUSTMENT_SETTING_ENTRY adjustment_settingField;
@@ -600,7 +600,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class APL_FILTER_CONVERSION_STRING_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_STRING_CAPABILITY_ENTRY startField;
@@ -635,7 +635,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class APL_FILTER_CAPABILITY_ENTRY {
         
         private ON_OFF_TYPE_CAPABILITY_ENTRY usbField;
@@ -709,7 +709,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class JOB_RETENTION_DATA_STORAGE_TYPE_CAPABILITY_ENTRY {
         
         private string[] job_retention_data_storageField;
@@ -744,7 +744,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class STORED_DATA_AUTO_DELETION_TYPE_CAPABILITY_ENTRY {
         
         private string[] stored_data_auto_deletionField;
@@ -779,7 +779,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class JOB_RETENTION_BOX_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY max_quick_copy_jobField;
@@ -827,7 +827,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class PRINT_AREA_ADJUSTMENT_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY landscape_adjustmentField;
@@ -862,7 +862,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class PRINTER_SYSTEM_CAPABILITY_ENTRY {
         
         private VARIABLE_TYPE_NUMERICAL_CAPABILITY_ENTRY form_feed_timeoutField;
@@ -975,7 +975,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class FEEDER_SELECTION_MODE_TYPE_CAPABILITY_ENTRY {
         
         private string[] feeder_selection_modeField;
@@ -1010,7 +1010,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class ZOOM_OUT_OUTPUT_PAPER_SIZE_TYPE_CAPABILITY_ENTRY {
         
         private string[] zoom_out_output_paper_sizeField;
@@ -1045,7 +1045,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class MP_TRAY_FEED_BEHAVIOR_TYPE_CAPABILITY_ENTRY {
         
         private string[] mp_tray_feed_behaviorField;

@@ -3,7 +3,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class CUSTOM_MEDIA_SIZE_ENTRY {
         
         private int widthField;
@@ -107,7 +107,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class AUTO_MEDIA_TYPE_ENTRY {
         
         private string full_color_auto_media_typeField;
@@ -139,7 +139,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class PAPER_HANDLING_SETTING_ENTRY {
         
         private string paper_selectField;
@@ -316,7 +316,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class AUTO_SCALE_PRIORITY_SETTING_ENTRY {
         
         private string auto_scale_priorityField;
@@ -336,7 +336,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SCAN_ORIGINAL_UNDETECTED_ORIGINAL_SETTING_ENTRY {
         
         private string size_confirmationField;
@@ -368,7 +368,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SCAN_ORIGINAL_AUTO_DETECT_SWITCH_ENTRY {
         
         private string _11_x_15Field;
@@ -424,7 +424,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SCAN_ORIGINAL_SETTING_ENTRY {
         
         private CUSTOM_MEDIA_SIZE_ENTRY[] scan_original_custom_sizeField;
@@ -516,7 +516,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SOUND_SETTING_ENTRY {
         
         private int volumeField;
@@ -611,7 +611,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class KEY_BOARD_SETTING_ENTRY {
         
         private string full_key_boardField;
@@ -655,7 +655,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class CENTI_INCH_SWITCH_SETTING_ENTRY {
         
         private string input_inch_centimeter_switch_settingField;
@@ -687,7 +687,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class SECURITY_KIT_SETTING_ENTRY {
         
         private string security_setting_passwordField;
@@ -731,7 +731,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class ENERGY_SAVING_TIMER_ENTRY {
         
         private System.DateTime sleep_in_timerField;
@@ -823,7 +823,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class ENERGY_SAVING_ACTION_ENTRY {
         
         private string enableField;
@@ -903,7 +903,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class OFF_MODE_SETTING_ENTRY {
         
         private string networkField;
@@ -1022,7 +1022,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.printmaker.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class DEEP_SLEEP_SETTING_ENTRY {
         
         private string networkField;

@@ -3,7 +3,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class NETWORK_SETTING_CAPABILITY_ENTRY {
         
         private TCPIP_GENERAL_CAPABILITY_ENTRY tcpip_generalField;
@@ -614,7 +614,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class ENHANCED_RFB_SSL_ENTRY {
         
         private string protocol_modeField;
@@ -670,7 +670,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class RFB_ENTRY {
         
         private string protocol_modeField;
@@ -726,7 +726,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class RFB_SSL_ENTRY
     {
 
@@ -795,7 +795,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class FIRMWARE_UPDATE_ENTRY {
         
         private string modeField;
@@ -899,7 +899,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class FAX_SERVER_POP3_USER_ENTRY
     {
 
@@ -1028,7 +1028,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class FAX_SERVER_SMTP_ENTRY
     {
 
@@ -1277,7 +1277,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devices.example/ws/device-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public class SMTP_MESSAGE_SETTING_ENTRY {
         
         private int mail_size_limitField;

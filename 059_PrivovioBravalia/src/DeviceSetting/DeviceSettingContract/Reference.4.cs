@@ -3,7 +3,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
@@ -51,7 +51,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
@@ -385,7 +385,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
@@ -472,7 +472,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     }
 
     /// <remarks/>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
@@ -1122,7 +1122,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class get_service_informationResponse {
         
         private string resultField;
@@ -1198,7 +1198,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class get_service_informationRequest1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Order=0)]
         public Privovio.Bravalia.DeviceSetting.DeviceSettingContract.get_service_informationRequest get_service_informationRequest;
         
         public get_service_informationRequest1() {
@@ -1216,7 +1216,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class get_service_informationResponse1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Order=0)]
         public Privovio.Bravalia.DeviceSetting.DeviceSettingContract.get_service_informationResponse get_service_informationResponse;
         
         public get_service_informationResponse1() {
@@ -1232,7 +1232,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class get_network_settingRequest {
         
         private string typeField;
@@ -1254,7 +1254,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class get_network_settingResponse {
         
         private string resultField;
@@ -1291,7 +1291,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class get_network_settingRequest1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Order=0)]
         public Privovio.Bravalia.DeviceSetting.DeviceSettingContract.get_network_settingRequest get_network_settingRequest;
         
         public get_network_settingRequest1() {
@@ -1309,7 +1309,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class get_network_settingResponse1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting", Order=0)]
         public Privovio.Bravalia.DeviceSetting.DeviceSettingContract.get_network_settingResponse get_network_settingResponse;
         
         public get_network_settingResponse1() {
@@ -1325,7 +1325,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class set_network_settingRequest {
         
         private string typeField;
@@ -1360,7 +1360,7 @@ namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.devicevendor.example/ws/vendor-wsdl/setting/device_setting")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/setting/device_setting")]
     public partial class set_network_settingResponse {
         
         private string resultField;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using WeldetoThriftService;
 using ThriftDeviceSettings.ValueObjects;
 
 #pragma warning disable 1591

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WeldetoThriftService;
 using ThriftDeviceSettings.ValueObjects;
 using log4net;
 

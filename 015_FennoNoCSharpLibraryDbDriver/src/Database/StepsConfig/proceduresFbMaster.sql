@@ -1,0 +1,21 @@
+-- FennoNo SQL Header
+-- Version procedures of a master database: the version is kept in DATASTORE under system.dbVersion.%dbflag%.
+SET TERM ^ ;
+
+CREATE OR ALTER PROCEDURE P_GET_DB_VERSION
+RETURNS (DB_VERSION VARCHAR(50))
+AS
+BEGIN
+  DB_VERSION = NULL;
+  SELECT FIRST 1 DATA FROM DATASTORE WHERE NAME = 'system.dbVersion.%dbflag%' INTO :DB_VERSION;
+  SUSPEND;
+END^
+
+CREATE OR ALTER PROCEDURE P_SET_DB_VERSION (DB_VERSION VARCHAR(50))
+AS
+BEGIN
+  UPDATE OR INSERT INTO DATASTORE (NAME, DATA) VALUES ('system.dbVersion.%dbflag%', :DB_VERSION) MATCHING (NAME);
+END^
+
+SET TERM ; ^
+COMMIT;

@@ -1,0 +1,10 @@
+namespace Sellerex.Extensions;
+
+public static class EnumerableExtensions
+{
+    public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+    {
+        foreach (T item in source)
+            action(item);
+    }
+}

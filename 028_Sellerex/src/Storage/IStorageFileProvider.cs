@@ -1,0 +1,10 @@
+namespace Sellerex.Storage;
+
+public interface IStorageFileProvider
+{
+    string GetFilePath();
+}
+
+public interface ISecuredStorageFileProvider : IStorageFileProvider
+{
+}

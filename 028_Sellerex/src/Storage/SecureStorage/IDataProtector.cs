@@ -1,0 +1,8 @@
+namespace Sellerex.Storage.SecureStorage;
+
+public interface IDataProtector
+{
+    byte[] Protect(string data);
+
+    string Unprotect(byte[] data);
+}

@@ -1,0 +1,7 @@
+namespace Certificates.Model.Types;
+
+public enum OperationState
+{
+    Success,
+    Fatal,
+}

@@ -1,0 +1,6 @@
+namespace Certificates.Signers;
+
+public enum HashAlgorithm
+{
+    SHA256,
+}

@@ -1,0 +1,121 @@
+/*
+ * Thrift struct GetNewJobLocationResponse of the QUARALOR interface (FennoNo platform). Answer to GetJobLocation: the result code and the path for the new job file.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Thrift;
+using Thrift.Collections;
+using Thrift.Protocol;
+using Thrift.Transport;
+
+namespace Apache.FennoNo
+{
+  [Serializable]
+  public class GetNewJobLocationResponse : TBase
+  {
+    public string Result_code { get; set; }
+
+    public string File_location
+    {
+      get
+      {
+        return _file_location;
+      }
+      set
+      {
+        __isset.file_location = true;
+        this._file_location = value;
+      }
+    }
+
+    private string _file_location;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool file_location;
+    }
+
+    public GetNewJobLocationResponse() {
+    }
+
+    public GetNewJobLocationResponse(string result_code) : this() {
+      this.Result_code = result_code;
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      bool isset_result_code = false;
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == TType.String) {
+              Result_code = iprot.ReadString();
+              isset_result_code = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == TType.String) {
+              File_location = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+      if (!isset_result_code)
+        throw new TProtocolException(TProtocolException.INVALID_DATA);
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("GetNewJobLocationResponse");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      field.Name = "result_code";
+      field.Type = TType.String;
+      field.ID = 1;
+      oprot.WriteFieldBegin(field);
+      oprot.WriteString(Result_code);
+      oprot.WriteFieldEnd();
+      if (File_location != null && __isset.file_location) {
+        field.Name = "file_location";
+        field.Type = TType.String;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(File_location);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      StringBuilder __sb = new StringBuilder("GetNewJobLocationResponse(");
+      __sb.Append("Result_code: ");
+      __sb.Append(Result_code);
+      __sb.Append(",File_location: ");
+      __sb.Append(File_location);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+  }
+
+}

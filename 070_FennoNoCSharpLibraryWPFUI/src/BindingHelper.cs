@@ -1,0 +1,24 @@
+/*
+ * Small helpers for bindings: raises PropertyChanged for a named property and reads a property
+ * value by name.
+ */
+using System.ComponentModel;
+
+namespace FennoNo.CSharp.Library.WPFUI
+{
+    public static class BindingHelper
+    {
+        public static void Notify(PropertyChangedEventHandler handler, object sender, string propertyName)
+        {
+            handler?.Invoke(sender, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The value of the public property propertyName of source, or null when source is null or has no such property.
+        /// </summary>
+        public static object GetPropertyValue(object source, string propertyName)
+        {
+            return source?.GetType().GetProperty(propertyName)?.GetValue(source);
+        }
+    }
+}

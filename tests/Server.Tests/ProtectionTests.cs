@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Diagnostics;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Privovio.Base.Protection;
+using Privovio.Base.Protection.TokenEncryption;
+using Xunit;
+
+namespace Server.Tests
+{
+    /// <summary>
+    /// Installs the test access-token certificate (named in App.config) with its private key in LocalMachine\My, where the
+    /// token generator looks for it: under Mono with its certmgr tool (the store keeps the key beside the certificate).
+    /// </summary>
+    public sealed class TokenCertificateFixture : IDisposable
+    {
+        private readonly X509Certificate2 m_certificate;
+
+        public TokenCertificateFixture()
+        {
+            string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx");
+            m_certificate = new X509Certificate2(pfx, "test", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                using (Process certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -m -p test My \"" + pfx + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    certmgr.StandardOutput.ReadToEnd();
+                    certmgr.WaitForExit();
+                }
+                return;
+            }
+            X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(m_certificate);
+            store.Close();
+        }
+
+        public void Dispose()
+        {
+            X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            store.Remove(m_certificate);
+            store.Close();
+        }
+    }
+
+    public class ProtectionTests : IClassFixture<TokenCertificateFixture>
+    {
+        // Short payloads go straight through the RSA key exchange, long ones (over 245 bytes for a 2048-bit key) through AES.
+        [Theory]
+        [InlineData(40)]
+        [InlineData(1000)]
+        public void AccessTokenRoundTrip(int length)
+        {
+            string payload = new string('x', length - 6) + "ü€-end";
+            ITokenGenerator generator = ProtectionService.Instance.TokenGenerator;
+
+            string token = generator.Encrypt(payload);
+
+            Assert.StartsWith("<~", token);
+            Assert.EndsWith("~>", token);
+            Assert.Equal(payload, generator.Decrypt(token));
+        }
+
+        [Fact]
+        public void TextThatIsNoTokenIsRefused()
+        {
+            ITokenGenerator generator = ProtectionService.Instance.TokenGenerator;
+
+            Assert.Throws<FormatException>(() => generator.Decrypt("not a token"));
+            Assert.Throws<FormatException>(() => generator.Decrypt("<~9jqo^{}~>"));
+        }
+
+        // Token text is the standard Adobe Ascii85 form, so other token readers can decode it.
+        [Fact]
+        public void TokenTextIsAdobeAscii85()
+        {
+            byte[] data = Encoding.ASCII.GetBytes("Man is distinguished");
+            string text = Ascii85.ToAscii85String(data, "<~", "~>");
+            Assert.Equal("<~9jqo^BlbD-BleB1DJ+*+F(f,q~>", text);
+            Assert.Equal(data, Ascii85.FromAscii85String(text, "<~", "~>"));
+
+            byte[] zeros = { 0, 0, 0, 0, 1, 2 };
+            Assert.Equal("<~z!<N~>", Ascii85.ToAscii85String(zeros, "<~", "~>"));
+            Assert.Equal(zeros, Ascii85.FromAscii85String("<~z!<N~>", "<~", "~>"));
+        }
+
+        [Fact]
+        public void PasswordHashIsLowerHexMd5()
+        {
+            IHashGenerator md5 = ProtectionService.Instance.MD5HashGenerator;
+
+            string hash = md5.GenerateHash("password");
+
+            Assert.Equal("5f4dcc3b5aa765d61d8327deb882cf99", hash);
+            Assert.True(md5.IsHash(hash));
+            Assert.False(md5.IsHash("password"));
+            Assert.False(md5.IsHash(null));
+        }
+
+        [Fact]
+        public void StoredPasswordRoundTripAndBadInput()
+        {
+            IPasswordProtector protector = ProtectionService.Instance.PasswordProtector;
+
+            string stored = protector.Protect("smtp-secret");
+
+            Assert.Matches("^[0-9A-F]+$", stored);
+            Assert.NotEqual("smtp-secret", stored);
+            Assert.Equal("smtp-secret", protector.Unprotect(stored));
+            Assert.Throws<ProtectionException>(() => protector.Unprotect("00112233"));
+        }
+    }
+}
