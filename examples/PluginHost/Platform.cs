@@ -91,7 +91,7 @@ public static unsafe class Platform
         *resultJsonSize = bytes.Length - 1;
     }
 
-    internal static string Handle(string service, string operation, string paramsJson)
+    public static string Handle(string service, string operation, string paramsJson)
     {
         JsonObject args = string.IsNullOrEmpty(paramsJson) ? new JsonObject() : JsonNode.Parse(paramsJson)!.AsObject();
         switch (service, operation)
@@ -118,7 +118,7 @@ public static unsafe class Platform
 
             case ("DataStore", "getKeySubtree"):
             {
-                string prefix = args["key"]?.GetValue<string>() + ".";
+                string prefix = args["key"]?.GetValue<string>().TrimEnd('.') + "."; // the SDK asks both as "a.b" and "a.b."
                 var subtree = new JsonObject();
                 lock (sync)
                     foreach (var (key, value) in store.Where(kv => kv.Key.StartsWith(prefix, StringComparison.Ordinal)))

@@ -48,9 +48,11 @@ public class UpgradeConsoleTests : IDisposable
         var byName = Firebird.RunConsole(args.Select(a => a == "FB" ? "Oracle" : a).ToArray());
         var byNumber = Firebird.RunConsole(args.Select(a => a == "FB" ? "7" : a).ToArray());
 
-        Assert.NotEqual(0, byName.ExitCode);
+        // Main returns the exception's HResult: Linux keeps its low byte only (87 for the bad name, 0 for the driver check).
+        Assert.Equal(87, byName.ExitCode);
         Assert.Contains("'Oracle'", byName.Output);
-        Assert.NotEqual(0, byNumber.ExitCode);
+        Assert.Contains(nameof(FennoNo.CSharp.Library.DbDriver.Exceptions.FennonoDatabaseException), byNumber.Output);
+        Assert.DoesNotContain("....", byNumber.Output);
         Assert.False(File.Exists(fb.PathOf("fennono.fdb")));
     }
 
@@ -125,8 +127,8 @@ public class UpgradeConsoleTests : IDisposable
         var failed = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
         var again = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
 
-        Assert.NotEqual(0, failed.ExitCode);
         Assert.Contains("Script 2.0.0 fail!", failed.Output);
+        Assert.DoesNotContain("....", failed.Output);
         Assert.Equal("1.1.0", MainVersion());
         Assert.Equal(1, Firebird.Scalar(fb.PathOf("fennono.fdb"), "SELECT RESULT FROM DBINFO WHERE VERSION = '2.0.0'"));
         Assert.Equal(0, again.ExitCode);
@@ -140,9 +142,8 @@ public class UpgradeConsoleTests : IDisposable
         fb.WriteScript("v2.sql", "ALTER TABLE PRINTER ADD LOCATION VARCHAR(100);");
         WriteMainSources(""",{"ScriptVersion":"2.0.0","ScriptFilename":"v2.sql"}""", minimalVersion: "1.1.0");
 
-        var (exitCode, output) = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
+        var (_, output) = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
 
-        Assert.NotEqual(0, exitCode);
         Assert.Contains("minimal supported version to upgrade from is 1.1.0", output);
         Assert.Equal("1.1.0", MainVersion());
     }

@@ -360,7 +360,7 @@ namespace CertificatesTool.Operation
                         : null;
                 }
             }
-            catch (Exception ex) when (ex is not OutOfMemoryException)
+            catch (Exception ex)
             {
                 exitCode = WellKnownExitCodes.CertificateConvertingError;
                 Log.LogError(EventId, ex, "Certificate converting failed [file='{file}', code={exitCode}]: {message}", package.MainFileName, exitCode, ex.Message);

@@ -1,0 +1,35 @@
+// Stand-in for the printer (a device can't be had here): serves the device's SOAP services over HTTP and its SNMP agent over UDP on localhost, state from device.xml.
+using System;
+using System.IO;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    public static class Program
+    {
+        /// <summary>DeviceStandIn.exe [--http-port 9090] [--snmp-port 161] [--state device.xml]; runs until stdin closes or Ctrl+C.</summary>
+        public static int Main(string[] args)
+        {
+            var options = new DeviceOptions();
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--http-port": options.HttpPort = int.Parse(args[i + 1]); break;
+                    case "--snmp-port": options.SnmpPort = int.Parse(args[i + 1]); break;
+                    case "--state": options.StateFile = args[i + 1]; break;
+                    default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
+                }
+            }
+            using (var device = Device.Start(options))
+            {
+                Console.WriteLine("DeviceStandIn: SOAP on http://localhost:{0}/, SNMP on udp/{1}, state {2}", options.HttpPort, options.SnmpPort, options.StateFile);
+                var stop = new ManualResetEvent(false);
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+                new Thread(() => { try { while (Console.In.ReadLine() != null) { } } catch (IOException) { } stop.Set(); }) { IsBackground = true }.Start();
+                stop.WaitOne();
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,264 @@
+// Stand-in for the printer: HTTP listener that takes SOAP 1.1 / 1.2 (plain or MTOM) requests and hands each to the SoapService
+// whose Name is the last segment of the URL path (or of the body element's namespace), by the body element's name.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace DeviceStandIn
+{
+    public class SoapRequest
+    {
+        public XNamespace Envelope;     // SOAP 1.1 or 1.2 envelope namespace
+        public XElement Header;
+        public XElement Body;           // the first element inside soap:Body
+        public XNamespace Ns { get { return Body.Name.Namespace; } }
+        public DeviceState State;
+
+        /// <summary>The user token of the wsse:Security header (null when there is none).</summary>
+        public string Token
+        {
+            get
+            {
+                var security = Header == null ? null : Header.Elements().FirstOrDefault(h => h.Name.LocalName == "Security");
+                return security == null ? null : security.Value.Trim();
+            }
+        }
+
+        /// <summary>A child value of the body element (null when absent).</summary>
+        public string Value(string name)
+        {
+            var e = Body.Elements().FirstOrDefault(x => x.Name.LocalName == name);
+            return e == null ? null : e.Value;
+        }
+
+        public XElement Child(string name)
+        {
+            return Body.Elements().FirstOrDefault(x => x.Name.LocalName == name);
+        }
+    }
+
+    /// <summary>Raised by a service to answer with a SOAP fault.</summary>
+    public class SoapFaultException : Exception
+    {
+        public string SubCode { get; private set; }
+
+        public SoapFaultException(string subCode, string reason) : base(reason) { SubCode = subCode; }
+    }
+
+    public class SoapServer
+    {
+        public const string Soap11 = "http://schemas.xmlsoap.org/soap/envelope/";
+        public const string Soap12 = "http://www.w3.org/2003/05/soap-envelope";
+        private const string WsAddressing = "http://schemas.xmlsoap.org/ws/2004/08/addressing";
+
+        private readonly DeviceState state;
+        private readonly HttpListener listener = new HttpListener();
+        private readonly Dictionary<string, SoapService> services = new Dictionary<string, SoapService>();
+        private Thread thread;
+
+        public SoapServer(DeviceState state, int port)
+        {
+            this.state = state;
+            listener.Prefixes.Add("http://localhost:" + port + "/");
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            // every SoapService of this assembly is one device service
+            foreach (var type in typeof(SoapService).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(SoapService)) && !t.IsAbstract))
+            {
+                var service = (SoapService)Activator.CreateInstance(type);
+                services[service.Name] = service;
+            }
+        }
+
+        public void Start()
+        {
+            listener.Start();
+            thread = new Thread(Run) { IsBackground = true, Name = "DeviceStandIn SOAP" };
+            thread.Start();
+        }
+
+        public void Stop()
+        {
+            try { listener.Stop(); listener.Close(); } catch (ObjectDisposedException) { }
+        }
+
+        private void Run()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); }
+                catch (Exception) { return; }
+                ThreadPool.QueueUserWorkItem(_ => Serve(context));
+            }
+        }
+
+        private void Serve(HttpListenerContext context)
+        {
+            byte[] answer;
+            string contentType;
+            try
+            {
+                byte[] body;
+                using (var ms = new MemoryStream()) { context.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
+                var envelope = XDocument.Parse(ExtractXml(body, context.Request.ContentType)).Root;
+                var request = new SoapRequest
+                {
+                    Envelope = envelope.Name.Namespace,
+                    Header = envelope.Elements().FirstOrDefault(e => e.Name.LocalName == "Header"),
+                    Body = envelope.Elements().First(e => e.Name.LocalName == "Body").Elements().First(),
+                    State = state
+                };
+                XElement result;
+                int status = 200;
+                try
+                {
+                    result = Dispatch(context.Request.Url.AbsolutePath, request);
+                }
+                catch (SoapFaultException fault)
+                {
+                    result = Fault(request.Envelope, fault.SubCode, fault.Message);
+                    status = 500;
+                }
+                answer = Encoding.UTF8.GetBytes(Wrap(request, result).ToString(SaveOptions.DisableFormatting));
+                contentType = request.Envelope == Soap12 ? "application/soap+xml; charset=utf-8" : "text/xml; charset=utf-8";
+                context.Response.StatusCode = status;
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("DeviceStandIn: " + e);
+                answer = Encoding.UTF8.GetBytes(e.Message);
+                contentType = "text/plain";
+                context.Response.StatusCode = 400;
+            }
+            try
+            {
+                context.Response.ContentType = contentType;
+                context.Response.ContentLength64 = answer.Length;
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+            }
+            catch (Exception) { }
+        }
+
+        private XElement Dispatch(string path, SoapRequest request)
+        {
+            SoapService service;
+            string name = path.TrimEnd('/').Split('/').Last();
+            if (!services.TryGetValue(name, out service))
+            {
+                name = request.Ns.NamespaceName.TrimEnd('/').Split('/').Last();
+                if (!services.TryGetValue(name, out service))
+                {
+                    throw new SoapFaultException("NOT_SUPPORTED", "no service " + path);
+                }
+            }
+            lock (state.Sync)
+            {
+                return service.Handle(request);
+            }
+        }
+
+        /// <summary>The SOAP envelope of a plain request, or the root part of an MTOM (multipart/related) one.</summary>
+        private static string ExtractXml(byte[] body, string contentType)
+        {
+            string text = Encoding.UTF8.GetString(body);
+            if (contentType == null || !contentType.StartsWith("multipart/related", StringComparison.OrdinalIgnoreCase))
+            {
+                return text;
+            }
+            var boundary = contentType.Split(';').Select(p => p.Trim()).First(p => p.StartsWith("boundary=", StringComparison.OrdinalIgnoreCase)).Substring(9).Trim('"');
+            foreach (var part in text.Split(new[] { "--" + boundary }, StringSplitOptions.None))
+            {
+                int headersEnd = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                if (headersEnd < 0) continue;
+                var content = part.Substring(headersEnd + 4).Trim();
+                if (content.StartsWith("<")) return content;   // the root part holds the envelope
+            }
+            throw new InvalidDataException("no SOAP envelope in the MTOM package");
+        }
+
+        private static XElement Wrap(SoapRequest request, XElement result)
+        {
+            XNamespace env = request.Envelope;
+            var header = new XElement(env + "Header");
+            var messageId = request.Header == null ? null : request.Header.Elements().FirstOrDefault(h => h.Name.LocalName == "MessageID");
+            if (messageId != null)
+            {
+                XNamespace wsa = messageId.Name.Namespace;
+                var action = request.Header.Elements().FirstOrDefault(h => h.Name.LocalName == "Action");
+                header.Add(new XElement(wsa + "Action", (action == null ? "" : action.Value) + "Response"),
+                           new XElement(wsa + "RelatesTo", messageId.Value));
+            }
+            return new XElement(env + "Envelope", new XAttribute(XNamespace.Xmlns + "s", env.NamespaceName),
+                header.HasElements ? header : null, new XElement(env + "Body", result));
+        }
+
+        private static XElement Fault(XNamespace env, string subCode, string reason)
+        {
+            if (env == Soap12)
+            {
+                return new XElement(env + "Fault",
+                    new XElement(env + "Code", new XElement(env + "Value", "s:Sender"),
+                        new XElement(env + "Subcode", new XElement(env + "Value", subCode))),
+                    new XElement(env + "Reason", new XElement(env + "Text", new XAttribute(XNamespace.Xml + "lang", "en"), reason)));
+            }
+            return new XElement(env + "Fault", new XElement("faultcode", "s:Client"), new XElement("faultstring", reason),
+                new XElement("detail", subCode));
+        }
+    }
+
+    /// <summary>One device service. Subclasses register their operations (body element name → handler) in the constructor.</summary>
+    public abstract class SoapService
+    {
+        private readonly Dictionary<string, Func<SoapRequest, XElement>> operations = new Dictionary<string, Func<SoapRequest, XElement>>();
+
+        /// <summary>Last segment of the service's URL path (and of its XML namespace), e.g. "device_setting".</summary>
+        public abstract string Name { get; }
+
+        /// <summary>Whether calls need the user token of login_system in the wsse:Security header.</summary>
+        protected virtual bool NeedsToken { get { return true; } }
+
+        protected void On(string operation, Func<SoapRequest, XElement> handler)
+        {
+            operations[operation + "Request"] = handler;
+        }
+
+        public XElement Handle(SoapRequest request)
+        {
+            Func<SoapRequest, XElement> handler;
+            if (!operations.TryGetValue(request.Body.Name.LocalName, out handler))
+            {
+                throw new SoapFaultException("NOT_SUPPORTED", Name + ": no operation " + request.Body.Name.LocalName);
+            }
+            if (NeedsToken && !request.State.IsValidToken(request.Token))
+            {
+                throw new SoapFaultException("AUTHENTICATE_FAILED", "invalid or missing user token");
+            }
+            return handler(request);
+        }
+
+        /// <summary>The answer element "&lt;operation&gt;Response" in the request's namespace with the given children (name, value) —
+        /// a value is a string, a state XElement (copied into the namespace under the given name) or null (left out).</summary>
+        protected static XElement Response(SoapRequest request, params object[] nameValues)
+        {
+            XNamespace ns = request.Ns;
+            var name = request.Body.Name.LocalName;
+            var response = new XElement(ns + (name.Substring(0, name.Length - "Request".Length) + "Response"));
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+            {
+                var childName = (string)nameValues[i];
+                var value = nameValues[i + 1];
+                if (value == null) continue;
+                if (value is XElement) response.Add(DeviceState.InNamespace((XElement)value, ns, childName));
+                else if (value is IEnumerable<XElement>) response.Add(((IEnumerable<XElement>)value).Select(e => DeviceState.InNamespace(e, ns, childName)));
+                else response.Add(new XElement(ns + childName, value));
+            }
+            return response;
+        }
+    }
+}
