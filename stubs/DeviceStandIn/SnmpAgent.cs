@@ -166,7 +166,7 @@ namespace DeviceStandIn
                     entry.Value = type == "INTEGER" ? SnmpPdu.DecodeInt(vb.Data, 0, vb.Data.Length).ToString() : Encoding.UTF8.GetString(vb.Data);
                     break;
             }
-            result = Encode(entry);
+            result = (string)entry.Attribute("kind") == "reset" ? vb : Encode(entry);
             return 0;
         }
 

@@ -52,7 +52,7 @@ public class DriverTests : IDisposable
         var conn = Firebird.Connection(fb.PathOf("fennono.fdb"), true);
         Firebird.CreateDatabase(conn.DbName);
         var driver = Driver(conn);
-        const string newPassword = "n3w'pw";
+        const string newPassword = "n3wPw-1";
 
         await driver.ChangeAdminPasswordAsync(newPassword);
         try

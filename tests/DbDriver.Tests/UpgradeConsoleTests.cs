@@ -64,7 +64,7 @@ public class UpgradeConsoleTests : IDisposable
         Assert.True(exitCode == 0, output);
         Assert.Contains("was created", output);
         Assert.Equal("1.1.0", MainVersion());
-        Assert.Equal(0, Firebird.Scalar(fb.PathOf("fennono.fdb"), "SELECT COUNT(*) FROM PRINTER") is long n ? (int)n : -1);
+        Assert.Equal(0L, Firebird.Scalar(fb.PathOf("fennono.fdb"), "SELECT COUNT(*) FROM PRINTER"));
         Assert.Equal("Step", Firebird.Scalar(fb.PathOf("fennono.fdb"), "SELECT TRIGGEREDBY FROM DBINFO WHERE VERSION = '1.1.0' AND RESULT = 0"));
     }
 

@@ -225,7 +225,7 @@ namespace Privovio.Bravalia.DeviceSetting
                 {
                     break;
                 }
-                filter.Append(ipv4Filter.ip_address + "|");
+                filter.Append(ipv4Filter.ip_address.Value + "|");
 
                 if (String.IsNullOrEmpty(ipv4Filter.subnet_mask.Value))
                 {
@@ -233,7 +233,7 @@ namespace Privovio.Bravalia.DeviceSetting
                 }
                 else
                 {
-                    filter.Append(ipv4Filter.subnet_mask + "|");
+                    filter.Append(ipv4Filter.subnet_mask.Value + "|");
                 }
 
                 foreach (string protocol in ipv4Filter.protocol)

@@ -72,9 +72,15 @@ namespace FennoNo.CSharp.Library.DbDriver.Database.DBInfoTable
                 "RESULTDETAIL VARCHAR(4096))", true);
         }
 
-        public virtual Task<TblDbInfo> GetLastScriptExecutedAsync()
+        /// <summary>
+        /// Null while nothing is recorded, also before the table exists (a database the upgrade has not prepared yet).
+        /// </summary>
+        public virtual async Task<TblDbInfo> GetLastScriptExecutedAsync()
         {
-            return dbFunctionProvider.ExecuteQueryAsync<TblDbInfo>(
+            if (!await ExistAsync())
+                return null;
+
+            return await dbFunctionProvider.ExecuteQueryAsync<TblDbInfo>(
                 "SELECT FIRST 1 ID, VERSION, NAME, TRIGGEREDBY, STARTTIME, FINISHTIME, RESULT, RESULTDETAIL FROM DBINFO " +
                 "WHERE VERSION IS NOT NULL ORDER BY ID DESC", true);
         }

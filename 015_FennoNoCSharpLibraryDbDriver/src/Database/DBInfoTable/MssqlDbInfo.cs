@@ -31,9 +31,12 @@ namespace FennoNo.CSharp.Library.DbDriver.Database.DBInfoTable
                 "TRIGGEREDBY NVARCHAR(50), STARTTIME DATETIME, FINISHTIME DATETIME, RESULT INT, RESULTDETAIL NVARCHAR(4096))", true);
         }
 
-        public override Task<TblDbInfo> GetLastScriptExecutedAsync()
+        public override async Task<TblDbInfo> GetLastScriptExecutedAsync()
         {
-            return dbFunctionProvider.ExecuteQueryAsync<TblDbInfo>(
+            if (!await ExistAsync())
+                return null;
+
+            return await dbFunctionProvider.ExecuteQueryAsync<TblDbInfo>(
                 "SELECT TOP 1 ID, VERSION, NAME, TRIGGEREDBY, STARTTIME, FINISHTIME, RESULT, RESULTDETAIL FROM DBINFO " +
                 "WHERE VERSION IS NOT NULL ORDER BY ID DESC", true);
         }
