@@ -15,6 +15,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorization {
         
         /// <remarks/>
         public AuthenticationAuthorizationService() {
+            ApplicationConfiguration.Keep();
             string urlSetting = System.Configuration.ConfigurationManager.AppSettings["Privovio.Bravalia.AuthenticationAuthorization.AuthenticationAuthorizationService"];
             if ((urlSetting != null)) {
                 this.Url = urlSetting;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using FennoNo.PlugIn.Common;
 using System.IO;
+using FennoNo.PlugIn.Convert2PDF.Converters;
 
 namespace FennoNo.PlugIn.Convert2PDF
 {
@@ -15,6 +16,7 @@ namespace FennoNo.PlugIn.Convert2PDF
         public List<BodyDetails> Body { get; set; }
         public List<AttachtFileDetails> Attachments { get; set; }
     }
+#if HIQPDF_GENERATION // the old EmailParser service; EmailParserService (055) replaces it
     public class EmailParser : Service, IEmailParser
     {
         static TextConverter textConverter;
@@ -55,4 +57,5 @@ namespace FennoNo.PlugIn.Convert2PDF
             return result_json;
         }
     }
+#endif
 }

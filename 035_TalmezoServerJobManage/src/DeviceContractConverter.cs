@@ -2,10 +2,10 @@ using log4net;
 using System;
 using System.Linq;
 using Talmezo.Server.DeviceContract;
-using Talmezo.Server.JobReleaseContract;
+using Talmezo.Server.DeviceJobDataContract;
 using System.Data.SqlClient;
 using System.Transactions;
-using Privovio.Obdera.XpsUtils;
+using PolicyManager.XPS;
 using Talmezo.Server.JobManage;
 using Privovio.Base.Configuration;
 using Privovio.Base.Protection;
@@ -42,7 +42,7 @@ namespace Talmezo.Server.JobManage
             jobinfo.identification_information = new JOB_IDENTIFICATION_ENTRY();
             jobinfo.identification_information.id = job.FennoNoJob.Id.ToString().Replace("-", "");
 
-            jobinfo.friendly_id = FriendlyIdGenerator.GenerateFriendlyID();
+            jobinfo.friendly_id = Privovio.Common.Utils.GenerateFriendlyID();
             if (!string.IsNullOrWhiteSpace(job.FennoNoJob.Paper_size))
             {
                 string[] validPageSizes = new string[] {

@@ -152,17 +152,6 @@ namespace Teldatra.Server.SystemSettings
             string cacheKey = "SystemSetting_" + keyName;
             string ret = cache[cacheKey] as string;
 
-            if (keyName.Equals("MailServerUserPassword") || keyName.Equals("SnmpSetting.SnmpPassword"))
-            {
-                try
-                {
-                    ret = ProtectionService.Instance.PasswordProtector.Unprotect(ret);
-                }
-                catch
-                {
-                    ret = string.Empty;
-                }
-            }
             //If value is not cached, then read it from the data source
             if (ret == null)
             {
@@ -176,7 +165,6 @@ namespace Teldatra.Server.SystemSettings
                         {
                             cache.Set(cacheKey, ret, new DateTimeOffset(DateTime.Now.AddSeconds(5)));
                         }
-                        return ret;
                     }
                     catch (Exception ex)
                     {
@@ -186,6 +174,17 @@ namespace Teldatra.Server.SystemSettings
                     {
                         RwSyncObj.ExitReadLock();
                     }
+                }
+            }
+            if (keyName.Equals("MailServerUserPassword") || keyName.Equals("SnmpSetting.SnmpPassword"))
+            {
+                try
+                {
+                    ret = ProtectionService.Instance.PasswordProtector.Unprotect(ret);
+                }
+                catch
+                {
+                    ret = string.Empty;
                 }
             }
             return ret;

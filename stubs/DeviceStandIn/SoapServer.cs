@@ -166,7 +166,7 @@ namespace DeviceStandIn
         /// <summary>The SOAP envelope of a plain request, or the root part of an MTOM (multipart/related) one.</summary>
         private static string ExtractXml(byte[] body, string contentType)
         {
-            string text = Encoding.UTF8.GetString(body);
+            string text = Encoding.UTF8.GetString(body).TrimStart('\uFEFF');
             if (contentType == null || !contentType.StartsWith("multipart/related", StringComparison.OrdinalIgnoreCase))
             {
                 return text;

@@ -113,7 +113,7 @@ public class DriverTests : IDisposable
         return Driver(Firebird.Connection(logDb, false), new UpgradeSourcePath
         {
             StepsSchema = fb.PathOf("logsteps.json"), SqlSourceFolder = fb.Folder, FirebirdBinPath = Firebird.BinFolder,
-            DatabaseFolder = fb.Folder, LogPath = fb.PathOf("dut.log")
+            DatabaseFolder = fb.Folder
         });
     }
 

@@ -13,6 +13,7 @@ namespace Device.Tests
         [Fact]
         public void Smoke()
         {
+            log4net.Config.BasicConfigurator.Configure();
             using (var device = DeviceStandIn.Device.Start(new DeviceOptions { HttpPort = 19090, SnmpPort = 10161 }))
             {
                 Console.WriteLine("cfg=" + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " v=" + System.Configuration.ConfigurationManager.AppSettings["Fenvevo.Core.Adaptors.Snmp.Port"]);
@@ -20,6 +21,7 @@ namespace Device.Tests
                 Console.WriteLine("val=" + System.Configuration.ConfigurationManager.AppSettings["Privovio.Bravalia.AuthenticationAuthorization.AuthenticationAuthorizationService"]);
                 Console.WriteLine("asm=" + typeof(Privovio.Bravalia.AuthenticationAuthorization.AuthenticationAuthorizationService).Assembly.Location + " dom=" + AppDomain.CurrentDomain.FriendlyName);
                 Console.WriteLine("url=" + new Privovio.Bravalia.AuthenticationAuthorization.AuthenticationAuthorizationService().Url);
+                Console.WriteLine("val2=" + System.Configuration.ConfigurationManager.AppSettings["Privovio.Bravalia.AuthenticationAuthorization.AuthenticationAuthorizationService"]);
                 var aas = new AuthenticationAuthorizationSettingService();
                 var login = aas.Login("http://127.0.0.1:9090", "Admin", "Admin", true);
                 Console.WriteLine("login " + login.result + " " + login.usertoken.token);

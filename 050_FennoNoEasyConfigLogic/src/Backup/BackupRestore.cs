@@ -63,7 +63,11 @@ namespace FennoNo.EasyConfigLogic.Backup
 			WrongOemBackupFile,
 			ImportingSettings,
 			MigratingOemDb,
-			UpgradeStartingServices
+			UpgradeStartingServices,
+			PrepareForRestore,
+			Finished,
+			RestoreKeepServices,
+			RestoreUserRejectedOemDbMigration
 		}
 
 		public enum MetadaDataCheckStatus

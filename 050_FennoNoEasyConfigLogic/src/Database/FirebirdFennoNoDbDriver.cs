@@ -10,7 +10,7 @@ using Sellerex.IO;
 
 namespace FennoNo.EasyConfigLogic.Database
 {
-    internal class FirebirdFennoNoDbDriver : FennoNo.CSharp.Library.DbDriver.Database.FirebirdFennoNoDbDriver
+    internal class FirebirdFennoNoDbDriver : FennoNo.CSharp.Library.DbDriver.Database.FirebirdFennoNoDbDriver, IFennoNoDbManagement
     {
         public const int DbPageSize = 16384;
         public string DbNameAlias => System.IO.Path.GetFileNameWithoutExtension(dbFunctionProvider.DbConn.DbName);
@@ -60,6 +60,11 @@ namespace FennoNo.EasyConfigLogic.Database
             UpgradeHelper.DbPageSizeCache.ClearCache();
 
             return RestoreState.CanContinue;
+        }
+
+        public Task BackupFennoNoDbAsync(BackUp backupConfiguration)
+        {
+            throw new NotImplementedException();
         }
 
         private async Task<bool> IsPrintServerInMasterModeAsync(string pathDatabase)

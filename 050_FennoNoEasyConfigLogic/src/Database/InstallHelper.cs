@@ -7,7 +7,7 @@ using FennoNo.CSharp.Library.DbDriver.Database;
 using FennoNo.CSharp.Library.DbDriver.Events;
 using FennoNo.EasyConfigLogic.Configuration;
 using FennoNo.EasyConfigLogic.Exceptions;
-using static FennoNo.EasyConfigLogic.UpgradeHelper;
+using static FennoNo.EasyConfigLogic.Database.UpgradeHelper;
 
 namespace FennoNo.EasyConfigLogic.Database;
 

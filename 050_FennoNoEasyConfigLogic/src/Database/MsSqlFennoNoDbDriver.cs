@@ -7,7 +7,7 @@ namespace FennoNo.EasyConfigLogic.Database;
 public class MsSqlFennoNoDbDriver : FennoNo.CSharp.Library.DbDriver.Database.MsSqlFennoNoDbDriver, IFennoNoDbManagement
 {
   public MsSqlFennoNoDbDriver(IDatabaseProvider provider, bool isMainDatabase, bool isMaster = false)
-    : base(provider, isMainDatabase, isMaster, UpgradeHelper.GetUpgradeSourcePath(provider.DbConn))
+    : base(provider, isMainDatabase, isMaster, UpgradeHelper.GetUpgradeSourcePath((FennonoDatabaseConnection)provider.DbConn))
   {
   }
 

@@ -20,6 +20,7 @@ using FennoNo.EasyConfigLogic.Services;
 using FennoNo.EasyConfigLogic.Tools;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
+using File = System.IO.File;
 
 namespace FennoNo.EasyConfigLogic.Database
 {
@@ -226,7 +227,7 @@ namespace FennoNo.EasyConfigLogic.Database
         /// Upgrade component.
         /// </summary>
         /// <returns></returns>
-        public static async Task<DatabaseVersion> UpgradeAsync(bool isMainDatabase, bool notifyDone = true, bool startServicesAfterUpgrade = true)
+        public static async Task<DatabaseVersion> UpgradeAsync(bool isMainDatabase = true, bool notifyDone = true, bool startServicesAfterUpgrade = true)
         {
             // Pre upgrade
             await PreUpgradeAsync();
@@ -349,7 +350,7 @@ namespace FennoNo.EasyConfigLogic.Database
             UpgradeOperationNotifier.Invoke(null, new StepUpgradeNotificationEventArgs(Status.UpgradeDone));
         }
 
-        public static async Task<bool> UpdateDbSweepAsync(bool isMainDatabase, int frequency, bool force = false)
+        public static async Task<bool> UpdateDbSweepAsync(bool isMainDatabase = true, int frequency = 0, bool force = false)
         {
             var databaseConnection = isMainDatabase ? Constants.FennonoDatabaseConnection : Constants.FennonoLogDatabaseConnection;
             log.Info($"Updating Sweep property for database {databaseConnection.DbName}");

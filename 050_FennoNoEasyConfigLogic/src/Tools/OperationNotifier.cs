@@ -11,7 +11,8 @@ public enum NotificationType
 {
     Info,
     Warning,
-    Error
+    Error,
+    Progress
 }
 
 public class OperationNotificationEventArgs : EventArgs

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using FennoNo.CSharp.Library.WPFUI.SideMenu;
@@ -51,7 +52,8 @@ namespace ConfigurationControls
 
         private void TerminalDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (terminalDataGrid.SelectedItem is Terminal terminal)
+            var settingsPage = sideMenuBar.Items.OfType<SideMenuItem>().Select(i => i.PageContained).OfType<SettingsPage>().FirstOrDefault();
+            if (settingsPage != null && terminalDataGrid.SelectedItem is Terminal terminal)
             {
                 settingsPage.LoadTerminalSettings(terminal);
             }

@@ -41,7 +41,8 @@ public class HtmlConverter
             _browser = await _playwright.Chromium.LaunchAsync(new()
             {
                 Headless = true,
-                ExecutablePath = Path.Combine(
+                // setting fennono_chromium_path (environment) names another Chromium, e.g. Debian's /usr/bin/chromium
+                ExecutablePath = Environment.GetEnvironmentVariable("fennono_chromium_path") ?? Path.Combine(
                     Path.GetDirectoryName(Environment.ProcessPath),
                     "chrome-headless-shell-win64",
                     "chrome-headless-shell.exe"

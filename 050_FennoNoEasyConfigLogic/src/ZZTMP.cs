@@ -1,0 +1,1 @@
+namespace Sellerex.System { internal class TmpPlaceholder {} }

@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using Privovio.Base.Configuration;
+using Xunit;
+
+// The libraries keep process-wide state (Configuration, the settings, event bus and scheduler singletons): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ServerLibraries.Tests
+{
+    /// <summary>The server's Configuration, set once for the test run in a folder of its own, removed at exit.</summary>
+    internal static class TestEnvironment
+    {
+        private static readonly object s_sync = new object();
+        private static string s_root;
+
+        public static void Initialize()
+        {
+            lock (s_sync)
+            {
+                if (s_root != null)
+                {
+                    return;
+                }
+                s_root = Path.Combine(Path.GetTempPath(), "ServerLibraries.Tests." + Guid.NewGuid().ToString("N"));
+                Configuration.Initialize(s_root, "PMServer", "server", true);
+                AppDomain.CurrentDomain.ProcessExit += delegate
+                {
+                    try
+                    {
+                        Directory.Delete(s_root, true);
+                    }
+                    catch (IOException)
+                    {
+                    }
+                };
+            }
+        }
+    }
+}
