@@ -103,11 +103,11 @@ namespace FennoNo.PlugIn.OfficePlugin
             var maxEndTime = timeout == 0 ? DateTime.MaxValue : DateTime.Now.AddMilliseconds(timeout);
 
             var oOfficePath = GetOfficeInstallationPathInternal();
-            var exePath = "soffice.exe";
+            var exePath = OperatingSystem.IsWindows() ? "soffice.exe" : "soffice";
 
             if (String.IsNullOrEmpty(oOfficePath))
             {
-                string? exeFullPath = Environment.GetEnvironmentVariable("PATH").Split(';').Select(x => Path.Combine(x, exePath)).Where(x => File.Exists(x)).FirstOrDefault();
+                string? exeFullPath = Environment.GetEnvironmentVariable("PATH").Split(Path.PathSeparator).Select(x => Path.Combine(x, exePath)).Where(x => File.Exists(x)).FirstOrDefault();
                 if (exeFullPath != null)
                 {
                     exePath = exeFullPath;
@@ -194,6 +194,12 @@ namespace FennoNo.PlugIn.OfficePlugin
         private static RegistryKey RegistryKeyOpenLibreKey()
         {
             IsInstalled = false;
+
+            if (!OperatingSystem.IsWindows()) // no registry here: installed when soffice is on PATH, where RunOffice finds it
+            {
+                IsInstalled = Environment.GetEnvironmentVariable("PATH").Split(Path.PathSeparator).Any(x => File.Exists(Path.Combine(x, "soffice")));
+                return null;
+            }
 
             RegistryKey soKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\LibreOffice\UNO\InstallPath", false);
             if (soKey is null)

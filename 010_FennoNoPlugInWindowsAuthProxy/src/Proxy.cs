@@ -111,7 +111,7 @@ internal class Proxy
             if (context.Request.Headers.ContainsKey(TrustedUserHeader))
             {
                 PluginAPI.LogDebug($"Trusted-User cannot be set from outside, authentication denied" +
-                                   $" | User={context.User.Identity.Name} | Method={authenticationMethod}", sendTo: remoteIpAddress);
+                                   $" | User={context.User.Identity.Name} | Method={authenticationMethod}", data: remoteIpAddress);
 
                 context.Response.StatusCode = StatusCodes.Status400BadRequest;
 
@@ -120,7 +120,7 @@ internal class Proxy
             else if (authenticationMethod == NegotiateMethod.NTLM && _options.SecurityOptions.KerberosOnly)
             {
                 PluginAPI.LogDebug($"NTLM is not allowed, authentication denied. " +
-                    $" | User={context.User.Identity.Name} | Method={authenticationMethod}", sendTo: remoteIpAddress);
+                    $" | User={context.User.Identity.Name} | Method={authenticationMethod}", data: remoteIpAddress);
 
                 context.Response.StatusCode = StatusCodes.Status401Unauthorized;
 
@@ -129,7 +129,7 @@ internal class Proxy
             else
             {
                 PluginAPI.LogDebug($"User authenticated | User={context.User.Identity.Name}" +
-                    $" | Method={authenticationMethod}", sendTo: remoteIpAddress);
+                    $" | Method={authenticationMethod}", data: remoteIpAddress);
 
                 await next.Invoke();
             }

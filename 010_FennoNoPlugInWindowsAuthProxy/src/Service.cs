@@ -76,14 +76,14 @@ ProxyPort: windowsAuthenticationPort);
 
         _serviceRegistry?.RegisterService(new Common.Proxy.Service(
             Name: "Windows Authentication Proxy",
-            ReferenceName: WindowsAuthenticationReferenceName,
+            Reference: WindowsAuthenticationReferenceName,
             Scheme: "http",
             Url: "/auth/iwa",
-            Protocol: "TCP",
+            Type: "TCP",
             Tags: "authentication,proxy",
             Port: _negotiateProxy.Port,
             Description: "Windows Authentication proxy for FennoNo plugin",
-            DomainName: "localhost"));
+            Hostname: "localhost"));
 
         PluginAPI.LogInfo($"Windows Authentication proxy started | Port={_negotiateProxy.Port}");
     }

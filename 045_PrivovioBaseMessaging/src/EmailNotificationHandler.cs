@@ -83,7 +83,14 @@ namespace Privovio.Base.Messaging
                     }
                     else
                     {
-                        client.UseDefaultCredentials = true;
+                        try
+                        {
+                            client.UseDefaultCredentials = true;
+                        }
+                        catch (NotImplementedException)
+                        {
+                            // Mono has no default credentials: the mail goes out without logging in.
+                        }
                     }
                     if (logger.IsInfoEnabled)
                     {

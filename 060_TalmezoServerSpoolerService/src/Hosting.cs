@@ -65,8 +65,11 @@ namespace Talmezo.Server.SpoolerService
                         var eventAddressUri = GenerateMachineNameUri(ConfigurationManager.AppSettings["eventAddress"]);
 
                         serviceHost = new ServiceHost(typeof (SpoolerService), spoolerServiceUri);
+                        var eventBinding = new CustomBinding("WsDualHttpBinding_SubscriptionService");
+                        if (eventBinding.Elements.Count == 0) // Mono reads no binding elements from config and has no WS-Dual HTTP
+                            eventBinding = new CustomBinding(new TextMessageEncodingBindingElement(), new HttpTransportBindingElement());
                         serviceHost.AddServiceEndpoint(typeof (ISubscriptionService),
-                            new CustomBinding("WsDualHttpBinding_SubscriptionService"), eventAddressUri);
+                            eventBinding, eventAddressUri);
 
                         var behavior = new UseRequestHeadersForMetadataAddressBehavior();
                         serviceHost.Description.Behaviors.Add(behavior);

@@ -18,6 +18,22 @@ namespace DeviceStandIn
         public XElement Body;           // the first element inside soap:Body
         public XNamespace Ns { get { return Body.Name.Namespace; } }
         public DeviceState State;
+        public string Path;
+
+        /// <summary>Namespace of the data elements inside the body element: that of the received ones, else the device's
+        /// namespace base (device.xml) joined with the service's URL path after /ws/km-wsdl/.</summary>
+        public XNamespace DataNs
+        {
+            get
+            {
+                var child = Body.Elements().FirstOrDefault();
+                if (child != null && child.Name.Namespace != XNamespace.None) return child.Name.Namespace;
+                if (Body.Name.Namespace != XNamespace.None) return Body.Name.Namespace;
+                const string marker = "/ws/km-wsdl/";
+                int at = Path.IndexOf(marker, StringComparison.Ordinal);
+                return (string)State.Root.Attribute("namespace_base") + (at < 0 ? Path.TrimStart('/') : Path.Substring(at + marker.Length)).TrimEnd('/');
+            }
+        }
 
         /// <summary>The user token of the wsse:Security header (null when there is none).</summary>
         public string Token
@@ -111,7 +127,8 @@ namespace DeviceStandIn
                     Envelope = envelope.Name.Namespace,
                     Header = envelope.Elements().FirstOrDefault(e => e.Name.LocalName == "Header"),
                     Body = envelope.Elements().First(e => e.Name.LocalName == "Body").Elements().First(),
-                    State = state
+                    State = state,
+                    Path = context.Request.Url.AbsolutePath
                 };
                 XElement result;
                 int status = 200;
@@ -125,12 +142,23 @@ namespace DeviceStandIn
                     status = 500;
                 }
                 answer = Encoding.UTF8.GetBytes(Wrap(request, result).ToString(SaveOptions.DisableFormatting));
+                if (Environment.GetEnvironmentVariable("DEVICE_STANDIN_TRACE") != null) Console.Error.WriteLine("REQ " + envelope + "\nRSP " + Encoding.UTF8.GetString(answer));
                 contentType = request.Envelope == Soap12 ? "application/soap+xml; charset=utf-8" : "text/xml; charset=utf-8";
+                if (context.Request.ContentType != null && context.Request.ContentType.StartsWith("multipart/related", StringComparison.OrdinalIgnoreCase))
+                {
+                    // an MTOM request gets an MTOM package with the envelope as its only (root) part
+                    const string boundary = "device-standin-mime-boundary";
+                    var package = "--" + boundary + "\r\nContent-ID: <root.message@device>\r\nContent-Transfer-Encoding: 8bit\r\n" +
+                        "Content-Type: application/xop+xml;charset=utf-8;type=\"application/soap+xml\"\r\n\r\n" +
+                        Encoding.UTF8.GetString(answer) + "\r\n--" + boundary + "--\r\n";
+                    answer = Encoding.UTF8.GetBytes(package);
+                    contentType = "multipart/related; type=\"application/xop+xml\"; boundary=\"" + boundary + "\"; start=\"<root.message@device>\"; start-info=\"application/soap+xml\"";
+                }
                 context.Response.StatusCode = status;
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine("DeviceStandIn: " + e);
+                Console.Error.WriteLine("DeviceStandIn: " + e + (Environment.GetEnvironmentVariable("DEVICE_STANDIN_TRACE") != null ? "\nCT " + context.Request.ContentType : ""));
                 answer = Encoding.UTF8.GetBytes(e.Message);
                 contentType = "text/plain";
                 context.Response.StatusCode = 400;
@@ -171,14 +199,9 @@ namespace DeviceStandIn
             {
                 return text;
             }
-            var boundary = contentType.Split(';').Select(p => p.Trim()).First(p => p.StartsWith("boundary=", StringComparison.OrdinalIgnoreCase)).Substring(9).Trim('"');
-            foreach (var part in text.Split(new[] { "--" + boundary }, StringSplitOptions.None))
-            {
-                int headersEnd = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
-                if (headersEnd < 0) continue;
-                var content = part.Substring(headersEnd + 4).Trim();
-                if (content.StartsWith("<")) return content;   // the root part holds the envelope
-            }
+            // the root part holds the envelope (MIME headers may come inside the body, and writers differ in delimiters)
+            var match = System.Text.RegularExpressions.Regex.Match(text, @"<(\w+:)?Envelope[\s>].*</\1Envelope>", System.Text.RegularExpressions.RegexOptions.Singleline);
+            if (match.Success) return match.Value;
             throw new InvalidDataException("no SOAP envelope in the MTOM package");
         }
 
@@ -242,13 +265,14 @@ namespace DeviceStandIn
             return handler(request);
         }
 
-        /// <summary>The answer element "&lt;operation&gt;Response" in the request's namespace with the given children (name, value) —
+        /// <summary>The answer element "&lt;operation&gt;Response" (in the namespace of the request's body element) with the given children
+        /// (in the data namespace) (name, value) —
         /// a value is a string, a state XElement (copied into the namespace under the given name) or null (left out).</summary>
         protected static XElement Response(SoapRequest request, params object[] nameValues)
         {
-            XNamespace ns = request.Ns;
+            XNamespace ns = request.DataNs;
             var name = request.Body.Name.LocalName;
-            var response = new XElement(ns + (name.Substring(0, name.Length - "Request".Length) + "Response"));
+            var response = new XElement(request.Ns + (name.Substring(0, name.Length - "Request".Length) + "Response"));
             for (int i = 0; i + 1 < nameValues.Length; i += 2)
             {
                 var childName = (string)nameValues[i];

@@ -46,7 +46,7 @@ public class UpgradeTests : IDisposable
         var steps = new List<UpgradeHelper.Status>();
         void OnStep(object s, UpgradeNotificationEventArgs e)
         {
-            if (e is StepUpgradeNotificationEventArgs step) steps.Add(step.Step);
+            if (e is FennoNo.EasyConfigLogic.Database.StepUpgradeNotificationEventArgs step) steps.Add(step.Step);
         }
         UpgradeOperationNotifier.OnUpgradeProcessCall += OnStep;
         try
@@ -59,8 +59,8 @@ public class UpgradeTests : IDisposable
         }
 
         Assert.Equal("1.1.0", Installation.Scalar(inst.LogDb, "SELECT DB_VERSION FROM P_GET_DB_VERSION"));
-        Assert.Equal(0, Installation.Scalar(inst.LogDb, "SELECT COUNT(*) FROM TBLLOGRECORDS"));
-        Assert.Equal(0, Installation.Scalar(inst.MainDb, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'TBLMAIN110'"));
+        Assert.Equal(0L, Installation.Scalar(inst.LogDb, "SELECT COUNT(*) FROM TBLLOGRECORDS"));
+        Assert.Equal(0L, Installation.Scalar(inst.MainDb, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'TBLMAIN110'"));
         Assert.Contains(UpgradeHelper.Status.UpgradeStoppingServices, steps);
         Assert.Contains(UpgradeHelper.Status.UpgradeUpdatingExternalSettings, steps);
         Assert.Contains(inst.Calls, c => c.StartsWith("api:Set log"));
@@ -75,7 +75,7 @@ public class UpgradeTests : IDisposable
 
         await RunUpgradeCommandChainAsync();
 
-        Assert.Equal(0, Installation.Scalar(inst.LogDb, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'TBLLOGRECORDS'"));
+        Assert.Equal(0L, Installation.Scalar(inst.LogDb, "SELECT COUNT(*) FROM RDB$RELATIONS WHERE RDB$RELATION_NAME = 'TBLLOGRECORDS'"));
         Assert.Equal(new[] { "settings:update" }, inst.Calls);
     }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using MimeKit;
 using Privovio.Base.Messaging;
+using Privovio.Base.Protection;
 using Teldatra.Server.SystemSettings;
 using Xunit;
 
@@ -95,7 +96,6 @@ namespace ServerLibraries.Tests
         [Fact]
         public void NotificationMailReachesSmtpServer()
         {
-            log4net.Config.BasicConfigurator.Configure();
             using (SmtpListener smtp = new SmtpListener())
             {
                 NotificationHandler.Init(MailSettings("127.0.0.1", smtp.Port.ToString()));
@@ -115,6 +115,29 @@ namespace ServerLibraries.Tests
                 MailboxAddress from = (MailboxAddress)mail.From[0];
                 Assert.Equal("pmserver@example.com", from.Address);
                 Assert.Equal("Print Manager", from.Name);
+                Assert.Null(smtp.Credentials);
+            }
+        }
+
+        // With a user name the mail server is logged in to, with the stored (protected) password decoded.
+        [Fact]
+        public void NotificationMailLogsInWithStoredPassword()
+        {
+            using (SmtpListener smtp = new SmtpListener())
+            {
+                Dictionary<string, string> settings = MailSettings("127.0.0.1", smtp.Port.ToString());
+                settings[Const.KEY_MAIL_SERVER_USER_NAME] = "pmserver";
+                settings[Const.KEY_MAIL_SERVER_USER_PASSWORD] = ProtectionService.Instance.PasswordProtector.Protect("s3cret pw");
+                NotificationHandler.Init(settings);
+                NotificationDetail detail = new NotificationDetail(Const.NOTIFICATION_TYPE_EMAIL);
+                detail.Target = new[] { "admin@example.com" };
+                detail.Subject = "Job log";
+                detail.Content = "1500 jobs";
+
+                EventManagerFactory.GetEventManager().FireNotification(detail);
+
+                Assert.NotNull(smtp.WaitForMessage(TimeSpan.FromSeconds(20)));
+                Assert.Equal("pmserver:s3cret pw", smtp.Credentials);
             }
         }
 

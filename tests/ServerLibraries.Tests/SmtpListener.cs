@@ -8,7 +8,7 @@ using MimeKit;
 
 namespace ServerLibraries.Tests
 {
-    /// <summary>A one-mail SMTP server on a free loopback port: takes one message and keeps it.</summary>
+    /// <summary>A one-mail SMTP server on a free loopback port: takes one message (offering AUTH PLAIN and LOGIN) and keeps it.</summary>
     internal sealed class SmtpListener : IDisposable
     {
         private readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
@@ -22,6 +22,9 @@ namespace ServerLibraries.Tests
             m_thread = new Thread(Serve) { IsBackground = true };
             m_thread.Start();
         }
+
+        /// <summary>"user:password" given with AUTH, null if the client didn't authenticate.</summary>
+        public string Credentials { get; private set; }
 
         public int Port
         {
@@ -52,7 +55,7 @@ namespace ServerLibraries.Tests
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        System.IO.File.AppendAllText("/tmp/smtp.log", line + "\n"); string command = line.ToUpperInvariant();
+                        string command = line.ToUpperInvariant();
                         if (command.StartsWith("DATA"))
                         {
                             writer.WriteLine("354 end with <CRLF>.<CRLF>");
@@ -64,6 +67,25 @@ namespace ServerLibraries.Tests
                             m_message = MimeMessage.Load(new MemoryStream(Encoding.ASCII.GetBytes(data.ToString())));
                             writer.WriteLine("250 OK");
                             m_received.Set();
+                        }
+                        else if (command.StartsWith("EHLO"))
+                        {
+                            writer.WriteLine("250-localhost");
+                            writer.WriteLine("250 AUTH PLAIN LOGIN");
+                        }
+                        else if (command.StartsWith("AUTH PLAIN"))
+                        {
+                            string[] plain = FromBase64(line.Substring("AUTH PLAIN ".Length)).Split('\0');
+                            Credentials = plain[1] + ":" + plain[2];
+                            writer.WriteLine("235 OK");
+                        }
+                        else if (command.StartsWith("AUTH LOGIN"))
+                        {
+                            writer.WriteLine("334 VXNlcm5hbWU6");
+                            string user = FromBase64(reader.ReadLine());
+                            writer.WriteLine("334 UGFzc3dvcmQ6");
+                            Credentials = user + ":" + FromBase64(reader.ReadLine());
+                            writer.WriteLine("235 OK");
                         }
                         else if (command.StartsWith("QUIT"))
                         {
@@ -77,10 +99,15 @@ namespace ServerLibraries.Tests
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                System.IO.File.AppendAllText("/tmp/smtp.log", ex + "\n");
+                // listener stopped
             }
+        }
+
+        private static string FromBase64(string text)
+        {
+            return Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim()));
         }
     }
 }

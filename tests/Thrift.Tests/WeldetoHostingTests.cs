@@ -62,7 +62,7 @@ namespace Thrift.Tests
                 { WeldetoConstants.DEVICE_SETTING_SERVER_HOSTNAME, "pmserver.example.test" },
             }));
 
-            Assert.True(response.Result_code == WeldetoConstants.RESULTCODE_SUCCESS, response.ToString() + (response.Setting_results == null ? "" : string.Join(";", response.Setting_results)));
+            Assert.Equal(WeldetoConstants.RESULTCODE_SUCCESS, response.Result_code);
             Assert.Equal("PERMIT", device.State.At("authentication_authorization_setting/user_authentication_setting/pin_login").Value);
             Assert.Equal("6", Oid(AuthEnableOid));
             Assert.Equal("pmserver.example.test", Oid(AuthServerHostOid));

@@ -12,7 +12,7 @@ using Microsoft.Office.Interop.Excel;
 
 using FennoNo.PlugIn.OfficePlugin.MSOffice.Data;
 using FennoNo.PlugIn.OfficePlugin.Utils;
-using FennoNo.PlugIn.OfficePlugin.Utils.FirewallControl;
+using static FennoNo.PlugIn.OfficePlugin.Utils.FirewallControl;
 
 namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 {
@@ -141,7 +141,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             }
             catch (Exception ex)
             {
-                Log(args, @"Ole faild: " + ex.Message, Utils.Log.ELogRecordType.ErrorLR); ;
+                Log(args, @"Ole faild: " + ex.Message, global::Log.ELogRecordType.Error); ;
             }
             finally
             {
@@ -277,7 +277,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 catch (WellKnownExcel0x800ac472Exception)
                 {
                     tryNr++;
-                    Log(args, $"{WorkAround0x800ac472ExceptionString}. Conversion try {tryNr}/{retryNr}.", Utils.Log.ELogRecordType.ErrorLR);
+                    Log(args, $"{WorkAround0x800ac472ExceptionString}. Conversion try {tryNr}/{retryNr}.", global::Log.ELogRecordType.Error);
                     if (tryNr >= WorkAround0x800ac472MaxTryCount)
                     {
                         args.Error = WorkAround0x800ac472ExceptionString;
@@ -290,7 +290,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                     {
                         //Workaround 0x800ac472 ("What do you expect?").
                         tryNr++;
-                        Log(args, $"{NullRefMessage}. Conversion try {tryNr}/{retryNr}.", Utils.Log.ELogRecordType.ErrorLR);
+                        Log(args, $"{NullRefMessage}. Conversion try {tryNr}/{retryNr}.", global::Log.ELogRecordType.Error);
                         if (tryNr >= WorkAround0x800ac472MaxTryCount)
                         {
                             args.Error = NullRefMessage;
@@ -356,7 +356,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 }
 
                 sw.Stop();
-                Log(args, $"Excel conversion time: {sw.ElapsedMilliseconds} [ms]", Utils.Log.ELogRecordType.InfoRR);
+                Log(args, $"Excel conversion time: {sw.ElapsedMilliseconds} [ms]", global::Log.ELogRecordType.Info);
             }
 
             return result;
@@ -365,7 +365,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
         #region Private static method
 
         private static void Log(
-            ConvertArgs args, string message, Log.ELogRecordType type = Utils.Log.ELogRecordType.NothingLR,
+            ConvertArgs args, string message, Log.ELogRecordType type = global::Log.ELogRecordType.Debug,
             [CallerLineNumber] int line = -1, [CallerFilePath] string sourcePath = null)
         {
             args.LogCallBack(

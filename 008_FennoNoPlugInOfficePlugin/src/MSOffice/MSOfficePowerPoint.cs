@@ -8,7 +8,7 @@ using Microsoft.Office.Interop.PowerPoint;
 
 using FennoNo.PlugIn.OfficePlugin.MSOffice.Data;
 using FennoNo.PlugIn.OfficePlugin.Utils;
-using FennoNo.PlugIn.OfficePlugin.Utils.FirewallControl;
+using static FennoNo.PlugIn.OfficePlugin.Utils.FirewallControl;
 using Mso = Microsoft.Office.Interop.PowerPoint;
 
 namespace FennoNo.PlugIn.OfficePlugin.MSOffice
@@ -131,7 +131,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             }
             catch (Exception ex)
             {
-                Log(args, @"Ole faild: " + ex.Message, Utils.Log.ELogRecordType.ErrorLR);
+                Log(args, @"Ole faild: " + ex.Message, global::Log.ELogRecordType.Error);
             }
             finally
             {
@@ -249,7 +249,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
         #region Private static method
 
         private static void Log(
-            ConvertArgs args, string message, Log.ELogRecordType type = Utils.Log.ELogRecordType.NothingLR,
+            ConvertArgs args, string message, Log.ELogRecordType type = global::Log.ELogRecordType.Debug,
             [CallerLineNumber] int line = -1, [CallerFilePath] string sourcePath = null)
         {
             args.LogCallBack(

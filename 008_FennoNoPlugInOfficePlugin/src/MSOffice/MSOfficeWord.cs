@@ -129,7 +129,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 			}
 			catch ( Exception cEx )
 			{
-				Log(args , $"Ole faild: {cEx.Message}" , ConvertArgs.Log.ELogRecordType.Error);
+				Log(args , $"Ole faild: {cEx.Message}" , global::Log.ELogRecordType.Error);
 			}
 			finally
 			{
@@ -383,7 +383,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 		/// caller's line and file, filled in by the caller-info attributes, to args.LogCallBack
 		/// with null as the third argument.
 		/// </summary>
-		private static void Log( ConvertArgs args , string message , ConvertArgs.Log.ELogRecordType type = ConvertArgs.Log.ELogRecordType.Info , [CallerLineNumber]int line = -1 , [CallerFilePath]string sourcePath = null )
+		private static void Log( ConvertArgs args , string message , global::Log.ELogRecordType type = global::Log.ELogRecordType.Info , [CallerLineNumber]int line = -1 , [CallerFilePath]string sourcePath = null )
 		{
 			args.LogCallBack(
 				$"{DateTime.Now:o} {message}" ,

@@ -150,7 +150,7 @@ public static class MsOffice
         Lazy<bool> excel = new Lazy<bool>(() => false);
         Lazy<bool> powerPoint = new Lazy<bool>(() => false);
             
-        var key = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Office");
+        var key = Registry.LocalMachine?.OpenSubKey(@"Software\Microsoft\Office"); // null: no registry on this system
         if (key == null)
         {
             return false;

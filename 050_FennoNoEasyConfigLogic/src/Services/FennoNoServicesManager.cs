@@ -36,9 +36,17 @@ namespace FennoNo.EasyConfigLogic.Services
 
         public static Task StopAllServicesAsync() => StopAllServicesExceptAsync();
 
-        /// <summary>Stops the product's services in reverse start order, leaving the named ones running.</summary>
+        /// <summary>
+        /// Stops the product's services in reverse start order, leaving the named ones running. When the database server is
+        /// among them, the pooled connections to it are dropped too, so nothing holds its database files open.
+        /// </summary>
         public static async Task StopAllServicesExceptAsync(params string[] exceptServices)
         {
+            if (!exceptServices.Contains(Constants.FirebirdService, StringComparer.OrdinalIgnoreCase))
+            {
+                FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+            }
+
             foreach (var service in Installed(Constants.FennoNoServices.Reverse()).Except(exceptServices, StringComparer.OrdinalIgnoreCase))
             {
                 log.Info($"Stopping service {service}");

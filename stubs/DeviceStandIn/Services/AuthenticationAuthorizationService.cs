@@ -27,7 +27,6 @@ namespace DeviceStandIn.Services
             {
                 return Response(request, "result", "INVALID_PASSWORD_OR_USERID_ERROR");
             }
-            XNamespace ns = request.Ns;
             var usertoken = new XElement("usertoken", new XElement("encode", "BASE64"), new XElement("token", request.State.IssueToken(user)));
             return Response(request, "usertoken", usertoken, "result", "SUCCESS");
         }
