@@ -122,18 +122,7 @@ namespace Weldeto.Server
     [System.Serializable]
     public class SetDeviceSetting_args : Thrift.Protocol.TBase
     {
-      public Weldeto.Server.SetDeviceSettingRequest Request
-      {
-        get
-        {
-          return _request;
-        }
-        set
-        {
-          __isset.request = true;
-          this._request = value;
-        }
-      }
+      public Weldeto.Server.SetDeviceSettingRequest Request { get { return _request; } set { __isset.request = true; this._request = value; } }
 
       private Weldeto.Server.SetDeviceSettingRequest _request;
 
@@ -196,18 +185,7 @@ namespace Weldeto.Server
     [System.Serializable]
     public class SetDeviceSetting_result : Thrift.Protocol.TBase
     {
-      public Weldeto.Server.SetDeviceSettingResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public Weldeto.Server.SetDeviceSettingResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private Weldeto.Server.SetDeviceSettingResponse _success;
 

@@ -908,96 +908,19 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetUserInfo_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
-      public string Card_data
-      {
-        get
-        {
-          return _card_data;
-        }
-        set
-        {
-          __isset.card_data = true;
-          this._card_data = value;
-        }
-      }
+      public string Card_data { get { return _card_data; } set { __isset.card_data = true; this._card_data = value; } }
 
-      public string Card_id
-      {
-        get
-        {
-          return _card_id;
-        }
-        set
-        {
-          __isset.card_id = true;
-          this._card_id = value;
-        }
-      }
+      public string Card_id { get { return _card_id; } set { __isset.card_id = true; this._card_id = value; } }
 
-      public string Card_type
-      {
-        get
-        {
-          return _card_type;
-        }
-        set
-        {
-          __isset.card_type = true;
-          this._card_type = value;
-        }
-      }
+      public string Card_type { get { return _card_type; } set { __isset.card_type = true; this._card_type = value; } }
 
-      public string Domain
-      {
-        get
-        {
-          return _domain;
-        }
-        set
-        {
-          __isset.domain = true;
-          this._domain = value;
-        }
-      }
+      public string Domain { get { return _domain; } set { __isset.domain = true; this._domain = value; } }
 
-      public string Password
-      {
-        get
-        {
-          return _password;
-        }
-        set
-        {
-          __isset.password = true;
-          this._password = value;
-        }
-      }
+      public string Password { get { return _password; } set { __isset.password = true; this._password = value; } }
 
-      public string Pin_code
-      {
-        get
-        {
-          return _pin_code;
-        }
-        set
-        {
-          __isset.pin_code = true;
-          this._pin_code = value;
-        }
-      }
+      public string Pin_code { get { return _pin_code; } set { __isset.pin_code = true; this._pin_code = value; } }
 
       private string _user_token;
       private string _card_data;
@@ -1161,18 +1084,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetUserInfo_result : TBase
     {
-      public SetUserInformationResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public SetUserInformationResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private SetUserInformationResponse _success;
 
@@ -1235,18 +1147,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetUserInfo_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -1308,18 +1209,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetUserInfo_result : TBase
     {
-      public GetUserInformationResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetUserInformationResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetUserInformationResponse _success;
 
@@ -1382,18 +1272,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetPolicy_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -1455,18 +1334,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetPolicy_result : TBase
     {
-      public GetPolicyResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetPolicyResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetPolicyResponse _success;
 
@@ -1529,18 +1397,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetServiceInformation_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -1602,18 +1459,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetServiceInformation_result : TBase
     {
-      public GetServiceInformationResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetServiceInformationResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetServiceInformationResponse _success;
 
@@ -1676,18 +1522,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class ReleaseAllJobs_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -1749,18 +1584,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class ReleaseAllJobs_result : TBase
     {
-      public ReleaseAllJobsResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public ReleaseAllJobsResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private ReleaseAllJobsResponse _success;
 
@@ -1823,18 +1647,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetAccountingInformation_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -1896,18 +1709,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetAccountingInformation_result : TBase
     {
-      public GetAccountingInformationResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetAccountingInformationResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetAccountingInformationResponse _success;
 
@@ -1970,44 +1772,11 @@ namespace Apache.FennoNo
     [Serializable]
     public class ReportJobStatus_args : TBase
     {
-      public string Session_id
-      {
-        get
-        {
-          return _session_id;
-        }
-        set
-        {
-          __isset.session_id = true;
-          this._session_id = value;
-        }
-      }
+      public string Session_id { get { return _session_id; } set { __isset.session_id = true; this._session_id = value; } }
 
-      public string Job_id
-      {
-        get
-        {
-          return _job_id;
-        }
-        set
-        {
-          __isset.job_id = true;
-          this._job_id = value;
-        }
-      }
+      public string Job_id { get { return _job_id; } set { __isset.job_id = true; this._job_id = value; } }
 
-      public string Job_status
-      {
-        get
-        {
-          return _job_status;
-        }
-        set
-        {
-          __isset.job_status = true;
-          this._job_status = value;
-        }
-      }
+      public string Job_status { get { return _job_status; } set { __isset.job_status = true; this._job_status = value; } }
 
       private string _session_id;
       private string _job_id;
@@ -2103,18 +1872,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class ReportJobStatus_result : TBase
     {
-      public ReportJobStatusResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public ReportJobStatusResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private ReportJobStatusResponse _success;
 
@@ -2177,18 +1935,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetJobLocation_args : TBase
     {
-      public GetNewJobLocationRequest Request
-      {
-        get
-        {
-          return _request;
-        }
-        set
-        {
-          __isset.request = true;
-          this._request = value;
-        }
-      }
+      public GetNewJobLocationRequest Request { get { return _request; } set { __isset.request = true; this._request = value; } }
 
       private GetNewJobLocationRequest _request;
 
@@ -2251,18 +1998,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetJobLocation_result : TBase
     {
-      public GetNewJobLocationResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetNewJobLocationResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetNewJobLocationResponse _success;
 
@@ -2325,18 +2061,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class CreateJob_args : TBase
     {
-      public CreateJobRequest Request
-      {
-        get
-        {
-          return _request;
-        }
-        set
-        {
-          __isset.request = true;
-          this._request = value;
-        }
-      }
+      public CreateJobRequest Request { get { return _request; } set { __isset.request = true; this._request = value; } }
 
       private CreateJobRequest _request;
 
@@ -2399,18 +2124,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class CreateJob_result : TBase
     {
-      public CreateJobResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public CreateJobResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private CreateJobResponse _success;
 
@@ -2473,44 +2187,11 @@ namespace Apache.FennoNo
     [Serializable]
     public class FelicaLogin_args : TBase
     {
-      public string Authentication_type
-      {
-        get
-        {
-          return _authentication_type;
-        }
-        set
-        {
-          __isset.authentication_type = true;
-          this._authentication_type = value;
-        }
-      }
+      public string Authentication_type { get { return _authentication_type; } set { __isset.authentication_type = true; this._authentication_type = value; } }
 
-      public string Emp
-      {
-        get
-        {
-          return _emp;
-        }
-        set
-        {
-          __isset.emp = true;
-          this._emp = value;
-        }
-      }
+      public string Emp { get { return _emp; } set { __isset.emp = true; this._emp = value; } }
 
-      public string Unit
-      {
-        get
-        {
-          return _unit;
-        }
-        set
-        {
-          __isset.unit = true;
-          this._unit = value;
-        }
-      }
+      public string Unit { get { return _unit; } set { __isset.unit = true; this._unit = value; } }
 
       private string _authentication_type;
       private string _emp;
@@ -2606,18 +2287,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class FelicaLogin_result : TBase
     {
-      public FelicaLoginResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public FelicaLoginResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private FelicaLoginResponse _success;
 
@@ -2680,83 +2350,17 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetUserSession_args : TBase
     {
-      public string User_name
-      {
-        get
-        {
-          return _user_name;
-        }
-        set
-        {
-          __isset.user_name = true;
-          this._user_name = value;
-        }
-      }
+      public string User_name { get { return _user_name; } set { __isset.user_name = true; this._user_name = value; } }
 
-      public string Serial_number
-      {
-        get
-        {
-          return _serial_number;
-        }
-        set
-        {
-          __isset.serial_number = true;
-          this._serial_number = value;
-        }
-      }
+      public string Serial_number { get { return _serial_number; } set { __isset.serial_number = true; this._serial_number = value; } }
 
-      public string Model_name
-      {
-        get
-        {
-          return _model_name;
-        }
-        set
-        {
-          __isset.model_name = true;
-          this._model_name = value;
-        }
-      }
+      public string Model_name { get { return _model_name; } set { __isset.model_name = true; this._model_name = value; } }
 
-      public string Job_name
-      {
-        get
-        {
-          return _job_name;
-        }
-        set
-        {
-          __isset.job_name = true;
-          this._job_name = value;
-        }
-      }
+      public string Job_name { get { return _job_name; } set { __isset.job_name = true; this._job_name = value; } }
 
-      public string Black_white_print_counter
-      {
-        get
-        {
-          return _black_white_print_counter;
-        }
-        set
-        {
-          __isset.black_white_print_counter = true;
-          this._black_white_print_counter = value;
-        }
-      }
+      public string Black_white_print_counter { get { return _black_white_print_counter; } set { __isset.black_white_print_counter = true; this._black_white_print_counter = value; } }
 
-      public string Date_time
-      {
-        get
-        {
-          return _date_time;
-        }
-        set
-        {
-          __isset.date_time = true;
-          this._date_time = value;
-        }
-      }
+      public string Date_time { get { return _date_time; } set { __isset.date_time = true; this._date_time = value; } }
 
       private string _user_name;
       private string _serial_number;
@@ -2903,18 +2507,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetUserSession_result : TBase
     {
-      public SetUserSessionResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public SetUserSessionResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private SetUserSessionResponse _success;
 
@@ -2977,265 +2570,45 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetDeviceInfo_args : TBase
     {
-      public string Serial_number
-      {
-        get
-        {
-          return _serial_number;
-        }
-        set
-        {
-          __isset.serial_number = true;
-          this._serial_number = value;
-        }
-      }
+      public string Serial_number { get { return _serial_number; } set { __isset.serial_number = true; this._serial_number = value; } }
 
-      public int Alert_code
-      {
-        get
-        {
-          return _alert_code;
-        }
-        set
-        {
-          __isset.alert_code = true;
-          this._alert_code = value;
-        }
-      }
+      public int Alert_code { get { return _alert_code; } set { __isset.alert_code = true; this._alert_code = value; } }
 
-      public int Alert_code2
-      {
-        get
-        {
-          return _alert_code2;
-        }
-        set
-        {
-          __isset.alert_code2 = true;
-          this._alert_code2 = value;
-        }
-      }
+      public int Alert_code2 { get { return _alert_code2; } set { __isset.alert_code2 = true; this._alert_code2 = value; } }
 
-      public string Alert_display
-      {
-        get
-        {
-          return _alert_display;
-        }
-        set
-        {
-          __isset.alert_display = true;
-          this._alert_display = value;
-        }
-      }
+      public string Alert_display { get { return _alert_display; } set { __isset.alert_display = true; this._alert_display = value; } }
 
-      public string Alert_display2
-      {
-        get
-        {
-          return _alert_display2;
-        }
-        set
-        {
-          __isset.alert_display2 = true;
-          this._alert_display2 = value;
-        }
-      }
+      public string Alert_display2 { get { return _alert_display2; } set { __isset.alert_display2 = true; this._alert_display2 = value; } }
 
-      public bool Online
-      {
-        get
-        {
-          return _online;
-        }
-        set
-        {
-          __isset.online = true;
-          this._online = value;
-        }
-      }
+      public bool Online { get { return _online; } set { __isset.online = true; this._online = value; } }
 
-      public string Alert_date_time
-      {
-        get
-        {
-          return _alert_date_time;
-        }
-        set
-        {
-          __isset.alert_date_time = true;
-          this._alert_date_time = value;
-        }
-      }
+      public string Alert_date_time { get { return _alert_date_time; } set { __isset.alert_date_time = true; this._alert_date_time = value; } }
 
-      public int Black_print_total
-      {
-        get
-        {
-          return _black_print_total;
-        }
-        set
-        {
-          __isset.black_print_total = true;
-          this._black_print_total = value;
-        }
-      }
+      public int Black_print_total { get { return _black_print_total; } set { __isset.black_print_total = true; this._black_print_total = value; } }
 
-      public string Counter_date_time
-      {
-        get
-        {
-          return _counter_date_time;
-        }
-        set
-        {
-          __isset.counter_date_time = true;
-          this._counter_date_time = value;
-        }
-      }
+      public string Counter_date_time { get { return _counter_date_time; } set { __isset.counter_date_time = true; this._counter_date_time = value; } }
 
-      public bool Black_toner_exists
-      {
-        get
-        {
-          return _black_toner_exists;
-        }
-        set
-        {
-          __isset.black_toner_exists = true;
-          this._black_toner_exists = value;
-        }
-      }
+      public bool Black_toner_exists { get { return _black_toner_exists; } set { __isset.black_toner_exists = true; this._black_toner_exists = value; } }
 
-      public int Black_toner_level
-      {
-        get
-        {
-          return _black_toner_level;
-        }
-        set
-        {
-          __isset.black_toner_level = true;
-          this._black_toner_level = value;
-        }
-      }
+      public int Black_toner_level { get { return _black_toner_level; } set { __isset.black_toner_level = true; this._black_toner_level = value; } }
 
-      public string Toner_date_time
-      {
-        get
-        {
-          return _toner_date_time;
-        }
-        set
-        {
-          __isset.toner_date_time = true;
-          this._toner_date_time = value;
-        }
-      }
+      public string Toner_date_time { get { return _toner_date_time; } set { __isset.toner_date_time = true; this._toner_date_time = value; } }
 
-      public int Alert_severity
-      {
-        get
-        {
-          return _alert_severity;
-        }
-        set
-        {
-          __isset.alert_severity = true;
-          this._alert_severity = value;
-        }
-      }
+      public int Alert_severity { get { return _alert_severity; } set { __isset.alert_severity = true; this._alert_severity = value; } }
 
-      public int Alert_training_level
-      {
-        get
-        {
-          return _alert_training_level;
-        }
-        set
-        {
-          __isset.alert_training_level = true;
-          this._alert_training_level = value;
-        }
-      }
+      public int Alert_training_level { get { return _alert_training_level; } set { __isset.alert_training_level = true; this._alert_training_level = value; } }
 
-      public int Alert_group
-      {
-        get
-        {
-          return _alert_group;
-        }
-        set
-        {
-          __isset.alert_group = true;
-          this._alert_group = value;
-        }
-      }
+      public int Alert_group { get { return _alert_group; } set { __isset.alert_group = true; this._alert_group = value; } }
 
-      public int Alert_group_index
-      {
-        get
-        {
-          return _alert_group_index;
-        }
-        set
-        {
-          __isset.alert_group_index = true;
-          this._alert_group_index = value;
-        }
-      }
+      public int Alert_group_index { get { return _alert_group_index; } set { __isset.alert_group_index = true; this._alert_group_index = value; } }
 
-      public int Alert_severity2
-      {
-        get
-        {
-          return _alert_severity2;
-        }
-        set
-        {
-          __isset.alert_severity2 = true;
-          this._alert_severity2 = value;
-        }
-      }
+      public int Alert_severity2 { get { return _alert_severity2; } set { __isset.alert_severity2 = true; this._alert_severity2 = value; } }
 
-      public int Alert_training_level2
-      {
-        get
-        {
-          return _alert_training_level2;
-        }
-        set
-        {
-          __isset.alert_training_level2 = true;
-          this._alert_training_level2 = value;
-        }
-      }
+      public int Alert_training_level2 { get { return _alert_training_level2; } set { __isset.alert_training_level2 = true; this._alert_training_level2 = value; } }
 
-      public int Alert_group2
-      {
-        get
-        {
-          return _alert_group2;
-        }
-        set
-        {
-          __isset.alert_group2 = true;
-          this._alert_group2 = value;
-        }
-      }
+      public int Alert_group2 { get { return _alert_group2; } set { __isset.alert_group2 = true; this._alert_group2 = value; } }
 
-      public int Alert_group_index2
-      {
-        get
-        {
-          return _alert_group_index2;
-        }
-        set
-        {
-          __isset.alert_group_index2 = true;
-          this._alert_group_index2 = value;
-        }
-      }
+      public int Alert_group_index2 { get { return _alert_group_index2; } set { __isset.alert_group_index2 = true; this._alert_group_index2 = value; } }
 
       private string _serial_number;
       private int _alert_code;
@@ -3620,18 +2993,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class SetDeviceInfo_result : TBase
     {
-      public SetDeviceInfoResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public SetDeviceInfoResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private SetDeviceInfoResponse _success;
 
@@ -3694,44 +3056,11 @@ namespace Apache.FennoNo
     [Serializable]
     public class MobileAuthenticate_args : TBase
     {
-      public string Authentication_type
-      {
-        get
-        {
-          return _authentication_type;
-        }
-        set
-        {
-          __isset.authentication_type = true;
-          this._authentication_type = value;
-        }
-      }
+      public string Authentication_type { get { return _authentication_type; } set { __isset.authentication_type = true; this._authentication_type = value; } }
 
-      public string User_name
-      {
-        get
-        {
-          return _user_name;
-        }
-        set
-        {
-          __isset.user_name = true;
-          this._user_name = value;
-        }
-      }
+      public string User_name { get { return _user_name; } set { __isset.user_name = true; this._user_name = value; } }
 
-      public string Password
-      {
-        get
-        {
-          return _password;
-        }
-        set
-        {
-          __isset.password = true;
-          this._password = value;
-        }
-      }
+      public string Password { get { return _password; } set { __isset.password = true; this._password = value; } }
 
       private string _authentication_type;
       private string _user_name;
@@ -3827,18 +3156,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class MobileAuthenticate_result : TBase
     {
-      public MobileAuthenticateResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public MobileAuthenticateResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private MobileAuthenticateResponse _success;
 
@@ -3901,18 +3219,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetActiveDevices_args : TBase
     {
-      public string User_token
-      {
-        get
-        {
-          return _user_token;
-        }
-        set
-        {
-          __isset.user_token = true;
-          this._user_token = value;
-        }
-      }
+      public string User_token { get { return _user_token; } set { __isset.user_token = true; this._user_token = value; } }
 
       private string _user_token;
 
@@ -3974,18 +3281,7 @@ namespace Apache.FennoNo
     [Serializable]
     public class GetActiveDevices_result : TBase
     {
-      public GetActiveDevicesResponse Success
-      {
-        get
-        {
-          return _success;
-        }
-        set
-        {
-          __isset.success = true;
-          this._success = value;
-        }
-      }
+      public GetActiveDevicesResponse Success { get { return _success; } set { __isset.success = true; this._success = value; } }
 
       private GetActiveDevicesResponse _success;
 

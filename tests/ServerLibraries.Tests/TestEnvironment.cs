@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Privovio.Base.Configuration;
 using Xunit;
@@ -8,7 +7,7 @@ using Xunit;
 
 namespace ServerLibraries.Tests
 {
-    /// <summary>The server's Configuration, set once for the test run in a folder of its own, removed at exit.</summary>
+    /// <summary>The server's Configuration, set once for the test run in a folder of its own (the last run's is removed first).</summary>
     internal static class TestEnvironment
     {
         private static readonly object s_sync = new object();
@@ -22,18 +21,12 @@ namespace ServerLibraries.Tests
                 {
                     return;
                 }
-                s_root = Path.Combine(Path.GetTempPath(), "ServerLibraries.Tests." + Guid.NewGuid().ToString("N"));
-                Configuration.Initialize(s_root, "PMServer", "server", true);
-                AppDomain.CurrentDomain.ProcessExit += delegate
+                s_root = Path.Combine(Path.GetTempPath(), "ServerLibraries.Tests");
+                if (Directory.Exists(s_root))
                 {
-                    try
-                    {
-                        Directory.Delete(s_root, true);
-                    }
-                    catch (IOException)
-                    {
-                    }
-                };
+                    Directory.Delete(s_root, true);
+                }
+                Configuration.Initialize(s_root, "PMServer", "server", true);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using Privovio.Base.Protection;
 using Teldatra.Server.TokenManage;
+using SpoolerTokens = Talmezo.Server.TokenManage.TokenController;
 using Xunit;
 
 namespace ServerLibraries.Tests
@@ -78,6 +79,19 @@ namespace ServerLibraries.Tests
             Assert.Null(TokenController.GetTokenInfo(Issue("1.0", "LORNEBEX", DateTime.Now.AddMinutes(-30), DateTime.Now)));
             Assert.Null(TokenController.GetTokenInfo(Issue("1.0", "LORNEBEX", DateTime.Now.AddDays(-2), DateTime.Now.AddDays(1))));
             Assert.Null(TokenController.GetTokenInfo(Issue("1.0", "OTHER", DateTime.Now, DateTime.Now.AddMinutes(30))));
+        }
+
+        // The spooler checks the same tokens with its own controller and knows the user by the token's object id hash.
+        [Fact]
+        public void SpoolerValidatesIssuedTokenByIssueDate()
+        {
+            SpoolerTokens.TokenInfo info = SpoolerTokens.GetTokenInfo(Issue("1.0", "LORNEBEX", DateTime.Now, DateTime.Now.AddMinutes(30)));
+
+            Assert.NotNull(info);
+            Assert.Equal("5f4dcc3b5aa765d61d8327deb882cf99", info.UniqueUserID);
+            Assert.Equal("1234", info.ClientID);
+            Assert.Equal("127.0.0.1:9000", info.IpAddress);
+            Assert.Null(SpoolerTokens.GetTokenInfo(Issue("1.0", "LORNEBEX", DateTime.Now.AddDays(-2), DateTime.Now.AddDays(1))));
         }
 
         private static string Issue(string version, string type, DateTime issued, DateTime expires)

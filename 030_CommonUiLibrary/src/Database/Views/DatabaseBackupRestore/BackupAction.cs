@@ -1,0 +1,11 @@
+/*
+ * Which database a back-up is made of.
+ */
+namespace CommonUiLibrary.Database.Views.DatabaseBackupRestore
+{
+    public enum BackupAction
+    {
+        BackupData,
+        BackupLog
+    }
+}
