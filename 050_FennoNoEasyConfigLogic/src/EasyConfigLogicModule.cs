@@ -18,5 +18,8 @@ public class EasyConfigLogicModule : Module
         builder.RegisterType<MSSQLInstallProcessor>();
         builder.RegisterType<MSSQLInstallationStatesManager>();
         builder.RegisterType<LogRetriever>().SingleInstance();
+        builder.RegisterType<Services.ServicesAccount>().As<Services.IServicesAccount>().SingleInstance();
+        builder.RegisterType<Operations.ChangeServicesAccount.OperationChangeServicesAccount>().As<Operations.ChangeServicesAccount.IOperationChangeServicesAccount>();
+        builder.RegisterType<Operations.FixServicesAccount.OperationFixServicesAccount>().As<Operations.FixServicesAccount.IOperationFixServicesAccount>();
     }
 }

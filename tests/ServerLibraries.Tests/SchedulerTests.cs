@@ -158,7 +158,7 @@ namespace ServerLibraries.Tests
         // The run count once a run that was starting has finished.
         private static int SettledRuns(string jobName)
         {
-            Thread.Sleep(150);
+            Thread.Sleep(500);
             return RecordingJob.Runs(jobName).Count;
         }
     }

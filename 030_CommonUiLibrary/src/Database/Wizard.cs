@@ -14,7 +14,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using CommonUiLibrary.Annotations;
 using CommonUiLibrary.Database.WizardPages;
 using log4net;
 using FennoNo.BaseControllers.Services;

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using CommonUiLibrary.Annotations;
 
 namespace CommonUiLibrary.Database
 {

@@ -12,7 +12,8 @@ public enum NotificationType
     Info,
     Warning,
     Error,
-    Progress
+    Progress,
+    StatusInfo = Progress
 }
 
 public class OperationNotificationEventArgs : EventArgs

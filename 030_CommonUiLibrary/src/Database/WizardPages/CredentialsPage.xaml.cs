@@ -15,19 +15,13 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Input;
-using BaseControllers.General;
-using BaseControllers.Helpers;
-using BaseControllers.Json.Helper;
-using BaseControllers.Json.InternalParsers;
 using CommonUiLibrary.Extensions;
 using Microsoft.Win32;
 using FennoNo.CSharp.Library.DbDriver.Database;
 using FennoNo.CSharp.Library.WPFUI;
 using FennoNo.CSharp.Library.WPFUI.Alerts;
-using FennoNo.CSharp.Library.WPFUI.Wizard;
 using FennoNo.EasyConfigLogic;
 using DialogBox = FennoNo.CSharp.Library.WPFUI.Alerts.DialogBox;
-using Login = FennoNo.CSharp.Library.DbDriver.DbModels.UserModels.Login;
 
 namespace CommonUiLibrary.Database.WizardPages
 {

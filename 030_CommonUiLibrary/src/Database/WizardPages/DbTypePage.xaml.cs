@@ -16,7 +16,6 @@ using System.Windows.Threading;
 using CommonUiLibrary.Properties;
 using CommonUiLibrary.Tools;
 using CommonUiLibrary.UserControls;
-using FennoNo.CSharp.Library.Security.Tools;
 using FennoNo.CSharp.Library.WPFUI;
 using FennoNo.CSharp.Library.WPFUI.Alerts;
 using FennoNo.CSharp.Library.WPFUI.Models;

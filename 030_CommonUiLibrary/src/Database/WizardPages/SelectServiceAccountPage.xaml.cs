@@ -13,7 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using CommonUiLibrary.UserControls;
 using log4net;
-using FennoNo.CSharp.Library.Security.Tools;
 using FennoNo.CSharp.Library.WPFUI;
 using FennoNo.CSharp.Library.WPFUI.Alerts;
 using FennoNo.CSharp.Library.DbDriver.Database;

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using FennoNo.CSharp.Library.DbDriver.Database.ConfigureHelpers;
 
 namespace CommonUiLibrary.Database.Views.Connection
 {

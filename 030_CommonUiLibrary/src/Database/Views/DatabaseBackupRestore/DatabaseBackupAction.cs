@@ -7,7 +7,6 @@ using CommonUiLibrary.Tools;
 using FennoNo.EasyConfigLogic;
 using FennoNo.EasyConfigLogic.Backup;
 using FennoNo.EasyConfigLogic.Tools;
-using FennoNo.EasyConfigLogic.Websites.DbJson;
 using log4net;
 using BackupProperties = CommonUiLibrary.Properties;
 

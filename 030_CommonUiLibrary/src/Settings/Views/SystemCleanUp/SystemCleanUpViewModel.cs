@@ -1,5 +1,4 @@
 using Caliburn.Micro;
-using FennoNoWpfUiLibrary;
 
 namespace CommonUiLibrary.Settings.Views.SystemCleanUp;
 

@@ -9,7 +9,6 @@ using FennoNo.BaseControllers.Services;
 using FennoNo.EasyConfigLogic;
 using FennoNo.EasyConfigLogic.PortsManagement;
 using FennoNo.EasyConfigLogic.Tools;
-using FennoNoWpfUiLibrary;
 
 namespace CommonUiLibrary.Settings.Views.WebServerPorts;
 
