@@ -364,7 +364,7 @@ namespace Teldatra.Server.Services.KDService
             catch (Exception ex)
             {
                 _log.Debug("PolicyManager UserSessionService PostDeviceInfo test error ", ex);
-                throw new WebFaultException<string>("Device info not started", HttpStatusCode.InternalServerError);
+                throw WebFault("Device info not started");
             }
         }
 
@@ -425,8 +425,15 @@ namespace Teldatra.Server.Services.KDService
             catch (Exception ex)
             {
                 _log.Debug("PolicyManager UserSessionService PostSession test error ", ex);
-                throw new WebFaultException<string>("Session not started", HttpStatusCode.InternalServerError);
+                throw WebFault("Session not started");
             }
+        }
+
+        // Built apart from the operations: Mono's System.ServiceModel.Web lacks WebFaultException<T>, and there a method that names it can't be compiled at all.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Exception WebFault(string message)
+        {
+            return new WebFaultException<string>(message, HttpStatusCode.InternalServerError);
         }
 
         public static T DeserializeFromStream<T>(Stream stream)

@@ -95,11 +95,11 @@ namespace FennoNo.EasyConfigLogic.PortsManagement
 
             foreach (var file in Directory.GetFiles(Constants.FennoNoRootFolder, "*.url"))
             {
-                var content = File.ReadAllText(file);
+                var content = System.IO.File.ReadAllText(file);
                 var updated = System.Text.RegularExpressions.Regex.Replace(content, @"(?m)^(URL=https?://[^/:\r\n]+)(:\d+)?", "$1:" + port);
                 if (updated != content)
                 {
-                    File.WriteAllText(file, updated);
+                    System.IO.File.WriteAllText(file, updated);
                 }
             }
         }

@@ -4,7 +4,7 @@
  * request, and returns the response unchanged when its result equals the success code. Any other
  * result throws a service-error exception.
  */
-using IxmeRo.Service.DeviceInformation;
+using Talmezo.Server.DeviceInfoContract;
 using System;
 using IxmeRo.Service;
 using IxmeRo.Model;

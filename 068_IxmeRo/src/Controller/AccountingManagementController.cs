@@ -9,14 +9,15 @@ using System.Collections.Generic;
 using IxmeRo.Common;
 using IxmeRo.Model;
 using IxmeRo.Service;
-using IxmeRo.Service.AccountManagement;
+using Privovio.Bravalia.AccountManagement.AccountManagementContract;
+using Privovio.Bravalia.AuthenticationAuthorization;
 using log4net;
 
 namespace IxmeRo.Controller {
     internal class AccountingManagementController : AbstractDeviceController {
         private static readonly ILog log = LogManager.GetLogger(typeof(AccountingManagementController));
 
-        public AccountingManagementController(string i_ClientKey, BravaliaFactory i_BravaliaFactory) : base(i_ClientKey, i_BravaliaFactory) {
+        public AccountingManagementController(string i_ClientKey, KmwsdlFactory i_KmwsdlFactory) : base(i_ClientKey, i_KmwsdlFactory) {
         }
         #region [account_management]
 
@@ -26,7 +27,7 @@ namespace IxmeRo.Controller {
             get_counterRequest apiRequest = new get_counterRequest();
             get_counterResponse apiResult = new get_counterResponse();
 
-            account_managementClient service = (account_managementClient)GetClient(BRAVALIAClientType.AccountManagement);
+            account_managementClient service = (account_managementClient)GetClient(KMWSDLClientType.AccountManagement);
             // The header is attached to the client's channel before get_counter, so the request
             // carries the user's token.
             WsseSecurity.AttachSecurityHeader(i_LoginToken, service.InnerChannel);
@@ -39,7 +40,7 @@ namespace IxmeRo.Controller {
 
             // Any result other than the success constant, null included, throws, so no counters
             // are returned on failure.
-            if (!WSDLDataMapper.BRAVALIA_RESULT_SUCCESS.Equals(apiResult.result)) {
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(apiResult.result)) {
                 throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("Failed to GetAccountingInfo() : " + apiResult.result));
             }
             Convert(apiResult.counter, accouningInfo);

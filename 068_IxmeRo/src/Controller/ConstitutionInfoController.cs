@@ -9,8 +9,7 @@ using System;
 using IxmeRo.Common;
 using IxmeRo.Model;
 using IxmeRo.Service;
-using IxmeRo.Service.AuthenticationService;
-using IxmeRo.Service.DeviceInformation;
+using Talmezo.Server.DeviceInfoContract;
 using log4net;
 
 namespace IxmeRo.Controller

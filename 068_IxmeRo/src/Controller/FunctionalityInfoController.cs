@@ -8,7 +8,7 @@ using IxmeRo.Common;
 using IxmeRo.Model;
 
 using IxmeRo.Service;
-using IxmeRo.Service.DeviceInformation;
+using Talmezo.Server.DeviceInfoContract;
 
 namespace IxmeRo.Controller
 {

@@ -9,7 +9,7 @@ using System.Linq;
 
 using log4net;
 using IxmeRo.Model;
-using IxmeRo.Service.DeviceInformation;
+using Talmezo.Server.DeviceInfoContract;
 using IxmeRo.Service;
 
 namespace IxmeRo.Controller
@@ -27,7 +27,7 @@ namespace IxmeRo.Controller
             IdentificationInfo identificationInfo = new IdentificationInfo();
             // The base prefix is required because this method has the same name and no parameters,
             // so an unqualified call would recurse into itself.
-            IDENTIFICATION_INFORMATION identificationInformation = base.GetIdentificationInfo();
+            get_device_identification_informationResponse identificationInformation = base.GetIdentificationInfo();
 
             //Create identification Information
             Convert(identificationInformation.information, identificationInfo);

@@ -3,7 +3,8 @@ using IxmeRo.Model;
 using System.ServiceModel;
 using IxmeRo.Common;
 using IxmeRo.Service;
-using IxmeRo.Service.DeviceSetting;
+using Privovio.Bravalia.DeviceSetting.DeviceSettingContract;
+using Privovio.Bravalia.AuthenticationAuthorization;
 using log4net;
 
 namespace IxmeRo.Controller {
@@ -132,9 +133,9 @@ namespace IxmeRo.Controller {
 				i_NetworkSettingInfo.SetIsSecureProtocolSSLEnabled(
 					(bool)WSDLDataMapper.GetInstance().GetEnumValue(entry.ssl_mode));
 			}
-			global::IxmeRo.Service.DeviceSetting.SECURE_PROTOCOLS_SERVER_ENTRY server_entry;
+			global::Privovio.Bravalia.DeviceSetting.DeviceSettingContract.SECURE_PROTOCOLS_SERVER_ENTRY server_entry;
 			global::IxmeRo.Model.SecureProtocolSettingInfo server_SecureProtocolSettingInfo;
-			global::IxmeRo.Service.DeviceSetting.SECURE_PROTOCOLS_SERVER_ENCRYPTION_ENTRY server_encryption_entry;
+			global::Privovio.Bravalia.DeviceSetting.DeviceSettingContract.SECURE_PROTOCOLS_SERVER_ENCRYPTION_ENTRY server_encryption_entry;
 
 			if (entry.server_setting != null) {
 				server_entry = entry.server_setting;
@@ -145,7 +146,7 @@ namespace IxmeRo.Controller {
 					server_SecureProtocolSettingInfo.SetHTTPSecurity((SecurityPolicyType)WSDLDataMapper.GetInstance().GetEnumValue(server_entry.http_security));
 				}
 				if (server_entry.ipp_security != null && !String.Empty.Equals(server_entry.ipp_security)) {
-					server_SecureProtocolSettingInfo.SetHTTPSecurity((SecurityPolicyType)WSDLDataMapper.GetInstance().GetEnumValue(server_entry.ipp_security));
+					server_SecureProtocolSettingInfo.SetIPPSecurity((SecurityPolicyType)WSDLDataMapper.GetInstance().GetEnumValue(server_entry.ipp_security));
 				}
 				if (server_entry.tls_version != null) {
 					foreach (String item in server_entry.tls_version) {
@@ -176,9 +177,9 @@ namespace IxmeRo.Controller {
 					}
 				}
 			}
-			global::IxmeRo.Service.DeviceSetting.SECURE_PROTOCOLS_CLIENT_ENTRY client_entry;
+			global::Privovio.Bravalia.DeviceSetting.DeviceSettingContract.SECURE_PROTOCOLS_CLIENT_ENTRY client_entry;
 			global::IxmeRo.Model.SecureProtocolSettingInfo client_SecureProtocolSettingInfo;
-			global::IxmeRo.Service.DeviceSetting.SECURE_PROTOCOLS_CLIENT_ENCRYPTION_ENTRY client_encryption_entry;
+			global::Privovio.Bravalia.DeviceSetting.DeviceSettingContract.SECURE_PROTOCOLS_CLIENT_ENCRYPTION_ENTRY client_encryption_entry;
 			
 			if (entry.client_setting != null) {
 				client_entry = entry.client_setting;

@@ -6,8 +6,10 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
 using IxmeRo.Service.AuthenticationAuthorization;
-using IxmeRo.Service.AuthenticationAuthorizationSetting;
-using IxmeRo.Service.AccountManagement;
+using AuthenticationAuthorizationSetting = Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract;
+using AccountManagement = Privovio.Bravalia.AccountManagement.AccountManagementContract;
+using DeviceSetting = Privovio.Bravalia.DeviceSetting.DeviceSettingContract;
+using DeviceInformation = Talmezo.Server.DeviceInfoContract;
 
 namespace IxmeRo.Service
 {
@@ -140,7 +142,7 @@ namespace IxmeRo.Service
         {
             CounterInformation.counter_informationClient client;
 
-            string url = GetPrefix(i_IPAddress, i_SSL) + "/ws/km-wsdl/status/device_status";
+            string url = GetPrefix(i_IPAddress, i_SSL) + "/ws/km-wsdl/log/counter_information";
             client = new CounterInformation.counter_informationClient(CreateCustomBinding(i_SSL), new EndpointAddress(url));
 
             return client;
@@ -203,11 +205,11 @@ namespace IxmeRo.Service
         /// <returns></returns>
         private string GetSSLIP(string i_IPAddress, bool i_SSL)
         {
-            string url = "http://" + i_IPAddress + ":9090";
+            string url = "http://" + i_IPAddress + ":" + (System.Configuration.ConfigurationManager.AppSettings["IxmeRo.HttpPort"] ?? "9090");
 
             if (i_SSL)
             {
-                url = "https://" + i_IPAddress + ":9091";
+                url = "https://" + i_IPAddress + ":" + (System.Configuration.ConfigurationManager.AppSettings["IxmeRo.HttpsPort"] ?? "9091");
             }
 
             return url;

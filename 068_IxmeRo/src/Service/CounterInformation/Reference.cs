@@ -6,7 +6,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_COLOR_COVERAGE_PAPER_SIZE_COUNTER_ENTRY {
         
         private ACCOUNTING_COLOR_COVERAGE_COUNTER_COLOR_ENTRY accounting_print_a3_counterField;
@@ -197,7 +197,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_COLOR_COVERAGE_COUNTER_COLOR_ENTRY {
         
         private uint highField;
@@ -271,7 +271,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_COLOR_COVERAGE_COUNTER_ENTRY {
         
         private ACCOUNTING_COLOR_COVERAGE_COUNTER_COLOR_ENTRY full_color_copyField;
@@ -319,7 +319,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_COLOR_MODE_COUNTER_ENTRY {
         
         private uint colorField;
@@ -393,7 +393,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_PRINT_PAPER_SIZE_COUNTER_ENTRY {
         
         private ACCOUNTING_COLOR_MODE_COUNTER_ENTRY accounting_print_a3_counterField;
@@ -584,7 +584,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_READING_COUNTER_ENTRY {
         
         private uint accounting_scan_fax_counterField;
@@ -671,7 +671,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_WRITING_COUNTER_ENTRY {
         
         private uint accounting_print_fullcolor_copy_counterField;
@@ -966,7 +966,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_PRINT_TOTAL_COUNTER_ENTRY {
         
         private uint counterField;
@@ -1001,7 +1001,7 @@ namespace IxmeRo.Service.CounterInformation {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/log/counter_information")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/counter_information")]
     public class ACCOUNTING_COUNTER_ENTRY {
         
         private ACCOUNTING_PRINT_TOTAL_COUNTER_ENTRY accounting_print_total_counterField;

@@ -4,8 +4,6 @@ using Caliburn.Micro;
 using CommonUiLibrary.Tools;
 using FennoNo.CSharp.Library.DbDriver.Database;
 using FennoNo.EasyConfigLogic;
-using
-FennoNo.CSharp.Library.DbDriver.Database.ConfigureHelpers; 
 namespace CommonUiLibrary.Database.Views.Connection
 {
     [View(typeof(ConnectionSettingsView))]

@@ -108,12 +108,12 @@ namespace CommonUiLibrary.Database.Views.Migration
         public bool IsMigrationActionVisible => State == MigrationState.Running || State == MigrationState.Paused;
         public bool IsRemainingTimeVisible => State == MigrationState.Running;
 
-        protected override void OnActivate()
+        protected override async Task OnActivateAsync(CancellationToken cancellationToken)
         {
             _migrationProgressService.ProgressChanged += MigrationProgressServiceOnProgressChanged;
         }
 
-        protected override void OnDeactivate(bool close)
+        protected override async Task OnDeactivateAsync(bool close, CancellationToken cancellationToken)
         {
             _migrationProgressService.ProgressChanged -= MigrationProgressServiceOnProgressChanged;
         }

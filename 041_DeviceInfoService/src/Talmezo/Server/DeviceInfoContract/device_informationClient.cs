@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 namespace Talmezo.Server.DeviceInfoContract
 {
     // Messages, entries and client of the device_information contract that device_information.cs declares
-    // (svcutil form; members as DeviceInfoService and 033 RenveTo read them).
+    // (svcutil form; members as DeviceInfoService, 033 RenveTo and 068 IxmeRo's controllers read them).
 
     [GeneratedCode("svcutil", "4.0.30319.17929")]
     [Serializable]
@@ -92,7 +92,48 @@ namespace Talmezo.Server.DeviceInfoContract
         [XmlElement(Order = 0)]
         public UNIQUE_INFORMATION_ENTRY unique_information { get { return this.unique_informationField; } set { this.unique_informationField = value; } }
 
+        [XmlElement(Order = 1)]
+        public PRODUCT_NAME_ENTRY product_name { get { return this.product_nameField; } set { this.product_nameField = value; } }
+
+        [XmlElement("version_information", Order = 2)]
+        public VERSION_INFORMATION_ENTRY[] version_information { get { return this.version_informationField; } set { this.version_informationField = value; } }
+
         private UNIQUE_INFORMATION_ENTRY unique_informationField;
+
+        private PRODUCT_NAME_ENTRY product_nameField;
+
+        private VERSION_INFORMATION_ENTRY[] version_informationField;
+    }
+
+    [GeneratedCode("svcutil", "4.0.30319.17929")]
+    [DebuggerStepThrough]
+    [Serializable]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/information/device_information")]
+    public class PRODUCT_NAME_ENTRY
+    {
+        [XmlElement(Order = 0)]
+        public string name { get { return this.nameField; } set { this.nameField = value; } }
+
+        private string nameField;
+    }
+
+    [GeneratedCode("svcutil", "4.0.30319.17929")]
+    [DebuggerStepThrough]
+    [Serializable]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.cydalio.com/ws/km-wsdl/information/device_information")]
+    public class VERSION_INFORMATION_ENTRY
+    {
+        [XmlElement(Order = 0)]
+        public string type { get { return this.typeField; } set { this.typeField = value; } }
+
+        [XmlElement(Order = 1)]
+        public string version { get { return this.versionField; } set { this.versionField = value; } }
+
+        private string typeField;
+
+        private string versionField;
     }
 
     [GeneratedCode("svcutil", "4.0.30319.17929")]

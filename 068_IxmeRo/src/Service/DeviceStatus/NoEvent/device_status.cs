@@ -4,7 +4,7 @@ namespace IxmeRo.Service.DeviceStatus.NoEvent {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.kyoceramita.com/ws/km-wsdl/status/device_status")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.cydalio.com/ws/km-wsdl/status/device_status")]
     public class get_alert_informationResponse {
         
         private string resultField;
@@ -40,7 +40,7 @@ namespace IxmeRo.Service.DeviceStatus.NoEvent {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class get_alert_informationRequest1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/status/device_status", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/status/device_status", Order=0)]
         public get_alert_informationRequest get_alert_informationRequest;
         
         public get_alert_informationRequest1() {
@@ -57,7 +57,7 @@ namespace IxmeRo.Service.DeviceStatus.NoEvent {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class get_alert_informationResponse1 {
         
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.kyoceramita.com/ws/km-wsdl/status/device_status", Order=0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/status/device_status", Order=0)]
         public get_alert_informationResponse get_alert_informationResponse;
         
         public get_alert_informationResponse1() {

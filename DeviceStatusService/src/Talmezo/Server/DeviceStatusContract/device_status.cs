@@ -21,10 +21,16 @@ namespace Talmezo.Server.DeviceStatusContract {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/status/device_status")]
     public partial class ALERT_INFORMATION_ENTRY {
         
+        private string typeField;
+        
         private string status_identifierField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string type { get { return this.typeField; } set { this.typeField = value; } }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string status_identifier { get { return this.status_identifierField; } set { this.status_identifierField = value; } }
     }
     

@@ -1,0 +1,98 @@
+using System;
+using IxmeRo.Common;
+using IxmeRo.Model;
+using IxmeRo.Service;
+using IxmeRo.Service.AuthenticationAuthorization;
+using log4net;
+
+namespace IxmeRo.Controller
+{
+    /// <summary>
+    /// Login and logout of a user on the device (authentication_authorization service); the token goes into the shared LoginInfo.
+    /// </summary>
+    internal class DeviceOperationController : AbstractDeviceController
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(DeviceOperationController));
+
+        private readonly LoginInfo m_LoginInfo;
+
+        // the last login's user, kept to log in again when the session was ended (e.g. by GetCounter's Logout)
+        private string m_UserName;
+        private string m_Password;
+        private AuthenticationType m_AuthType;
+
+        public DeviceOperationController(LoginInfo i_LoginInfo, KmwsdlFactory i_KmwsdlFactory)
+            : base(i_LoginInfo.IPAddress, i_KmwsdlFactory)
+        {
+            m_LoginInfo = i_LoginInfo;
+        }
+
+        public string LoginToken
+        {
+            get { return m_LoginInfo.LoginToken; }
+        }
+
+        /// <summary>Device registration: the first commit holds neither its data nor the service call it makes.</summary>
+        public void Register(RegisterInfo i_RegisterInfo)
+        {
+            throw new IxmeRoException(IxmeRoErrorCode.Error, new NotSupportedException("device registration is not available"));
+        }
+
+        public void Login(string i_UserName, string i_Password, AuthenticationType i_AuthType)
+        {
+            m_UserName = i_UserName;
+            m_Password = i_Password;
+            m_AuthType = i_AuthType;
+            m_LoginInfo.LoginToken = LoginSystem();
+        }
+
+        /// <summary>Logs in again with the last user when the device session was ended.</summary>
+        public void UpdateLoginToken()
+        {
+            if (m_LoginInfo.LoginToken == null && m_UserName != null)
+            {
+                m_LoginInfo.LoginToken = LoginSystem();
+            }
+        }
+
+        public void Logout()
+        {
+            if (m_LoginInfo.LoginToken == null)
+            {
+                return;
+            }
+            authentication_authorizationClient client = (authentication_authorizationClient)GetClient(KMWSDLClientType.AuthenticationAuthorization);
+            logout_systemRequest request = new logout_systemRequest();
+            request.usertoken = new USERTOKEN_ENTRY();
+            request.usertoken.token = m_LoginInfo.LoginToken;
+            m_LoginInfo.LoginToken = null;
+
+            logout_systemResponse response = client.logout_system(request);
+            log.Info("[Device Controller] -  logout_system() finished! result = " + response.result);
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(response.result))
+            {
+                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("logout_system is error : " + response.result));
+            }
+        }
+
+        private string LoginSystem()
+        {
+            authentication_authorizationClient client = (authentication_authorizationClient)GetClient(KMWSDLClientType.AuthenticationAuthorization);
+            login_systemRequest request = new login_systemRequest();
+            request.userid = m_UserName;
+            // the device takes the password in the form the maker's encryptor gives it
+            request.password = new BRAVALIA.PasswordEncrypt.PasswordEncrypt().getPasswordString(m_UserName, m_Password);
+            // UseSettingOnDevice leaves the method to the device's own authentication setting
+            request.authentication_method = m_AuthType == AuthenticationType.UseLocalAuthentication
+                ? AuthenticationAuthorization_AUTHENTICATION_TYPE.LOCAL_AUTHENTICATION : null;
+
+            login_systemResponse response = client.login_system(request);
+            log.Info("[Device Controller] -  login_system() finished! result = " + response.result);
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(response.result) || response.usertoken == null)
+            {
+                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("login_system is error : " + response.result));
+            }
+            return response.usertoken.token;
+        }
+    }
+}
