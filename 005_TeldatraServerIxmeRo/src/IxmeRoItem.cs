@@ -15,7 +15,7 @@ namespace Teldatra.Server.IxmeRo
         }
         public void Login(string username, string password, bool isLocal)
         {
-            AuthenticationType authType = (isLocal) ? AuthenticationType.Local : AuthenticationType.LDAP;
+            AuthenticationType authType = (isLocal) ? AuthenticationType.UseLocalAuthentication : AuthenticationType.UseSettingOnDevice;
             Login(username, password, authType);
         }
         public bool IsLogin { get { return _IsLogin; } }

@@ -86,7 +86,7 @@ namespace RenveTo
 
         private static bool BlackToner(TONER_INFORMATION_ENTRY obj)
         {
-            if (obj.type == "TOERN_CONTAINER_BLACK")
+            if (obj.type == "TONER_CONTAINER_BLACK")
                 return true;
 
             return false;
