@@ -11,6 +11,7 @@ namespace Teldatra.Server.Services.UserAccess
     using System;
     using System.ServiceModel;
     using Privovio.Bravalia.JobManagement;
+    using JobManagementContract = Privovio.Bravalia.JobManagement.JobManagementContract;
     using Teldatra.Server.ThriftClient;
     using System.Collections.Concurrent;
     using Privovio.Common;

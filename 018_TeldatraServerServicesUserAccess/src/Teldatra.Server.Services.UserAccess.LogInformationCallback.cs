@@ -8,6 +8,7 @@ namespace Teldatra.Server.Services.UserAccess
     using System;
     using System.ServiceModel;
     using Privovio.Bravalia.DeviceLogInformation;
+    using DeviceLogInformationContract = Privovio.Bravalia.DeviceLogInformation.DeviceLogInformationContract;
     using log4net;
 
     /// <summary>

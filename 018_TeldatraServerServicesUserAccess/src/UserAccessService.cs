@@ -25,17 +25,15 @@ using System.Threading.Tasks;
 using Privovio.Common;
 using Privovio.Common.Exceptions;
 using Privovio.Bravalia.DeviceLogInformation;
+using DeviceLogInformationContract = Privovio.Bravalia.DeviceLogInformation.DeviceLogInformationContract;
 using Privovio.Bravalia.JobManagement;
-using Teldatra.Server.Messages.SpoolerServerMessages;
 using Teldatra.Server.SystemSettings;
 using Apache.FennoNo;
 using DeviceSubscriptionCache;
 using QUARALOR.Common.DataAccess;
 using Privovio.Base.Configuration;
 
-using k_prg_policy_server_wcfservice;
 using log4net;
-using Teldatra.Server.WebServices;
 
 namespace Teldatra.Server.Services.UserAccess
 {

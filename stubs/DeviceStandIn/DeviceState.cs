@@ -51,6 +51,11 @@ namespace DeviceStandIn
             lock (tokens) return token != null && tokens.ContainsKey(token);
         }
 
+        public bool RevokeToken(string token)
+        {
+            lock (tokens) return token != null && tokens.Remove(token);
+        }
+
         /// <summary>Merges a received setting tree into the state: leaves take the received values, repeated elements
         /// (lists) replace the whole list, elements the state lacks are added.</summary>
         public static void Merge(XElement target, XElement source)

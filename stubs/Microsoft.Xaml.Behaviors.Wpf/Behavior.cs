@@ -1,6 +1,7 @@
-// Replacement for Microsoft.Xaml.Behaviors.Wpf (not served): attached behaviours and event triggers, only the members the callers use.
+// Replacement for Microsoft.Xaml.Behaviors.Wpf (not served): attached behaviours, event triggers and the attached Behaviors collection, only the members the callers use.
 using System;
 using System.Windows;
+using System.Windows.Media.Animation;
 
 namespace Microsoft.Xaml.Behaviors
 {
@@ -11,7 +12,7 @@ namespace Microsoft.Xaml.Behaviors
         void Detach();
     }
 
-    public abstract class Behavior : DependencyObject, IAttachedObject
+    public abstract class Behavior : Animatable, IAttachedObject
     {
         private readonly Type _associatedType;
 
@@ -47,6 +48,8 @@ namespace Microsoft.Xaml.Behaviors
         protected virtual void OnDetaching()
         {
         }
+
+        protected override Freezable CreateInstanceCore() => (Freezable)Activator.CreateInstance(GetType());
     }
 
     public abstract class Behavior<T> : Behavior where T : DependencyObject
@@ -58,7 +61,7 @@ namespace Microsoft.Xaml.Behaviors
         protected new T AssociatedObject => (T)base.AssociatedObject;
     }
 
-    public abstract class TriggerBase : DependencyObject, IAttachedObject
+    public abstract class TriggerBase : Animatable, IAttachedObject
     {
         protected DependencyObject AssociatedObject { get; private set; }
 
@@ -85,6 +88,8 @@ namespace Microsoft.Xaml.Behaviors
         protected virtual void OnDetaching()
         {
         }
+
+        protected override Freezable CreateInstanceCore() => (Freezable)Activator.CreateInstance(GetType());
 
         protected void InvokeActions(object parameter)
         {

@@ -1,4 +1,5 @@
 // Stand-in for the printer: authentication_authorization service (login_system checks user id and password against device.xml's users).
+using System.Linq;
 using System.Xml.Linq;
 
 namespace DeviceStandIn.Services
@@ -12,6 +13,7 @@ namespace DeviceStandIn.Services
         public AuthenticationAuthorizationService()
         {
             On("login_system", LoginSystem);
+            On("logout_system", LogoutSystem);
         }
 
         private static XElement LoginSystem(SoapRequest request)
@@ -29,6 +31,14 @@ namespace DeviceStandIn.Services
             }
             var usertoken = new XElement("usertoken", new XElement("encode", "BASE64"), new XElement("token", request.State.IssueToken(user)));
             return Response(request, "usertoken", usertoken, "result", "SUCCESS");
+        }
+
+        // logout_system ends the session of the token in its usertoken (an unknown token is an error)
+        private static XElement LogoutSystem(SoapRequest request)
+        {
+            var usertoken = request.Child("usertoken");
+            var token = usertoken == null ? null : usertoken.Elements().Where(e => e.Name.LocalName == "token").Select(e => e.Value).FirstOrDefault();
+            return Response(request, "result", request.State.RevokeToken(token) ? "SUCCESS" : "INVALID_TOKEN_ERROR");
         }
     }
 }

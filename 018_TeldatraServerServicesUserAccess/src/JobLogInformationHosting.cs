@@ -1,0 +1,69 @@
+using log4net;
+using System;
+using System.Configuration;
+using System.ServiceModel;
+using System.Threading.Tasks;
+
+namespace Teldatra.Server.Services.UserAccess
+{
+    /// <summary>
+    /// Hosts the device log event sink (log_informationCallback) devices push log_accumulation events to on the base address of app setting jobLogInformationBaseAddress; the endpoints come from the
+    /// service's system.serviceModel configuration. Started and stopped by the server's service (025).
+    /// </summary>
+    public class JobLogInformationHosting
+    {
+        static ServiceHost serviceHost = null;
+        private static readonly ILog log = LogManager.GetLogger(typeof(JobLogInformationHosting));
+        public static int Port = 0;
+
+        public static void Start(string[] args)
+        {
+            try
+            {
+                if (serviceHost != null)
+                {
+                    serviceHost.Close();
+                    serviceHost = null;
+                }
+
+                string host = System.Net.Dns.GetHostEntry("localhost").HostName;
+                string baseAddress = ConfigurationManager.AppSettings["jobLogInformationBaseAddress"].Replace("localhost", host);
+
+                Uri uriListener = new Uri(baseAddress);
+                Port = uriListener.Port;
+
+                // Create the ServiceHost.
+                serviceHost = new ServiceHost(typeof(LogInformationCallback), uriListener);
+                serviceHost.Open();
+
+                TaskScheduler.UnobservedTaskException += (sender, args1) =>
+                {
+                    foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
+                    {
+                        if (log.IsDebugEnabled)
+                        {
+                            log.Debug("PolicyManager.JobLogInformationHosting: Observed exception", x);
+                        }
+                    }
+                    args1.SetObserved();
+                };
+            }
+            catch (Exception ex)
+            {
+                if (log.IsErrorEnabled)
+                {
+                    log.Error(ex);
+                }
+            }
+        }
+
+        public static void Stop(string[] args)
+        {
+            if (serviceHost != null)
+            {
+                serviceHost.Close();
+                serviceHost = null;
+            }
+        }
+    }
+}
