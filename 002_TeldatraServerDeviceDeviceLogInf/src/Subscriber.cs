@@ -64,7 +64,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                             if (section is System.ServiceModel.Configuration.ClientSection)
                             {
                                 var Client = (System.ServiceModel.Configuration.ClientSection)configSectionGroup.Sections["client"];
-                                oLocalCallbackAddress = Client.Endpoints["contractType:Privovio.Kmwsdl.DeviceLogInformation.DeviceLogInformationContract.log_informationCallback;name:LogInformationCallback"].Address;
+                                oLocalCallbackAddress = Client.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>().First(e => e.Name == "LogInformationCallback" && e.Contract == "Privovio.Kmwsdl.DeviceLogInformation.DeviceLogInformationContract.log_informationCallback").Address;
                             }
                         }
                     }
@@ -138,7 +138,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                     "http://schemas.xmlsoap.org/ws/2006/02/devprof/Action";
 
                 SubscribeRequest.Filter =
-                    "http://www.jalrovikmita.com/ws/km-wsdl/log/log_information/log_accumulationEvent";
+                    "http://www.acme.example/ws/km-wsdl/log/log_information/log_accumulation";
 
                 SubscribeRequest.MessageId = "urn:uuid:" + Guid.NewGuid().ToString();
                 Util.ShowMe(SubscribeRequest);

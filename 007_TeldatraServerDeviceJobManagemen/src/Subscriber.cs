@@ -154,7 +154,7 @@ namespace Teldatra.Server.Device.JobManagement
                         if (csection is ClientSection)
                         {
                             ClientSection cs = (ClientSection)cssg.Sections["client"];
-                            oLocalCallbackAddress = cs.Endpoints["contractType:Privovio.Kmwsdl.JobManagement.JobManagementContract.job_managementCallback;name:JobManagementCallback"].Address;
+                            oLocalCallbackAddress = cs.Endpoints.Cast<ChannelEndpointElement>().First(e => e.Name == "JobManagementCallback" && e.Contract == "Privovio.Kmwsdl.JobManagement.JobManagementContract.job_managementCallback").Address;
 
                         }
                     }
@@ -260,7 +260,7 @@ namespace Teldatra.Server.Device.JobManagement
                     = "http://schemas.xmlsoap.org/ws/2006/02/devprof/Action";
 
                 subscribeRequest.Filter
-                    = "http://www.vendor.example/ws/km-wsdl/job/job_management/job_status_informationEvent";
+                    = "http://www.cydalio.com/ws/km-wsdl/job/job_management/job_status_information";
 
                 subscribeRequest.MessageId = "urn:uuid:" + Guid.NewGuid().ToString();
 

@@ -25,6 +25,7 @@ namespace Teldatra.Server.Services.UserAccess
                     serviceHost = null;
                 }
 
+                MonoWebConfiguration.Initialize();
                 string host = System.Net.Dns.GetHostEntry("localhost").HostName;
 
                 string address = Utils.GetLocalIpAddress();

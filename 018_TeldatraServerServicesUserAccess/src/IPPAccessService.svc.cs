@@ -140,7 +140,6 @@ namespace Teldatra.Server.Services.UserAccess
             _log.DebugFormat("PolicyManager IPPAccessService loginPost test {0}", "something was received");
             WebOperationContext.Current.OutgoingResponse.ContentType = "application/ipp"; ;
             WebOperationContext ctx = new WebOperationContext(OperationContext.Current);
-            Message msg = ctx.CreateTextResponse("anything");
 
         }
     }

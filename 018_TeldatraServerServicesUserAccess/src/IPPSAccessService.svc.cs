@@ -134,7 +134,6 @@ namespace Teldatra.Server.Services.UserAccess
             _log.DebugFormat("PolicyManager IPPSAccessService loginPost test {0}", "something was received");
             WebOperationContext.Current.OutgoingResponse.ContentType = "application/ipp"; ;
             WebOperationContext ctx = new WebOperationContext(OperationContext.Current);
-            Message msg = ctx.CreateTextResponse("anything");
         }
     }
     #endregion

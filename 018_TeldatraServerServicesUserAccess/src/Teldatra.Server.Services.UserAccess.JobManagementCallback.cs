@@ -85,11 +85,11 @@ namespace Teldatra.Server.Services.UserAccess
                     // If Convert.ToInt32 cannot turn job_id into an int it throws here, and the
                     // catch below drops the whole event.
                     jobId = Convert.ToInt32(request.job_status_informationEvent.information.identification_information.job_id);
-                    sJobNumber = request.job_status_informationEvent.information.identification_information.job_number;
+                    sJobNumber = request.job_status_informationEvent.information.identification_information.job_number.ToString();
                     sJobReferenceId = request.job_status_informationEvent.information.identification_information.job_reference_id;
                     string sJobStatusFilterId = request.job_status_informationEvent.information.identification_information.job_status_filter_id;
-                    sJobType = request.job_status_informationEvent.information.identification_information.job_type;
-                    string sOperationId = request.job_status_informationEvent.information.identification_information.operation_id;
+                    sJobType = string.Join(",", Array.ConvertAll(request.job_status_informationEvent.information.identification_information.job_type ?? new JobManagementContract.JOB_TYPE_ENTRY[0], t => t.category));
+                    string sOperationId = request.job_status_informationEvent.information.identification_information.operation_id.ToString();
                     bool bOperationIdSpecified = request.job_status_informationEvent.information.identification_information.operation_idSpecified;
                     sSerialNumber = request.job_status_informationEvent.information.identification_information.serial_number;
                     sAccountName = request.job_status_informationEvent.information.identification_information.account_name;

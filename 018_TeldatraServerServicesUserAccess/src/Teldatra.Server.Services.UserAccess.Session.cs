@@ -96,7 +96,7 @@ namespace Teldatra.Server.Services.UserAccess
 
             TokenManage.TokenController.TokenInfo token = new TokenManage.TokenController.TokenInfo();
             token.VersionNumber = "1.0";
-            token.VersionType = "QUARALOR";
+            token.VersionType = "LORNEBEX";
             token.DeviceVersion = deviceVersion.ToString();
             token.Username = this.owner.Login;
             token.Moid = protection.MD5HashGenerator.GenerateHash(this.owner.UserToken);

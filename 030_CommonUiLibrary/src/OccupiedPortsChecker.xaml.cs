@@ -188,7 +188,7 @@ public partial class OccupiedPortsChecker : INotifyPropertyChanged, IHandle<Serv
     {
         log.Info($"service status changed {e.Status}");
         // Only Stopped and StartPending trigger a recheck; other statuses are just logged.
-        if (new[] { ServiceState.Stopped, ServiceState.StartPending }.Contains(e.Status))
+        if (new[] { ServiceState.Stopped, ServiceState.StartPending }.Contains((ServiceState)e.Status))
         {
             await CheckAsync();
         }

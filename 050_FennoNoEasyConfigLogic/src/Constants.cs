@@ -28,6 +28,9 @@ public static class Constants
     /// <summary>The product's Windows services, in start order.</summary>
     public static IReadOnlyList<string> FennoNoServices { get; } = new[] { FirebirdService, "Apache", "traefik", "QUARALOR_PM", "myqm_platform", FennoNoServiceName };
 
+    /// <summary>The product's services that are installed on this machine.</summary>
+    public static IReadOnlyList<string> RegisteredServices => FennoNoServices.Where(FennoNoServicesManager.IsInstalled).ToList();
+
     public static RegistrySelector RegistrySelector { get; set; } = new RegistrySelector();
 
     public static bool IsConsoleApp { get; set; }
@@ -204,14 +207,15 @@ public static class Constants
 
     public static async Task<int> WebPortAsync() => (await FennoNoNewApi.CallAsync(FennoNoNewApi.Operation.Get, new WebPorts())).WebPort;
 
-    public static async Task<int?> DeletablePortAsync() => (await FennoNoNewApi.CallAsync(FennoNoNewApi.Operation.Get, new WebPorts())).DeletablePort;
+    /// <summary>The second (secure on a master, else unsecured) web port; 0 when there is none.</summary>
+    public static async Task<int> DeletablePortAsync() => (await FennoNoNewApi.CallAsync(FennoNoNewApi.Operation.Get, new WebPorts())).DeletablePort ?? 0;
 
-    /// <summary>The web port and the second (TLS or obsolete) port, read again from the API.</summary>
-    public static async Task<(int, int?)> RefreshPortsAsync()
+    /// <summary>The web port and the second port, read again from the API.</summary>
+    public static async Task<(int, int)> RefreshPortsAsync()
     {
         var ports = await FennoNoNewApi.CallAsync(FennoNoNewApi.Operation.Get, new WebPorts());
-        return (ports.WebPort, ports.DeletablePort);
+        return (ports.WebPort, ports.DeletablePort ?? 0);
     }
 
-    public static async Task<bool> IsUnsecureCommunicationAllowedAsync() => (await DeletablePortAsync()).HasValue;
+    public static async Task<bool> IsUnsecureCommunicationAllowedAsync() => await DeletablePortAsync() > 0;
 }

@@ -23,3 +23,16 @@ public enum IntegratedSecurityOption
     IntegratedSecurity,
     SqlAccount
 }
+
+public static class IntegratedSecurityOptionExtensions
+{
+    public static IntegratedSecurityOption FromBool(this bool integratedSecurity) =>
+        integratedSecurity ? IntegratedSecurityOption.IntegratedSecurity : IntegratedSecurityOption.SqlAccount;
+
+    /// <summary>False while no sign-in kind is chosen.</summary>
+    public static bool TryGetIntegratedSecurity(this IntegratedSecurityOption option, out bool integratedSecurity)
+    {
+        integratedSecurity = option == IntegratedSecurityOption.IntegratedSecurity;
+        return option != IntegratedSecurityOption.None;
+    }
+}

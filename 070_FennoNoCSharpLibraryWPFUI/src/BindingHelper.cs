@@ -1,14 +1,15 @@
 /*
- * Small helpers for bindings: raises PropertyChanged for a named property and reads a property
- * value by name.
+ * Small helpers for bindings: raises PropertyChanged for a named property (the calling member's
+ * name when none is given) and reads a property value by name.
  */
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace FennoNo.CSharp.Library.WPFUI
 {
     public static class BindingHelper
     {
-        public static void Notify(PropertyChangedEventHandler handler, object sender, string propertyName)
+        public static void Notify(this PropertyChangedEventHandler handler, object sender, [CallerMemberName] string propertyName = null)
         {
             handler?.Invoke(sender, new PropertyChangedEventArgs(propertyName));
         }

@@ -251,6 +251,12 @@ namespace DeviceStandIn
             operations[operation + "Request"] = handler;
         }
 
+        /// <summary>Registers a handler by the body element's full local name (protocols without the "Request" suffix, e.g. WS-Eventing).</summary>
+        protected void OnElement(string bodyElement, Func<SoapRequest, XElement> handler)
+        {
+            operations[bodyElement] = handler;
+        }
+
         public XElement Handle(SoapRequest request)
         {
             Func<SoapRequest, XElement> handler;

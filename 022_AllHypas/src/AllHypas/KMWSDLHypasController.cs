@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using Privovio.Bravalia.AuthenticationAuthorization;
 using Teldatra.Server.Device;
-using KMWSDL.PasswordEncrypt;
+using RESULT_CODE_TYPE = Teldatra.Server.Device.RESULT_CODE_TYPE;
+using BRAVALIA.PasswordEncrypt;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -149,7 +150,7 @@ namespace AllHypas
                 check_hypas_application_install_statusResponse check_hypas_application_install_statusResponse = activeClient.check_hypas_application_install_status(check_hypas_application_install_statusRequest);
                 for (int i = 0; i < 10; i++)
                 {
-                    if (check_hypas_application_install_statusResponse.result == RESULT_CODE_TYPE.SUCCEED && check_hypas_application_install_statusResponse.install_status == Teldatra.Server.Device.INSTALL_TYPE.IN_PROGRESS)
+                    if (check_hypas_application_install_statusResponse.result == RESULT_CODE_TYPE.SUCCESS && check_hypas_application_install_statusResponse.install_status == Teldatra.Server.Device.INSTALL_STATUS_TYPE.INSTALLING)
                     {
                         break;
                     }
@@ -193,7 +194,7 @@ namespace AllHypas
                 result.ApplicationId = uninstall_hypas_applicationResponse.id;
                 result.resultCode = uninstall_hypas_applicationResponse.result.ToString();
 
-                if (uninstall_hypas_applicationResponse.result == RESULT_CODE_TYPE.SUCCEED)
+                if (uninstall_hypas_applicationResponse.result == RESULT_CODE_TYPE.SUCCESS)
                 {
                     try
                     {

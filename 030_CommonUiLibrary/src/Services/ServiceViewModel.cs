@@ -143,7 +143,7 @@ namespace CommonUiLibrary.Services
             }
 
             _serviceWatcher.OnStatusChanged += ServiceWatcherOnStatusChanged;
-            SetServiceState(_serviceWatcher.Status.Value);
+            SetServiceState((ServiceState)_serviceWatcher.Status.Value);
         }
 
         public void Initialize(string name, string displayName)

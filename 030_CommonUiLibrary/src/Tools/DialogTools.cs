@@ -13,12 +13,12 @@ namespace CommonUiLibrary.Tools
     {
         public static void ShowMessageWithLogLink(string text, string caption, bool isError = false)
         {
-            Application.Current.Dispatcher.Invoke(() => DialogBox.Show(Application.Current.MainWindow, text, caption, isError ? DialogBox.DialogLevels.Error : DialogBox.DialogLevels.Information, DialogBox.DialogButtons.Ok, additionalContent: CreateLogHyperlink()));
+            Application.Current.Dispatcher.Invoke(() => DialogBox.Show(Application.Current.MainWindow, text, caption, isError ? DialogBox.DialogLevels.Error : DialogBox.DialogLevels.Information, DialogBox.DialogButtons.Ok, inlineElement: CreateLogHyperlink()));
         }
 
         public static bool ShowConfimMessageWithLink(string text, string caption, string hyperlinkText, string url)
         {
-            return Application.Current.Dispatcher.Invoke(() => DialogBox.Show(Application.Current.MainWindow, text, caption, DialogBox.DialogLevels.Question, DialogBox.DialogButtons.YesNo, additionalContent: CreateUrlHyperlink(hyperlinkText, url)) == DialogBox.Buttons.Yes);
+            return Application.Current.Dispatcher.Invoke(() => DialogBox.Show(Application.Current.MainWindow, text, caption, DialogBox.DialogLevels.Question, DialogBox.DialogButtons.YesNo, inlineElement: CreateUrlHyperlink(hyperlinkText, url)) == DialogBox.Buttons.Yes);
         }
 
         public static Hyperlink CreateUrlHyperlink(string hyperlinkText, string url)

@@ -76,7 +76,9 @@ namespace FennoNo.EasyConfigLogic.Backup
 			MissingMetadafile,
 			WrongOemId,
 			WrongServerAddressFormat,
-			MigrateOemId
+			MigrateOemId,
+			FileOk = Correct,
+			OemDbBackup = MigrateOemId
 		}
 
 		public class MetadaDataInfo

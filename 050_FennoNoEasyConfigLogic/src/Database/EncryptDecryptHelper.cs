@@ -60,7 +60,14 @@ namespace FennoNo.EasyConfigLogic.Database
             /// <summary>
             /// Stopping Services failed, can not continue
             /// </summary>
-            StoppingServicesFail
+            StoppingServicesFail,
+
+            StoppingProcesses,
+            CheckingProcesses,
+            EncryptingDatabase,
+            EncryptingFinished,
+            DecryptingDatabase,
+            DecryptingFinished
         }
 
         /// <summary>

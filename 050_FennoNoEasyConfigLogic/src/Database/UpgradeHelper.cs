@@ -60,7 +60,14 @@ namespace FennoNo.EasyConfigLogic.Database
             UpgradeFinishSuccess,
             UpgradeFinishFailed,
 
-            UpgradeDone
+            UpgradeDone,
+
+            VerifyingDatabase,
+            VerifyingEasyConfigDatabase,
+            UpdateDatabase,
+            CheckingStatusDatabase,
+            CheckingStatusEasyConfigDatabase,
+            UnretriableError
         }
 
         public static async Task PreUpgradeAsync()

@@ -13,7 +13,9 @@ public enum NotificationType
     Warning,
     Error,
     Progress,
-    StatusInfo = Progress
+    StatusInfo = Progress,
+    Information = Warning,
+    Message = Info
 }
 
 public class OperationNotificationEventArgs : EventArgs
@@ -22,30 +24,34 @@ public class OperationNotificationEventArgs : EventArgs
 
 public class BackupProcessNotificationEventArgs : OperationNotificationEventArgs
 {
-    public BackupProcessNotificationEventArgs(NotificationType type, BackupStep step, object additionalInformation = null)
+    public BackupProcessNotificationEventArgs(NotificationType type, BackupStep step, params object[] arguments)
     {
         Type = type;
         Step = step;
-        AdditionalInformation = additionalInformation;
+        Arguments = arguments;
     }
 
     public NotificationType Type { get; }
     public BackupStep Step { get; }
-    public object AdditionalInformation { get; }
+
+    /// <summary>What the step is about (a file, a folder reference), shown after its text.</summary>
+    public object[] Arguments { get; }
 }
 
 public class RestoreProcessNotificationEventArgs : OperationNotificationEventArgs
 {
-    public RestoreProcessNotificationEventArgs(NotificationType type, RestoreStep step, string additionalInformation = null)
+    public RestoreProcessNotificationEventArgs(NotificationType type, RestoreStep step, params object[] arguments)
     {
         Type = type;
         Step = step;
-        AdditionalInformation = additionalInformation;
+        Arguments = arguments;
     }
 
     public NotificationType Type { get; }
     public RestoreStep Step { get; }
-    public string AdditionalInformation { get; }
+
+    /// <summary>What the step is about (a folder reference, an OEM name), shown with or after its text.</summary>
+    public object[] Arguments { get; }
 }
 
 public static class OperationNotifier

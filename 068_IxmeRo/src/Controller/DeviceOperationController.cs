@@ -40,10 +40,10 @@ namespace IxmeRo.Controller
 
         public void Login(string i_UserName, string i_Password, AuthenticationType i_AuthType)
         {
+            m_LoginInfo.LoginToken = LoginSystem(i_UserName, i_Password, i_AuthType);
             m_UserName = i_UserName;
             m_Password = i_Password;
             m_AuthType = i_AuthType;
-            m_LoginInfo.LoginToken = LoginSystem();
         }
 
         /// <summary>Logs in again with the last user when the device session was ended.</summary>
@@ -51,7 +51,7 @@ namespace IxmeRo.Controller
         {
             if (m_LoginInfo.LoginToken == null && m_UserName != null)
             {
-                m_LoginInfo.LoginToken = LoginSystem();
+                m_LoginInfo.LoginToken = LoginSystem(m_UserName, m_Password, m_AuthType);
             }
         }
 
@@ -75,15 +75,15 @@ namespace IxmeRo.Controller
             }
         }
 
-        private string LoginSystem()
+        private string LoginSystem(string i_UserName, string i_Password, AuthenticationType i_AuthType)
         {
             authentication_authorizationClient client = (authentication_authorizationClient)GetClient(KMWSDLClientType.AuthenticationAuthorization);
             login_systemRequest request = new login_systemRequest();
-            request.userid = m_UserName;
+            request.userid = i_UserName;
             // the device takes the password in the form the maker's encryptor gives it
-            request.password = new BRAVALIA.PasswordEncrypt.PasswordEncrypt().getPasswordString(m_UserName, m_Password);
+            request.password = new BRAVALIA.PasswordEncrypt.PasswordEncrypt().getPasswordString(i_UserName, i_Password);
             // UseSettingOnDevice leaves the method to the device's own authentication setting
-            request.authentication_method = m_AuthType == AuthenticationType.UseLocalAuthentication
+            request.authentication_method = i_AuthType == AuthenticationType.UseLocalAuthentication
                 ? AuthenticationAuthorization_AUTHENTICATION_TYPE.LOCAL_AUTHENTICATION : null;
 
             login_systemResponse response = client.login_system(request);

@@ -10,6 +10,7 @@
  * Firebird-to-SQL-Server cleanup.
  */
 using System.ComponentModel;
+using System.IO;
 using System.Security.Principal;
 using System.Windows.Controls;
 using System.Windows.Threading;

@@ -91,6 +91,16 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
 
     public class StatesPayload
     {
+        public StatesPayload()
+        {
+        }
+
+        public StatesPayload(FennonoDatabaseConnection connFennoNo, FennonoDatabaseConnection connLog)
+        {
+            ConnFennoNo = connFennoNo;
+            ConnLog = connLog;
+        }
+
         public IFennoNoDbManagement DriverFennoNo { get; set; }
         public IFennoNoDbManagement DriverLog { get; set; }
         public FennonoDatabaseConnection ConnFennoNo { get; set; }

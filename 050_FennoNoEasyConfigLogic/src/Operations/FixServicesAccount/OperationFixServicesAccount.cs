@@ -22,6 +22,9 @@ public class FixServicesAccountResult
     public string AccountName { get; set; }
 
     public bool ServicesHasDesiredState { get; set; }
+
+    /// <summary>The first service found under another account.</summary>
+    public string ServiceName { get; set; }
 }
 
 public interface IOperationFixServicesAccount
@@ -79,13 +82,14 @@ public class OperationFixServicesAccount : IOperationFixServicesAccount
             return new FixServicesAccountResult
             {
                 Result = wrong.Count == 0 ? OperationResult.DefaultAccountIsCorrect : OperationResult.AccountNotConfigured,
-                ServicesHasDesiredState = wrong.Count == 0
+                ServicesHasDesiredState = wrong.Count == 0,
+                ServiceName = wrong.FirstOrDefault()
             };
         }
 
         if (args.CheckStatusOnly || wrong.Count == 0)
         {
-            return new FixServicesAccountResult { Result = OperationResult.AccountIsSameAsInConfig, AccountName = configured, ServicesHasDesiredState = wrong.Count == 0 };
+            return new FixServicesAccountResult { Result = OperationResult.AccountIsSameAsInConfig, AccountName = configured, ServicesHasDesiredState = wrong.Count == 0, ServiceName = wrong.FirstOrDefault() };
         }
 
         if (!ServiceAccountHelper.IsLocalSystemAccount(configured) && !configured.EndsWith("$"))

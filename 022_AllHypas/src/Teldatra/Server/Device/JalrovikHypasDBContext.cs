@@ -4,12 +4,8 @@ using System.Data.Entity;
 using QUARALOR.Common.DataAccess;
 using log4net;
 using System.Security.Cryptography;
-using PasswordEncrypt;
 using System.Net.Sockets;
-using Privovio.Bravalia.AuthenticationAuthorization.AuthenticationReaderService;
 using Privovio.Bravalia.AuthenticationAuthorization;
-using Core.CoreServices;
-using WeldetoThriftService;
 
 namespace Teldatra.Server.Device
 {

@@ -2,7 +2,7 @@ namespace CommonUiLibrary.Database.Views.DatabaseBackupRestore
 {
     public class DatabaseRestoreMessage
     {
-        public DatabaseRestoreMessage(string fileName, bool upgradeDatabase, bool startAllServices = false, bool restoreOnlySettings = false, string zipPassword = null)
+        public DatabaseRestoreMessage(string fileName, bool upgradeDatabase = true, bool startAllServices = false, bool restoreOnlySettings = false, string zipPassword = null)
         {
             FileName = fileName;
             UpgradeDatabase = upgradeDatabase;

@@ -274,7 +274,7 @@ public class DatabaseEncryptDecryptViewModel : Screen
   private async Task CheckEncryptionStatusAsync()
   {
     IsMainDatabaseEncrypted = await EncryptDecryptHelper.IsDbEncryptedAsync();
-    IsLogDatabaseEncrypted = await EncryptDecryptHelper.IsDbEncryptedAsync(isLog: true);
+    IsLogDatabaseEncrypted = await EncryptDecryptHelper.IsDbEncryptedAsync(logDb: true);
     AreJobsEncrypted = Constants.AreJobsEncrypted;
   }
 }

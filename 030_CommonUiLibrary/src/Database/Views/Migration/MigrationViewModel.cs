@@ -108,12 +108,12 @@ namespace CommonUiLibrary.Database.Views.Migration
         public bool IsMigrationActionVisible => State == MigrationState.Running || State == MigrationState.Paused;
         public bool IsRemainingTimeVisible => State == MigrationState.Running;
 
-        protected override async Task OnActivateAsync(CancellationToken cancellationToken)
+        protected override void OnActivate()
         {
             _migrationProgressService.ProgressChanged += MigrationProgressServiceOnProgressChanged;
         }
 
-        protected override async Task OnDeactivateAsync(bool close, CancellationToken cancellationToken)
+        protected override void OnDeactivate(bool close)
         {
             _migrationProgressService.ProgressChanged -= MigrationProgressServiceOnProgressChanged;
         }

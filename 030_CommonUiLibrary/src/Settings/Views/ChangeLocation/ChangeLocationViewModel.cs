@@ -144,7 +144,7 @@ public class ChangeLocationViewModel : Screen
 
     public bool EnoughFreeSpace => DestinationFolder.FreeBytesSpace >= CurrentFolder.FolderBytesSize;
 
-    public async Task Initialize(FolderSpaceInfo currentFolder, bool isDataFolder, string[] exceptionsFolder, CancellationToken cancel)
+    public async Task Initialize(FolderSpaceInfo currentFolder, bool isDataFolder, string[] exceptionsFolder, CancellationToken cancel = default)
     {
         CurrentFolder = currentFolder;
         IsDataFolder = isDataFolder;

@@ -70,14 +70,14 @@ public class ChangePortsConfigurationAction : IHandleWithTask<ChangePortsConfigu
     {
         if (message.WorkingPort == message.DeletablePort)
         {
-            _dialogService.ShowError(Resources.PortManagementSamePort, Resources.PortConfiguration, UsekFennoNoSystemWDS: false, hasLogFile: false);
+            _dialogService.ShowError(Resources.PortManagementSamePort, Resources.PortConfiguration, tryUseDispatcher: false, showLogHyperlink: false);
             return false;
         }
-        return _dialogService.Confirm(Resources.CleanupConfirmDialog + Environment.NewLine + Environment.NewLine + Resources.DoYouWantToContinue, Resources.PortConfiguration, UsekFennoNoSystemWDS: false);
+        return _dialogService.Confirm(Resources.CleanupConfirmDialog + Environment.NewLine + Environment.NewLine + Resources.DoYouWantToContinue, Resources.PortConfiguration, tryUseDispatcher: false);
     }
     private bool DeletePortConfirmation(ChangePortsConfigurationMessage message)
     {
-        return _dialogService.Confirm($"{string.Format(Resources.PortToDelete, message.DeletablePort)} {Resources.CleanupConfirmDialog}{Environment.NewLine}{Environment.NewLine}{Resources.DoYouWantToContinue}", Resources.PortConfiguration, UsekFennoNoSystemWDS: false);
+        return _dialogService.Confirm($"{string.Format(Resources.PortToDelete, message.DeletablePort)} {Resources.CleanupConfirmDialog}{Environment.NewLine}{Environment.NewLine}{Resources.DoYouWantToContinue}", Resources.PortConfiguration, tryUseDispatcher: false);
     }
     private void OperationNotifierOnProcessCall(object sender, OperationNotificationEventArgs operationNotificationEventArgs)
     {
@@ -98,7 +98,7 @@ public class ChangePortsConfigurationAction : IHandleWithTask<ChangePortsConfigu
         {
             Dispatcher.CurrentDispatcher.Invoke(delegate
             {
-                _dialogService.ShowWarning(textToDisplay, Resources.PortConfiguration, UsekFennoNoSystemWDS: false, hasLogFile: false);
+                _dialogService.ShowWarning(textToDisplay, Resources.PortConfiguration, tryUseDispatcher: false, showLogHyperlink: false);
             });
         }
     }

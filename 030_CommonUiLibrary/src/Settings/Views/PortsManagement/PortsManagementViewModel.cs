@@ -121,7 +121,7 @@ public class PortsManagementViewModel : Screen
         }
         catch
         {
-            _dialogService.ShowError(Resources.SendingRequestToServerFailed, Resources.RequestFailed, UsekFennoNoSystemWDS: false, hasLogFile: false);
+            _dialogService.ShowError(Resources.SendingRequestToServerFailed, Resources.RequestFailed, tryUseDispatcher: false, showLogHyperlink: false);
         }
         finally
         {

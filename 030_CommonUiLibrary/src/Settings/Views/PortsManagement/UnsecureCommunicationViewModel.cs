@@ -68,7 +68,7 @@ public class UnsecureCommunicationViewModel : Screen
         }
         catch
         {
-            _dialogService.ShowError(Resources.SendingRequestToServerFailed, Resources.RequestFailed, UsekFennoNoSystemWDS: false, hasLogFile: false);
+            _dialogService.ShowError(Resources.SendingRequestToServerFailed, Resources.RequestFailed, tryUseDispatcher: false, showLogHyperlink: false);
         }
         finally
         {

@@ -179,7 +179,7 @@ public class ServiceAccountManagerViewModel : Screen
     {
         try
         {
-            if (!ValidateUserPassword() || !_dialogService.Confirm(Properties.Resources.CleanupConfirmDialog + Environment.NewLine + Environment.NewLine + Properties.Resources.DoYouWantToContinue, Properties.Resources.ChangeServiceLogOnUser, UsekFennoNoSystemWDS: false))
+            if (!ValidateUserPassword() || !_dialogService.Confirm(Properties.Resources.CleanupConfirmDialog + Environment.NewLine + Environment.NewLine + Properties.Resources.DoYouWantToContinue, Properties.Resources.ChangeServiceLogOnUser, tryUseDispatcher: false))
             {
                 return;
             }

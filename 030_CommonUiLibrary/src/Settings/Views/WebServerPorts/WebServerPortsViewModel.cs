@@ -9,6 +9,7 @@ using FennoNo.BaseControllers.Services;
 using FennoNo.EasyConfigLogic;
 using FennoNo.EasyConfigLogic.PortsManagement;
 using FennoNo.EasyConfigLogic.Tools;
+using PortsManagementOperations = FennoNo.EasyConfigLogic.PortsManagement.PortsManagement;
 
 namespace CommonUiLibrary.Settings.Views.WebServerPorts;
 
@@ -95,7 +96,7 @@ public class WebServerPortsViewModel : Screen
             OperationNotifier.OnProcessCall += OperationNotifierOnProcessCall;
             _progressService.BusyHeader = Resources.WebServerPorts;
             _progressService.IsBusy = true;
-            await PortsManagement.ChangeCentralServerPortConfigurationAsync(Port, SecurePort);
+            await PortsManagementOperations.ChangeCentralServerPortConfigurationAsync(Port, SecurePort);
             UrlFileUpdater.UpdatePortInFennoNoUrlFiles(SecurePort);
 
             _previousPort = Port;
@@ -123,7 +124,7 @@ public class WebServerPortsViewModel : Screen
 
         var textToDisplay = ResourcesMessages.GetMessage(portsManagementNotificationEvent.Step) ?? portsManagementNotificationEvent.Step.ToString();
 
-        if (portsManagementNotificationEvent.Step == PortsManagement.PortsConfigurationStep.Error)
+        if (portsManagementNotificationEvent.Step == PortsManagementOperations.PortsConfigurationStep.Error)
         {
             _progressService.HasErrors = true;
         }

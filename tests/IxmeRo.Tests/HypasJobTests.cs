@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using AllHypas;
+using Teldatra.Server.Device;
+using Xunit;
+
+namespace IxmeRo.Tests
+{
+    /// <summary>HyPAS application jobs through 022's KMWSDLHypasController (login proxy + hypas_application_management over
+    /// SOAP 1.2/MTOM) against the stand-in.</summary>
+    [Collection("device")]
+    public class HypasJobTests
+    {
+        /// <summary>A HyPAS package: a JAR whose manifest names the application.</summary>
+        private static string Package(string name)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "IxmeRo.Tests-" + Guid.NewGuid().ToString("N") + ".pkg");
+            using (var zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("META-INF/MANIFEST.MF").Open(), new UTF8Encoding(false)))
+            {
+                writer.Write("Manifest-Version: 1.0\r\nImplementation-Title: " + name + "\r\nImplementation-Version: 1.2\r\nImplementation-Vendor: Test\r\n");
+            }
+            return file;
+        }
+
+        [Fact]
+        public void InstalledApplicationsAreListed()
+        {
+            var hypas = new KMWSDLHypasController(DeviceFixture.Ip);
+            var applications = hypas.GetInstalledApplications();
+            var cardLogin = applications.Single(a => a.ApplicationName == "Card Login");
+            Assert.Equal("RUNNING", cardLogin.ApplicationState);
+            Assert.Equal(APPLICATION_CATEGORY_TYPE.SECURITY, cardLogin.ApplicationCategory);
+            Assert.Equal(applications.Count, hypas.GetDeviceHypasCount());
+        }
+
+        [Fact]
+        public void ListWithAWrongPasswordGivesNothing()
+        {
+            Assert.Null(new KMWSDLHypasController(DeviceFixture.Ip, "Admin", "wrong").GetInstalledApplications());
+        }
+
+        [Fact]
+        public void PackageIsInstalled()
+        {
+            var hypas = new KMWSDLHypasController(DeviceFixture.Ip);
+            var install = hypas.Install(Package("Scan To Folder"));
+            Assert.Equal("SUCCESS", install.resultCode);
+
+            var status = hypas.CheckInstallationStatus(install.ApplicationId);
+            Assert.Equal(INSTALL_STATUS_TYPE.COMPLETED, status.InstallStatus);
+            var installed = hypas.GetInstalledApplications().Single(a => a.ApplicationNumber == status.ApplicationNumber);
+            Assert.Equal("Scan To Folder", installed.ApplicationName);
+            Assert.Equal("1.2", installed.Version);
+            Assert.Equal("READY", installed.ApplicationState);
+        }
+
+        [Fact]
+        public void AFileThatIsNoPackageIsRefused()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "no package");
+            Assert.Equal("INVALID_VALUE_ERROR", new KMWSDLHypasController(DeviceFixture.Ip).Install(file).resultCode);
+        }
+
+        [Fact]
+        public void InstalledApplicationIsActivated()
+        {
+            var hypas = new KMWSDLHypasController(DeviceFixture.Ip);
+            var install = hypas.Install(Package("Print Release"));
+            string number = hypas.CheckInstallationStatus(install.ApplicationId).ApplicationNumber;
+
+            var activation = hypas.Activate(install.ApplicationId, "STANDIN0001", number, "", "/printers/lp1", "NOT_USED", true);
+
+            Assert.Equal("SUCCESS", activation.resultCode);
+            Assert.Equal(number, activation.ApplicationNumber);
+            Assert.Equal("RUNNING", hypas.GetInstalledApplications().Single(a => a.ApplicationNumber == number).ApplicationState);
+        }
+
+        [Fact]
+        public void LicensedActivationWithAKeyIsRefused()
+        {
+            var hypas = new KMWSDLHypasController(DeviceFixture.Ip);
+            var activation = hypas.Activate(0, "STANDIN0001", "1", "0123-4567-89AB", "/printers/lp1", "OFFICIAL", false);
+            Assert.Equal("INVALID_ACTIVATION_KEY_ERROR", activation.resultCode);
+        }
+    }
+}
