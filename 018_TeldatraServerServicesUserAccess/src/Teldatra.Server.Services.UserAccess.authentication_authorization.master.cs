@@ -10,6 +10,7 @@ namespace Teldatra.Server.Services.UserAccess {
     public class set_user_informationRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/user_manager/authentication_authorization", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.cydalio.com/ws/user_manager/authentication_authorization")]
         public Teldatra.Server.Services.UserAccess.set_user_informationRequest set_user_informationRequest;
         
         public set_user_informationRequest1() {
@@ -27,6 +28,7 @@ namespace Teldatra.Server.Services.UserAccess {
     public class set_user_informationResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/user_manager/authentication_authorization", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.cydalio.com/ws/user_manager/authentication_authorization")]
         public Teldatra.Server.Services.UserAccess.set_user_informationResponse set_user_informationResponse;
         
         public set_user_informationResponse1() {

@@ -134,7 +134,7 @@ namespace FennoNo.EasyConfig
         public void Dispose()
         {
             Dispose(false);
-            GC.SuppressFinalize(true);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>

@@ -103,6 +103,7 @@ namespace Privovio.Bravalia.JobManagement.JobManagementContract {
     public class job_status_informationEvent1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/job/job_management", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/job/job_management")]
         public Privovio.Bravalia.JobManagement.JobManagementContract.job_status_informationEvent job_status_informationEvent;
         
         public job_status_informationEvent1() {

@@ -201,7 +201,7 @@ namespace DeviceStandIn
             }
             // the root part holds the envelope (MIME headers may come inside the body, and writers differ in delimiters)
             var match = System.Text.RegularExpressions.Regex.Match(text, @"<(\w+:)?Envelope[\s>].*</\1Envelope>", System.Text.RegularExpressions.RegexOptions.Singleline);
-            if (match.Success) return match.Value;
+            if (match.Success) return Xop.Resolve(match.Value, body, contentType);
             throw new InvalidDataException("no SOAP envelope in the MTOM package");
         }
 

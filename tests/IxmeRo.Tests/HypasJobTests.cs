@@ -14,14 +14,23 @@ namespace IxmeRo.Tests
     [Collection("device")]
     public class HypasJobTests
     {
-        /// <summary>A HyPAS package: a JAR whose manifest names the application.</summary>
+        /// <summary>A HyPAS package: a JAR whose manifest names the application, with 64 KB of classes (big enough for MTOM to
+        /// send it as a binary attachment).</summary>
         private static string Package(string name)
         {
             string file = Path.Combine(Path.GetTempPath(), "IxmeRo.Tests-" + Guid.NewGuid().ToString("N") + ".pkg");
             using (var zip = ZipFile.Open(file, ZipArchiveMode.Create))
-            using (var writer = new StreamWriter(zip.CreateEntry("META-INF/MANIFEST.MF").Open(), new UTF8Encoding(false)))
             {
-                writer.Write("Manifest-Version: 1.0\r\nImplementation-Title: " + name + "\r\nImplementation-Version: 1.2\r\nImplementation-Vendor: Test\r\n");
+                using (var writer = new StreamWriter(zip.CreateEntry("META-INF/MANIFEST.MF").Open(), new UTF8Encoding(false)))
+                {
+                    writer.Write("Manifest-Version: 1.0\r\nImplementation-Title: " + name + "\r\nImplementation-Version: 1.2\r\nImplementation-Vendor: Test\r\n");
+                }
+                var classes = new byte[65536];
+                new Random(7).NextBytes(classes);
+                using (var stream = zip.CreateEntry("app.jar", CompressionLevel.NoCompression).Open())
+                {
+                    stream.Write(classes, 0, classes.Length);
+                }
             }
             return file;
         }
@@ -35,6 +44,14 @@ namespace IxmeRo.Tests
             Assert.Equal("RUNNING", cardLogin.ApplicationState);
             Assert.Equal(APPLICATION_CATEGORY_TYPE.SECURITY, cardLogin.ApplicationCategory);
             Assert.Equal(applications.Count, hypas.GetDeviceHypasCount());
+        }
+
+        [Fact]
+        public void ListThroughTheDeviceSdkReadsTheDeviceOverSnmp()
+        {
+            var snmp = new System.Collections.Generic.Dictionary<string, string> { { "SNMP_VERSION", "1" }, { "SNMP_TIMEOUT", "2000" } };
+            var applications = new KNVHypasController(DeviceFixture.Ip, snmp).GetInstalledApplications();
+            Assert.Contains(applications, a => a.ApplicationName == "Card Login" && a.ApplicationState == "RUNNING" && a.Version == "2.1");
         }
 
         [Fact]

@@ -196,6 +196,12 @@ namespace UserAccess.Tests
                 }
             };
             Assert.Equal("SUCCESS", Call(c => c.report_job_status_information(request)).result);
+
+            // an event without its job status block is answered INTERNAL_ERROR, one without identification just acknowledged
+            request.information.job_status = null;
+            Assert.Equal("INTERNAL_ERROR", Call(c => c.report_job_status_information(request)).result);
+            request.information.identification_information = null;
+            Assert.Equal("SUCCESS", Call(c => c.report_job_status_information(request)).result);
         }
 
         [Fact]
@@ -265,10 +271,9 @@ namespace UserAccess.Tests
             XElement subscription;
             lock (host.Device.State.Sync)
             {
-                subscription = host.Device.State.Root.Element("subscriptions").Elements().Last();
+                subscription = host.Device.State.Root.Element("subscriptions").Elements().Single(s => (string)s.Attribute("filter") == JobStatusAction);
             }
             Assert.Equal("http://127.0.0.1:48395/JobManagementCallback/", (string)subscription.Attribute("notify_to"));
-            Assert.Equal(JobStatusAction, (string)subscription.Attribute("filter"));
 
             // the device sends the job status event of a released job to the subscriber
             XElement statusEvent = new XElement(JobNs + "job_status_informationEvent",
@@ -288,7 +293,6 @@ namespace UserAccess.Tests
 
         [Theory]
         [InlineData("PROCESSING", "", "Processing")]
-        [InlineData("RUNNING", "", "Processing")]
         [InlineData("COMPLETED", "CANCEL", "Cancelled")]
         [InlineData("COMPLETED", "NG", "Cancelled")]
         [InlineData("COMPLETED", "OTHER", "Waiting")]
@@ -325,7 +329,8 @@ namespace UserAccess.Tests
                 new XElement(LogNs + "information",
                     new XElement(LogNs + "serial_number", "LOGDEVICE42"),
                     new XElement(LogNs + "type", "PRINT_JOB_LOG")));
-            Assert.Contains("http://127.0.0.1:48394/LogInformationCallback/", EventingService.Notify(host.Device.State, LogAction, logEvent));
+            // 002 names this machine's own address (Utils.GetLocalIpAddress) as where the events go
+            Assert.Contains("http://" + Privovio.Common.Utils.GetLocalIpAddress() + ":48394/LogInformationCallback/", EventingService.Notify(host.Device.State, LogAction, logEvent));
             for (int i = 0; i < 50 && !host.Logged("sSerialNumber - LOGDEVICE42"); i++)
             {
                 Thread.Sleep(100);

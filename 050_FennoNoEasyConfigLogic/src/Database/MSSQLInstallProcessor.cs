@@ -4,7 +4,6 @@ using FennoNo.CSharp.Library.DbDriver.Extensions;
 using FennoNo.EasyConfigLogic.Configuration;
 using FennoNo.EasyConfigLogic.Log;
 using FennoNo.EasyConfigLogic.Extensions;
-using Sellerex.System;
 
 namespace FennoNo.EasyConfigLogic.Database;
 

@@ -146,8 +146,8 @@ namespace FennoNo.EasyConfig.Views.Home
             FennoNo.EasyConfigLogic.Database.FennoNoDbDriverFactory.OnConnectionEstablishedChange += ConnectionEstablished;
             GridSort = new Dictionary<string, object>
                 {
-                    {"OccupiedPortsSortColumn", Settings.Default.OccupiedPortsSortColumn},
-                    {"OccupiedPortsSortDirection", Settings.Default.OccupiedPortsSortDirection}
+                    {"OccupiedPortsSortColumn", Properties.Settings.Default.OccupiedPortsSortColumn},
+                    {"OccupiedPortsSortDirection", Properties.Settings.Default.OccupiedPortsSortDirection}
                 };
         }
 
@@ -163,9 +163,9 @@ namespace FennoNo.EasyConfig.Views.Home
         {
             // Throws if GridSort is null or lacks either key; OnActivateAsync prevents this by
             // building both entries.
-            Settings.Default["OccupiedPortsSortColumn"] = GridSort["OccupiedPortsSortColumn"];
-            Settings.Default["OccupiedPortsSortDirection"] = GridSort["OccupiedPortsSortDirection"];
-            Settings.Default.Save();
+            Properties.Settings.Default["OccupiedPortsSortColumn"] = GridSort["OccupiedPortsSortColumn"];
+            Properties.Settings.Default["OccupiedPortsSortDirection"] = GridSort["OccupiedPortsSortDirection"];
+            Properties.Settings.Default.Save();
         }
 
         private void DatabaseConfigured()

@@ -172,79 +172,79 @@ namespace Teldatra.Server.Device
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", ConfigurationName = "Teldatra.Server.Device.hypas_application_management")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", ConfigurationName = "Teldatra.Server.Device.hypas_application_management")]
     public interface hypas_application_management
     {
 
         // CODEGEN: Generating message contract since the wrapper name (get_service_information) of message get_service_informationRequest does not match the default value (get_service_information)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ge" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ge" +
             "t_service_information", ReplyAction = "*")]
         get_service_informationResponse1 get_service_information(get_service_informationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (install_hypas_application) of message install_hypas_applicationRequest does not match the default value (install_hypas_application)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/in" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/in" +
             "stall_hypas_application", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         install_hypas_applicationResponse1 install_hypas_application(install_hypas_applicationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (check_hypas_application_install_status) of message check_hypas_application_install_statusRequest does not match the default value (check_hypas_application_install_status)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ch" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ch" +
             "eck_hypas_application_install_status", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         check_hypas_application_install_statusResponse1 check_hypas_application_install_status(check_hypas_application_install_statusRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (get_hypas_application_count) of message get_hypas_application_countRequest does not match the default value (get_hypas_application_count)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ge" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ge" +
             "t_hypas_application_count", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         get_hypas_application_countResponse1 get_hypas_application_count(get_hypas_application_countRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (create_hypas_application_enumeration) of message create_hypas_application_enumerationRequest does not match the default value (create_hypas_application_enumeration)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/cr" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/cr" +
             "eate_hypas_application_enumeration", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         create_hypas_application_enumerationResponse1 create_hypas_application_enumeration(create_hypas_application_enumerationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (get_hypas_application_list) of message get_hypas_application_listRequest does not match the default value (get_hypas_application_list)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ge" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ge" +
             "t_hypas_application_list", ReplyAction = "*")]
         get_hypas_application_listResponse1 get_hypas_application_list(get_hypas_application_listRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (destroy_hypas_application_enumeration) of message destroy_hypas_application_enumerationRequest does not match the default value (destroy_hypas_application_enumeration)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/de" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/de" +
             "stroy_hypas_application_enumeration", ReplyAction = "*")]
         destroy_hypas_application_enumerationResponse1 destroy_hypas_application_enumeration(destroy_hypas_application_enumerationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (activate_hypas_application) of message activate_hypas_applicationRequest does not match the default value (activate_hypas_application)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ac" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ac" +
             "tivate_hypas_application", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         activate_hypas_applicationResponse1 activate_hypas_application(activate_hypas_applicationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (deactivate_hypas_application) of message deactivate_hypas_applicationRequest does not match the default value (deactivate_hypas_application)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/de" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/de" +
             "activate_hypas_application", ReplyAction = "*")]
         deactivate_hypas_applicationResponse1 deactivate_hypas_application(deactivate_hypas_applicationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (uninstall_hypas_application) of message uninstall_hypas_applicationRequest does not match the default value (uninstall_hypas_application)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/un" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/un" +
             "install_hypas_application", ReplyAction = "*")]
         uninstall_hypas_applicationResponse1 uninstall_hypas_application(uninstall_hypas_applicationRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (search_hypas_application_by_id) of message search_hypas_application_by_idRequest does not match the default value (search_hypas_application_by_id)
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/se" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/se" +
             "arch_hypas_application_by_id", ReplyAction = "*")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         search_hypas_application_by_idResponse1 search_hypas_application_by_id(search_hypas_application_by_idRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper name (get_hypas_application_maximum_number) of message get_hypas_application_maximum_numberRequest does not match the default value (get_hypas_application_maximum_number)
         [System.ServiceModel.XmlSerializerFormatAttribute()]
-        [System.ServiceModel.OperationContractAttribute(Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/ge" +
+        [System.ServiceModel.OperationContractAttribute(Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/ge" +
             "t_hypas_application_maximum_number", ReplyAction = "*")]
         get_hypas_application_maximum_numberResponse1 get_hypas_application_maximum_number(get_hypas_application_maximum_numberRequest1 request);
     }
@@ -254,7 +254,7 @@ namespace Teldatra.Server.Device
     public interface hypas_application_managementCallback
     {
 
-        [System.ServiceModel.OperationContractAttribute(IsOneWay = true, Action = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management/hyp" +
+        [System.ServiceModel.OperationContractAttribute(IsOneWay = true, Action = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management/hyp" +
             "as_application_status")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         void hypas_application_status(hypas_application_statusEvent1 request);

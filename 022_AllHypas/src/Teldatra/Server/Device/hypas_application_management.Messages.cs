@@ -3,13 +3,13 @@
 namespace Teldatra.Server.Device
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_service_informationRequest
     {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_service_informationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -20,7 +20,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_service_informationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_service_informationRequest get_service_informationRequest;
         public get_service_informationRequest1() { }
         public get_service_informationRequest1(get_service_informationRequest get_service_informationRequest) { this.get_service_informationRequest = get_service_informationRequest; }
@@ -29,14 +29,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_service_informationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_service_informationResponse get_service_informationResponse;
         public get_service_informationResponse1() { }
         public get_service_informationResponse1(get_service_informationResponse get_service_informationResponse) { this.get_service_informationResponse = get_service_informationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class install_hypas_applicationRequest
     {
         private BINARY_DATA_TYPE application_dataField;
@@ -45,7 +45,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class install_hypas_applicationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -59,7 +59,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class install_hypas_applicationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public install_hypas_applicationRequest install_hypas_applicationRequest;
         public install_hypas_applicationRequest1() { }
         public install_hypas_applicationRequest1(install_hypas_applicationRequest install_hypas_applicationRequest) { this.install_hypas_applicationRequest = install_hypas_applicationRequest; }
@@ -68,14 +68,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class install_hypas_applicationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public install_hypas_applicationResponse install_hypas_applicationResponse;
         public install_hypas_applicationResponse1() { }
         public install_hypas_applicationResponse1(install_hypas_applicationResponse install_hypas_applicationResponse) { this.install_hypas_applicationResponse = install_hypas_applicationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class check_hypas_application_install_statusRequest
     {
         private int idField;
@@ -84,7 +84,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class check_hypas_application_install_statusResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -101,7 +101,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class check_hypas_application_install_statusRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public check_hypas_application_install_statusRequest check_hypas_application_install_statusRequest;
         public check_hypas_application_install_statusRequest1() { }
         public check_hypas_application_install_statusRequest1(check_hypas_application_install_statusRequest check_hypas_application_install_statusRequest) { this.check_hypas_application_install_statusRequest = check_hypas_application_install_statusRequest; }
@@ -110,20 +110,20 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class check_hypas_application_install_statusResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public check_hypas_application_install_statusResponse check_hypas_application_install_statusResponse;
         public check_hypas_application_install_statusResponse1() { }
         public check_hypas_application_install_statusResponse1(check_hypas_application_install_statusResponse check_hypas_application_install_statusResponse) { this.check_hypas_application_install_statusResponse = check_hypas_application_install_statusResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_countRequest
     {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_countResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -137,7 +137,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_countRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_countRequest get_hypas_application_countRequest;
         public get_hypas_application_countRequest1() { }
         public get_hypas_application_countRequest1(get_hypas_application_countRequest get_hypas_application_countRequest) { this.get_hypas_application_countRequest = get_hypas_application_countRequest; }
@@ -146,14 +146,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_countResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_countResponse get_hypas_application_countResponse;
         public get_hypas_application_countResponse1() { }
         public get_hypas_application_countResponse1(get_hypas_application_countResponse get_hypas_application_countResponse) { this.get_hypas_application_countResponse = get_hypas_application_countResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class create_hypas_application_enumerationRequest
     {
         private int numberField;
@@ -162,7 +162,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class create_hypas_application_enumerationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -176,7 +176,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class create_hypas_application_enumerationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public create_hypas_application_enumerationRequest create_hypas_application_enumerationRequest;
         public create_hypas_application_enumerationRequest1() { }
         public create_hypas_application_enumerationRequest1(create_hypas_application_enumerationRequest create_hypas_application_enumerationRequest) { this.create_hypas_application_enumerationRequest = create_hypas_application_enumerationRequest; }
@@ -185,14 +185,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class create_hypas_application_enumerationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public create_hypas_application_enumerationResponse create_hypas_application_enumerationResponse;
         public create_hypas_application_enumerationResponse1() { }
         public create_hypas_application_enumerationResponse1(create_hypas_application_enumerationResponse create_hypas_application_enumerationResponse) { this.create_hypas_application_enumerationResponse = create_hypas_application_enumerationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_listRequest
     {
         private string enumerationField;
@@ -201,7 +201,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_listResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -215,7 +215,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_listRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_listRequest get_hypas_application_listRequest;
         public get_hypas_application_listRequest1() { }
         public get_hypas_application_listRequest1(get_hypas_application_listRequest get_hypas_application_listRequest) { this.get_hypas_application_listRequest = get_hypas_application_listRequest; }
@@ -224,14 +224,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_listResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_listResponse get_hypas_application_listResponse;
         public get_hypas_application_listResponse1() { }
         public get_hypas_application_listResponse1(get_hypas_application_listResponse get_hypas_application_listResponse) { this.get_hypas_application_listResponse = get_hypas_application_listResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class destroy_hypas_application_enumerationRequest
     {
         private string enumerationField;
@@ -240,7 +240,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class destroy_hypas_application_enumerationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -251,7 +251,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class destroy_hypas_application_enumerationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public destroy_hypas_application_enumerationRequest destroy_hypas_application_enumerationRequest;
         public destroy_hypas_application_enumerationRequest1() { }
         public destroy_hypas_application_enumerationRequest1(destroy_hypas_application_enumerationRequest destroy_hypas_application_enumerationRequest) { this.destroy_hypas_application_enumerationRequest = destroy_hypas_application_enumerationRequest; }
@@ -260,14 +260,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class destroy_hypas_application_enumerationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public destroy_hypas_application_enumerationResponse destroy_hypas_application_enumerationResponse;
         public destroy_hypas_application_enumerationResponse1() { }
         public destroy_hypas_application_enumerationResponse1(destroy_hypas_application_enumerationResponse destroy_hypas_application_enumerationResponse) { this.destroy_hypas_application_enumerationResponse = destroy_hypas_application_enumerationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class activate_hypas_applicationRequest
     {
         private string application_numberField;
@@ -282,7 +282,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class activate_hypas_applicationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -296,7 +296,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class activate_hypas_applicationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public activate_hypas_applicationRequest activate_hypas_applicationRequest;
         public activate_hypas_applicationRequest1() { }
         public activate_hypas_applicationRequest1(activate_hypas_applicationRequest activate_hypas_applicationRequest) { this.activate_hypas_applicationRequest = activate_hypas_applicationRequest; }
@@ -305,14 +305,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class activate_hypas_applicationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public activate_hypas_applicationResponse activate_hypas_applicationResponse;
         public activate_hypas_applicationResponse1() { }
         public activate_hypas_applicationResponse1(activate_hypas_applicationResponse activate_hypas_applicationResponse) { this.activate_hypas_applicationResponse = activate_hypas_applicationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class deactivate_hypas_applicationRequest
     {
         private string application_numberField;
@@ -321,7 +321,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class deactivate_hypas_applicationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -332,7 +332,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class deactivate_hypas_applicationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public deactivate_hypas_applicationRequest deactivate_hypas_applicationRequest;
         public deactivate_hypas_applicationRequest1() { }
         public deactivate_hypas_applicationRequest1(deactivate_hypas_applicationRequest deactivate_hypas_applicationRequest) { this.deactivate_hypas_applicationRequest = deactivate_hypas_applicationRequest; }
@@ -341,14 +341,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class deactivate_hypas_applicationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public deactivate_hypas_applicationResponse deactivate_hypas_applicationResponse;
         public deactivate_hypas_applicationResponse1() { }
         public deactivate_hypas_applicationResponse1(deactivate_hypas_applicationResponse deactivate_hypas_applicationResponse) { this.deactivate_hypas_applicationResponse = deactivate_hypas_applicationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class uninstall_hypas_applicationRequest
     {
         private string application_numberField;
@@ -357,7 +357,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class uninstall_hypas_applicationResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -371,7 +371,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class uninstall_hypas_applicationRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public uninstall_hypas_applicationRequest uninstall_hypas_applicationRequest;
         public uninstall_hypas_applicationRequest1() { }
         public uninstall_hypas_applicationRequest1(uninstall_hypas_applicationRequest uninstall_hypas_applicationRequest) { this.uninstall_hypas_applicationRequest = uninstall_hypas_applicationRequest; }
@@ -380,14 +380,14 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class uninstall_hypas_applicationResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public uninstall_hypas_applicationResponse uninstall_hypas_applicationResponse;
         public uninstall_hypas_applicationResponse1() { }
         public uninstall_hypas_applicationResponse1(uninstall_hypas_applicationResponse uninstall_hypas_applicationResponse) { this.uninstall_hypas_applicationResponse = uninstall_hypas_applicationResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class search_hypas_application_by_idRequest
     {
         private string application_numberField;
@@ -396,7 +396,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class search_hypas_application_by_idResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -410,7 +410,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class search_hypas_application_by_idRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public search_hypas_application_by_idRequest search_hypas_application_by_idRequest;
         public search_hypas_application_by_idRequest1() { }
         public search_hypas_application_by_idRequest1(search_hypas_application_by_idRequest search_hypas_application_by_idRequest) { this.search_hypas_application_by_idRequest = search_hypas_application_by_idRequest; }
@@ -419,20 +419,20 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class search_hypas_application_by_idResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public search_hypas_application_by_idResponse search_hypas_application_by_idResponse;
         public search_hypas_application_by_idResponse1() { }
         public search_hypas_application_by_idResponse1(search_hypas_application_by_idResponse search_hypas_application_by_idResponse) { this.search_hypas_application_by_idResponse = search_hypas_application_by_idResponse; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_maximum_numberRequest
     {
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class get_hypas_application_maximum_numberResponse
     {
         private RESULT_CODE_TYPE resultField;
@@ -446,7 +446,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_maximum_numberRequest1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_maximum_numberRequest get_hypas_application_maximum_numberRequest;
         public get_hypas_application_maximum_numberRequest1() { }
         public get_hypas_application_maximum_numberRequest1(get_hypas_application_maximum_numberRequest get_hypas_application_maximum_numberRequest) { this.get_hypas_application_maximum_numberRequest = get_hypas_application_maximum_numberRequest; }
@@ -455,7 +455,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class get_hypas_application_maximum_numberResponse1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public get_hypas_application_maximum_numberResponse get_hypas_application_maximum_numberResponse;
         public get_hypas_application_maximum_numberResponse1() { }
         public get_hypas_application_maximum_numberResponse1(get_hypas_application_maximum_numberResponse get_hypas_application_maximum_numberResponse) { this.get_hypas_application_maximum_numberResponse = get_hypas_application_maximum_numberResponse; }
@@ -465,7 +465,7 @@ namespace Teldatra.Server.Device
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class BINARY_DATA_TYPE
     {
         private byte[] valueField;
@@ -474,7 +474,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class HYPAS_APPLICATION_ENTRY
     {
         private string application_numberField;
@@ -522,7 +522,7 @@ namespace Teldatra.Server.Device
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929"), System.SerializableAttribute(), System.Diagnostics.DebuggerStepThroughAttribute(), System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management")]
     public partial class hypas_application_statusEvent
     {
         private string application_numberField;
@@ -536,7 +536,7 @@ namespace Teldatra.Server.Device
     [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public partial class hypas_application_statusEvent1
     {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.jalrovikmita.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.cydalio.com/ws/km-wsdl/extension/hypas_application_management", Order = 0)]
         public hypas_application_statusEvent hypas_application_statusEvent;
         public hypas_application_statusEvent1() { }
         public hypas_application_statusEvent1(hypas_application_statusEvent hypas_application_statusEvent) { this.hypas_application_statusEvent = hypas_application_statusEvent; }

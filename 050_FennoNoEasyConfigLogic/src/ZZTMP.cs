@@ -1,1 +1,0 @@
-namespace Sellerex.System { internal class TmpPlaceholder {} }

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Text.RegularExpressions;
+using System.Threading;
+using DeviceStandIn;
+using FennoNoPlatformStandIn;
+
+namespace PMServer.Tests
+{
+    /// <summary>
+    /// PMServer started as the README says — mono-service on the built exe (a copy of its output folder), MONO_IOMAP=all — with the
+    /// FennoNo platform and device stand-ins running (here in the test process). Its own ports (4950x), registry store (the FennoNo
+    /// DataPath key, through MONO_REGISTRY_PATH), data folder, lock file and access-token certificate.
+    /// </summary>
+    public sealed class PMServerRun : IDisposable
+    {
+        public const string Exe = "Teldatra.Server.UserManagerServer.exe";
+        public const int PlatformPort = 49513, DevicePort = 49514, DeviceSnmpPort = 49515;
+
+        // the README config's ports -> this test's
+        private static readonly Dictionary<string, int> Ports = new Dictionary<string, int>
+        {
+            { "9092", 49500 }, { "9093", 49501 }, { "9094", 49502 }, { "9095", 49503 }, { "9096", 49504 }, { "9097", 49505 },
+            { "9098", 49506 }, { "9099", 49507 }, { "9081", 49508 }, { "9082", 49509 }, { "9083", 49510 }, { "9084", 49511 },
+            { "9085", 49512 }, { "9090", DevicePort },
+        };
+
+        private readonly string root = Path.Combine(Path.GetTempPath(), "PMServer.Tests." + Guid.NewGuid().ToString("N"));
+        private PlatformServer platform;
+        private readonly X509Certificate2 certificate;
+        private string lockFile;
+
+        public PlatformStore Store { get; private set; }
+        public Device Device { get; private set; }
+        public int Pid { get; private set; }
+        public string LogFile { get; private set; }
+
+        public PMServerRun()
+        {
+            string bin = Path.Combine(root, "bin");
+            CopyDirectory(ServerOutput(), bin);
+            string config = Path.Combine(bin, Exe + ".config");
+            string text = Regex.Replace(File.ReadAllText(config), @"(localhost|127\.0\.0\.1):(\d+)/",
+                m => Ports.ContainsKey(m.Groups[2].Value) ? m.Groups[1].Value + ":" + Ports[m.Groups[2].Value] + "/" : m.Value);
+            File.WriteAllText(config, text.Replace("\"PMServer Token\"", "\"PMServer.Tests Token\""));
+            string log4net = Path.Combine(bin, "log4net.xml");
+            File.WriteAllText(log4net, File.ReadAllText(log4net).Replace("<level value=\"INFO\" />", "<level value=\"DEBUG\" />"));
+
+            // the FennoNo DataPath key Main reads (HKLM\SOFTWARE[\Wow6432Node]\JANUS\FennoNo) in Mono's registry store
+            string data = Path.Combine(root, "data");
+            foreach (string key in new[] { "software/wow6432node/janus/fennono", "software/janus/fennono" })
+            {
+                string dir = Path.Combine(root, "registry", "LocalMachine", key);
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "values.xml"), "<values>\n<value name=\"DataPath\"\ntype=\"string\">" + data + "</value>\n</values>");
+            }
+            // server.xml of <DataPath>/PMServer: the platform stand-in's address
+            string platformUrl = "http://localhost:" + PlatformPort + "/Thrift/QUARALOR";
+            Directory.CreateDirectory(Path.Combine(data, "PMServer"));
+            File.WriteAllText(Path.Combine(data, "PMServer", "server.xml"),
+                "<Data name=\"server\"><NetworkSetting.FennoNoServer>" + platformUrl + "</NetworkSetting.FennoNoServer></Data>");
+            LogFile = Path.Combine(data, "PMServer", "Logs", "server.log");
+
+            string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx");
+            certificate = new X509Certificate2(pfx, "test");
+            Run("certmgr", "-add -c -m -p test My \"" + pfx + "\"");
+            try
+            {
+                Start(platformUrl, bin);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private void Start(string platformUrl, string bin)
+        {
+
+            Store = PlatformStore.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-store.xml"));
+            Store.SpoolDirectory = Path.Combine(root, "spool");
+            platform = new PlatformServer(platformUrl + "/", Store);
+            platform.Start();
+            Device = Device.Start(new DeviceOptions { HttpPort = DevicePort, SnmpPort = DeviceSnmpPort });
+
+            lockFile = Path.Combine(root, "pmserver.lock");
+            ProcessStartInfo start = new ProcessStartInfo("mono-service", "-l:\"" + lockFile + "\" -d:\"" + bin + "\" " + Exe) { UseShellExecute = false, WorkingDirectory = bin };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
+            using (Process p = Process.Start(start))
+            {
+                p.WaitForExit();
+            }
+            WaitFor(() => File.Exists(lockFile) && Log().Contains("OnStart: Policy Manager Service Start Ended"), 120);
+            if (!File.Exists(lockFile) || !Log().Contains("OnStart: Policy Manager Service Start Ended"))
+                throw new InvalidOperationException("PMServer did not start; its log:\n" + Log());
+            Pid = int.Parse(File.ReadAllText(lockFile).Trim());
+        }
+
+        public string Log()
+        {
+            if (!File.Exists(LogFile))
+                return "";
+            using (FileStream s = new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+            using (StreamReader r = new StreamReader(s))
+                return r.ReadToEnd();
+        }
+
+        /// <summary>Stops the service as the README says: SIGTERM to the pid in the lock file (mono-service runs OnStop and exits).</summary>
+        public void Stop()
+        {
+            Run("kill", Pid.ToString());
+            WaitFor(() => !Running(Pid), 60);
+        }
+
+        private static bool Running(int pid)
+        {
+            return Directory.Exists("/proc/" + pid);
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds)
+        {
+            for (int i = 0; i < seconds * 4 && !condition(); i++)
+                Thread.Sleep(250);
+        }
+
+        private static void Run(string program, string arguments)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
+        }
+
+        /// <summary>025's output folder beside this test's: &lt;repo&gt;/025_…/bin/&lt;Configuration&gt;/net48.</summary>
+        private static string ServerOutput()
+        {
+            DirectoryInfo net48 = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            DirectoryInfo repo = net48;
+            while (!Directory.Exists(Path.Combine(repo.FullName, "025_TeldatraServerUserManagerServer")))
+                repo = repo.Parent;
+            return Path.Combine(repo.FullName, "025_TeldatraServerUserManagerServer", "bin", net48.Parent.Name, net48.Name);
+        }
+
+        private static void CopyDirectory(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                CopyDirectory(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        public void Dispose()
+        {
+            if (Pid > 0 && Running(Pid))
+                Run("kill", "-9 " + Pid);
+            if (Device != null)
+                Device.Dispose();
+            if (platform != null)
+                platform.Stop();
+            X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            store.Remove(certificate);
+            store.Close();
+            try { Directory.Delete(root, true); } catch (IOException) { }
+        }
+    }
+}
