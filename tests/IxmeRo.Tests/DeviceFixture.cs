@@ -13,15 +13,17 @@ namespace IxmeRo.Tests
     {
         public const string Ip = "127.0.0.1";
 
+        /// <summary>Folder of the run's files (settings, packages), removed at the start of the next run.</summary>
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "IxmeRo.Tests");
+
         public DeviceFixture()
         {
             Device = DeviceStandIn.Device.Start(new DeviceOptions { HttpPort = 19390, SnmpPort = 10361 });
-            string root = Path.Combine(Path.GetTempPath(), "IxmeRo.Tests");
-            if (Directory.Exists(root))
+            if (Directory.Exists(Root))
             {
-                Directory.Delete(root, true);
+                Directory.Delete(Root, true);
             }
-            Configuration.Initialize(root, "PMServer", "server", true);
+            Configuration.Initialize(Root, "PMServer", "server", true);
             ISystemSettings settings = SystemSettings.GetSystemSettings();
             settings.SetOption("NetworkSetting.CommunicationTimeout", "2000");
             settings.SetOption("NetworkSetting.RetryCount", "1");

@@ -18,7 +18,7 @@ namespace IxmeRo.Tests
         /// send it as a binary attachment).</summary>
         private static string Package(string name)
         {
-            string file = Path.Combine(Path.GetTempPath(), "IxmeRo.Tests-" + Guid.NewGuid().ToString("N") + ".pkg");
+            string file = Path.Combine(DeviceFixture.Root, Guid.NewGuid().ToString("N") + ".pkg");
             using (var zip = ZipFile.Open(file, ZipArchiveMode.Create))
             {
                 using (var writer = new StreamWriter(zip.CreateEntry("META-INF/MANIFEST.MF").Open(), new UTF8Encoding(false)))
@@ -78,7 +78,7 @@ namespace IxmeRo.Tests
         [Fact]
         public void AFileThatIsNoPackageIsRefused()
         {
-            string file = Path.GetTempFileName();
+            string file = Path.Combine(DeviceFixture.Root, "readme.txt");
             File.WriteAllText(file, "no package");
             Assert.Equal("INVALID_VALUE_ERROR", new KMWSDLHypasController(DeviceFixture.Ip).Install(file).resultCode);
         }

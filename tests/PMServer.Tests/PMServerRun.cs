@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -32,6 +34,7 @@ namespace PMServer.Tests
         private PlatformServer platform;
         private readonly X509Certificate2 certificate;
         private string lockFile;
+        private TcpListener discoveryLock;
 
         public PlatformStore Store { get; private set; }
         public Device Device { get; private set; }
@@ -87,6 +90,7 @@ namespace PMServer.Tests
             platform.Start();
             Device = Device.Start(new DeviceOptions { HttpPort = DevicePort, SnmpPort = DeviceSnmpPort });
 
+            discoveryLock = DiscoveryLock();
             lockFile = Path.Combine(root, "pmserver.lock");
             ProcessStartInfo start = new ProcessStartInfo("mono-service", "-l:\"" + lockFile + "\" -d:\"" + bin + "\" " + Exe) { UseShellExecute = false, WorkingDirectory = bin };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -115,6 +119,28 @@ namespace PMServer.Tests
         {
             Run("kill", Pid.ToString());
             WaitFor(() => !Running(Pid), 60);
+        }
+
+        /// <summary>
+        /// The discovery responder's udp/3702 is fixed (047) and bound with ReuseAddress: while two test programs run one, a probe sent
+        /// to loopback may reach the other's. Test programs that run it hold tcp 127.0.0.1:3702 meanwhile (one holder at a time).
+        /// </summary>
+        private static TcpListener DiscoveryLock()
+        {
+            for (int i = 0; ; i++)
+            {
+                TcpListener listener = new TcpListener(IPAddress.Loopback, 3702);
+                listener.ExclusiveAddressUse = true;
+                try
+                {
+                    listener.Start();
+                    return listener;
+                }
+                catch (SocketException) when (i < 600)
+                {
+                    Thread.Sleep(500);
+                }
+            }
         }
 
         private static bool Running(int pid)
@@ -160,6 +186,8 @@ namespace PMServer.Tests
         {
             if (Pid > 0 && Running(Pid))
                 Run("kill", "-9 " + Pid);
+            if (discoveryLock != null)
+                discoveryLock.Stop();
             if (Device != null)
                 Device.Dispose();
             if (platform != null)
