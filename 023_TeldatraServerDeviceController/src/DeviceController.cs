@@ -57,7 +57,7 @@ namespace Teldatra.Server.DeviceController
 
             var sp = adaptorParams.AdaptorSnmpParams;
             {
-                sp.Timeout = Convert.ToInt32(systemSettings.GetOption("NetworkSetting.CommunicationTimeout"));
+                sp.Timeout = Convert.ToInt32(systemSettings.GetOption("NetworkSetting.CommunicationTimeout")) * 1000; // setting in seconds, SNMP timeout in ms
                 sp.Retry = Convert.ToInt32(systemSettings.GetOption("NetworkSetting.RetryCount"));
 
                 var snmpVersion = systemSettings.GetOption("NetworkSetting.SNMPVersion");

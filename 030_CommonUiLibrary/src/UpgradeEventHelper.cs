@@ -17,10 +17,10 @@ public static class UpgradeEventHelper
         
         switch (upgradeProcessNotificationArgs.Type)
         {
-            case ProcessNotificationType.Verifying:
+            case ProcessNotificationType.Start:
                 scriptUpgradeResult = isMainDb ? UpgradeHelper.Status.VerifyingDatabase : UpgradeHelper.Status.VerifyingEasyConfigDatabase;
                 break;
-            case ProcessNotificationType.Finished:
+            case ProcessNotificationType.Finish:
                 scriptUpgradeResult = isMainDb ? UpgradeHelper.Status.UpdateDatabase : UpgradeHelper.Status.VerifyingEasyConfigDatabase;
                 break;
             default:
@@ -37,8 +37,8 @@ public static class UpgradeEventHelper
         
         switch (stepUpgradeNotificationArgs.Type)
         {
-            case ProcessNotificationType.Verifying:
-            case ProcessNotificationType.Running:
+            case ProcessNotificationType.Start:
+            case ProcessNotificationType.Fail:
                 string messageFormat = CommonUiLibrary.Properties.Resources.RunningStepVersion;
                 if (messageFormat.Contains("{1}"))
                 {
@@ -64,13 +64,13 @@ public static class UpgradeEventHelper
         
         switch (databaseStatusNotificationArgs.Type)
         {
-            case ProcessNotificationType.Verifying:
+            case ProcessNotificationType.Start:
                 message = ResourcesMessages.GetMessage(databaseStatus);
                 break;
-            case ProcessNotificationType.Running:
+            case ProcessNotificationType.Fail:
                 message = ResourcesMessages.GetMessage(UpgradeHelper.Status.UnretriableError);
                 break;
-            case ProcessNotificationType.Finished:
+            case ProcessNotificationType.Finish:
                 break;
         }
 

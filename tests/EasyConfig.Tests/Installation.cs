@@ -143,6 +143,6 @@ public sealed class Installation : IDisposable
     {
         Environment.SetEnvironmentVariable("TMPDIR", _oldTemp);
         FbConnection.ClearAllPools();
-        if (Environment.GetEnvironmentVariable("KEEP") == null) try { Directory.Delete(Root, true); } catch (IOException) { }
+        try { Directory.Delete(Root, true); } catch (IOException) { }
     }
 }

@@ -25,7 +25,7 @@ namespace IxmeRo.Tests
             }
             Configuration.Initialize(Root, "PMServer", "server", true);
             ISystemSettings settings = SystemSettings.GetSystemSettings();
-            settings.SetOption("NetworkSetting.CommunicationTimeout", "2000");
+            settings.SetOption("NetworkSetting.CommunicationTimeout", "2");
             settings.SetOption("NetworkSetting.RetryCount", "1");
             settings.SetOption("NetworkSetting.SNMPVersion", "2");
             settings.SetOption("NetworkSetting.SNMPv1v2ReadCommunity", "public");

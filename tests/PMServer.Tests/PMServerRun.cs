@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Threading;
 using DeviceStandIn;
@@ -15,7 +14,7 @@ namespace PMServer.Tests
     /// <summary>
     /// PMServer started as the README says — mono-service on the built exe (a copy of its output folder), MONO_IOMAP=all — with the
     /// FennoNo platform and device stand-ins running (here in the test process). Its own ports (4950x), registry store (the FennoNo
-    /// DataPath key, through MONO_REGISTRY_PATH), data folder, lock file and access-token certificate.
+    /// DataPath key, through MONO_REGISTRY_PATH), data folder and lock file.
     /// </summary>
     public sealed class PMServerRun : IDisposable
     {
@@ -32,7 +31,6 @@ namespace PMServer.Tests
 
         private readonly string root = Path.Combine(Path.GetTempPath(), "PMServer.Tests." + Guid.NewGuid().ToString("N"));
         private PlatformServer platform;
-        private readonly X509Certificate2 certificate;
         private string lockFile;
         private TcpListener discoveryLock;
 
@@ -48,7 +46,7 @@ namespace PMServer.Tests
             string config = Path.Combine(bin, Exe + ".config");
             string text = Regex.Replace(File.ReadAllText(config), @"(localhost|127\.0\.0\.1):(\d+)/",
                 m => Ports.ContainsKey(m.Groups[2].Value) ? m.Groups[1].Value + ":" + Ports[m.Groups[2].Value] + "/" : m.Value);
-            File.WriteAllText(config, text.Replace("\"PMServer Token\"", "\"PMServer.Tests Token\""));
+            File.WriteAllText(config, text);
             string log4net = Path.Combine(bin, "log4net.xml");
             File.WriteAllText(log4net, File.ReadAllText(log4net).Replace("<level value=\"INFO\" />", "<level value=\"DEBUG\" />"));
 
@@ -67,9 +65,6 @@ namespace PMServer.Tests
                 "<Data name=\"server\"><NetworkSetting.FennoNoServer>" + platformUrl + "</NetworkSetting.FennoNoServer></Data>");
             LogFile = Path.Combine(data, "PMServer", "Logs", "server.log");
 
-            string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx");
-            certificate = new X509Certificate2(pfx, "test");
-            Run("certmgr", "-add -c -m -p test My \"" + pfx + "\"");
             try
             {
                 Start(platformUrl, bin);
@@ -83,7 +78,6 @@ namespace PMServer.Tests
 
         private void Start(string platformUrl, string bin)
         {
-
             Store = PlatformStore.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-store.xml"));
             Store.SpoolDirectory = Path.Combine(root, "spool");
             platform = new PlatformServer(platformUrl + "/", Store);
@@ -192,10 +186,6 @@ namespace PMServer.Tests
                 Device.Dispose();
             if (platform != null)
                 platform.Stop();
-            X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
-            store.Open(OpenFlags.ReadWrite);
-            store.Remove(certificate);
-            store.Close();
             try { Directory.Delete(root, true); } catch (IOException) { }
         }
     }

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
 using Talmezo.Server.SpoolerContract;
 using Teldatra.Server.Services.DataContract;

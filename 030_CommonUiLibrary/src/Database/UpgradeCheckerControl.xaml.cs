@@ -60,7 +60,7 @@ public partial class UpgradeCheckerControl : UserControl, INotifyPropertyChanged
             catch (FennonoDatabaseException ex)
             {
                 checkingUpgradeFailedErrorMessage = Properties.Resources.DatabaseUpgradeCheckFailed;
-                if (ex.ErrorReason == FennonoDatabaseException.ErrorType.InvalidLogin || ex.ErrorReason == FennonoDatabaseException.ErrorType.SqlUpgradeUserCantUpgrade)
+                if (ex.ErrorReason == FennonoDatabaseException.ErrorType.LoginFailed || ex.ErrorReason == FennonoDatabaseException.ErrorType.AccessDenied)
                 {
                     checkingUpgradeFailedErrorMessage += " " + string.Format(Properties.Resources.AccessToMssqlDenied, Constants.OemAppShortNameInfo);
                 }

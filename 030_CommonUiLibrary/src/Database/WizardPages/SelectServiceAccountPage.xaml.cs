@@ -127,7 +127,7 @@ public partial class SelectServiceAccountPage : Page, INotifyPropertyChanged, IW
         {
             // Success means constructing Impersonation did not throw; the object is disposed at
             // once, since only the check result is needed.
-            using (var imp = new Impersonation(SelectedAccount.WindowsAccount.Name, SelectedAccount.Password, Impersonation.LogonType.Service))
+            using (var imp = new Impersonation(SelectedAccount.WindowsAccount.Name, CommonUiLibrary.Extensions.SecureStringExtensions.Password(SelectedAccount.Password), Impersonation.LogonType.Service))
             {
                 return true;
             }

@@ -224,7 +224,7 @@ namespace CommonUiLibrary.Database.Views.VersionControl
                 CanUpgradeDatabase = !DatabaseVersion.HasFailedUpgrade && DatabaseVersion.HasUpgrade;
             }
             catch (FennonoDatabaseException me) when (me.ErrorReason == FennonoDatabaseException.ErrorType.AccessDenied ||
-                                                 me.ErrorReason == FennonoDatabaseException.ErrorType.InvalidCredential)
+                                                 me.ErrorReason == FennonoDatabaseException.ErrorType.LoginFailed)
             {
                 _log.Error("An error occurred while loading database version!", me);
 

@@ -225,7 +225,7 @@ public class ServiceAccountManagerViewModel : Screen
         }
         try
         {
-            using (new Impersonation(Account.WindowsAccount.Name, Account.Password, Impersonation.LogonType.Service))
+            using (new Impersonation(Account.WindowsAccount.Name, CommonUiLibrary.Extensions.SecureStringExtensions.Password(Account.Password), Impersonation.LogonType.Service))
             {
                 return true;
             }
