@@ -20,6 +20,8 @@ namespace MobileAccess.Tests
 
         private readonly string dataRoot = Path.Combine(Path.GetTempPath(), "MobileAccess.Tests." + Guid.NewGuid().ToString("N"));
         private readonly PlatformServer platform;
+        // udp/3702 is fixed in 047: test programs that run the responder hold tcp 127.0.0.1:3702 meanwhile (PMServer.Tests does the same).
+        private readonly TcpListener discoveryLock = new TcpListener(IPAddress.Loopback, 3702) { ExclusiveAddressUse = true };
 
         public PlatformStore Store { get; private set; }
         public DeviceStandIn.Device Device { get; private set; }
@@ -37,12 +39,14 @@ namespace MobileAccess.Tests
 
             Teldatra.Server.Services.MobileAccess.Hosting.Start(null);
             Teldatra.Server.Services.KDService.UserSessionServiceHosting.Start(null);
+            for (int i = 0; ; i++) { try { discoveryLock.Start(); break; } catch (SocketException) when (i < 600) { System.Threading.Thread.Sleep(500); } }
             Teldatra.Server.Services.PolicyManagerDiscoveryService.Hosting.Start(null);
         }
 
         public void Dispose()
         {
             Teldatra.Server.Services.PolicyManagerDiscoveryService.Hosting.Stop(null);
+            discoveryLock.Stop();
             Teldatra.Server.Services.KDService.UserSessionServiceHosting.Stop(null);
             Teldatra.Server.Services.MobileAccess.Hosting.Stop(null);
             Device.Dispose();
