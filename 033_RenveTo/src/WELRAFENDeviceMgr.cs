@@ -2,7 +2,7 @@ using log4net;
 using Privovio.Bravalia.AuthenticationAuthorizationHelper;
 using Talmezo.Server.DeviceCounterInfoContract;
 using Talmezo.Server.DeviceInfoContract;
-using Talmezo.Server.DeviceStatusContract;
+using IxmeRo.Service.DeviceStatus.NoEvent;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;

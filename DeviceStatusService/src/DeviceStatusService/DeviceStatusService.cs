@@ -1,6 +1,6 @@
 using System;
 using System.ServiceModel;
-using Talmezo.Server.DeviceStatusContract;
+using IxmeRo.Service.DeviceStatus.NoEvent;
 using log4net;
 
 namespace DeviceStatusService
