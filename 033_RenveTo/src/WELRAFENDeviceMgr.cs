@@ -1,6 +1,6 @@
 using log4net;
 using Privovio.Bravalia.AuthenticationAuthorizationHelper;
-using Talmezo.Server.DeviceCounterInfoContract;
+using IxmeRo.Service.CounterInformation;
 using Talmezo.Server.DeviceInfoContract;
 using IxmeRo.Service.DeviceStatus.NoEvent;
 using System;

@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using Talmezo.Server.DeviceCounterInfoContract;
+using IxmeRo.Service.CounterInformation;
 using log4net;
 using System.ServiceModel;
 using System.ServiceModel.Security;
