@@ -2,13 +2,13 @@ using DataMigrator;
 using DataMigrator.Migrations;
 using DataMigrator.Tools;
 using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
 using Xunit;
 
 namespace DbDriver.Tests;
 
 /// <summary>
-/// The DataMigrator migrations from an old master database to a new one, both made here; the test runs them as the
-/// migrator does: fast migrations in one transaction, slow ones batch by batch with their state and the progress recorded.
+/// The DataMigrator program and its migrations, from an old master database to a new one, both made here.
 /// </summary>
 public class MigrationTests : IDisposable
 {
@@ -24,67 +24,48 @@ public class MigrationTests : IDisposable
         return (oldDb, newDb);
     }
 
-    [Fact]
-    public void CopiesRowsWithProgressRecorded()
+    private string Db(string file) => Firebird.ConnectionString(fb.PathOf(file));
+
+    /// <summary>Creates a database from one of the DataMigrator's scripts (061's sql folder, copied beside the tests).</summary>
+    private void CreateFromScript(string file, string script)
     {
-        Firebird.CreateDatabase(fb.PathOf("old.fdb"),
-            "CREATE TABLE TBLALIASES (ID INTEGER NOT NULL PRIMARY KEY, USER_ID INTEGER, ALIAS VARCHAR(100))",
-            "INSERT INTO TBLALIASES VALUES (1, 10, 'jdoe')", "INSERT INTO TBLALIASES VALUES (2, 11, 'mmax')",
-            "CREATE TABLE PAYMENTBLOCK (ID INTEGER NOT NULL PRIMARY KEY, PAYMENTSESSION_ID INTEGER, TYPE INTEGER, AMOUNT DOUBLE PRECISION, SOURCE VARCHAR(256), CREATED TIMESTAMP)",
-            "EXECUTE BLOCK AS DECLARE I INTEGER = 1; BEGIN WHILE (I <= 5) DO BEGIN " +
-            "INSERT INTO PAYMENTBLOCK VALUES (:I, 7, 1, :I * 1.5, 'web', TIMESTAMP '2024-01-01 10:00:00'); I = I + 1; END END");
-        Firebird.CreateDatabase(fb.PathOf("new.fdb"),
-            "CREATE TABLE ALIAS (ID INTEGER NOT NULL PRIMARY KEY, USER_ID INTEGER, ALIAS VARCHAR(100))",
-            "CREATE TABLE PAYMENTBOOKING (ID INTEGER NOT NULL PRIMARY KEY, PAYMENTSESSION_ID INTEGER, TYPE INTEGER, AMOUNT DOUBLE PRECISION, SOURCE VARCHAR(256), CREATED TIMESTAMP)",
-            "CREATE INDEX IX_PAYMENTBOOKING_SESSION ON PAYMENTBOOKING (PAYMENTSESSION_ID)");
-        var mapping = new MappingManager(new Dictionary<int, int>(), Array.Empty<int>());
-        var slow = new PaymentBookingMigration(logger, mapping, 2);
-        var (oldDb, newDb) = Open();
-        using (oldDb)
-        using (newDb)
-        {
-            using (var tx = newDb.BeginTransaction())
-            {
-                MigrationProgressTools.Create(newDb, tx);
-                SlowMigrationStateStorageTools.Create(newDb, tx);
-                tx.Commit();
-            }
-            using (var tx = newDb.BeginTransaction())
-            {
-                new AliasMigration(logger, mapping).Migrate(oldDb, newDb, tx);
-                SlowMigrationStateStorageTools.CreateMigrationRow(oldDb, newDb, tx, slow);
-                MigrationProgressTools.Initialize(newDb, tx, new MigrationProgress(0, slow.GetTotalRows(oldDb), DateTime.Now, TimeSpan.Zero, null));
-                slow.DisableIndices(newDb, tx);
-                tx.Commit();
-            }
-
-            var batches = 0;
-            for (int done = SlowMigrationStateStorageTools.ReadState(newDb, (int)slow.Id); done < slow.GetTotalRows(oldDb); batches++)
-            {
-                using var tx = newDb.BeginTransaction();
-                var batch = slow.MigrateNextBatch(oldDb, newDb, tx, done);
-                done += batch.InsertedRows;
-                SlowMigrationStateStorageTools.UpdateState(newDb, tx, slow, done, batch.SelectExecutionTime + batch.InsertsExecutionTime);
-                var state = SlowMigrationStateStorageTools.GetState(newDb, tx);
-                MigrationProgressTools.Update(newDb, new MigrationProgress((int)state.MigratedRows, (int)state.TotalRows, DateTime.Now, state.RemainingTime, null), tx);
-                tx.Commit();
-            }
-            using (var tx = newDb.BeginTransaction())
-            {
-                slow.EnableIndices(newDb, tx);
-                tx.Commit();
-            }
-
-            Assert.Equal(3, batches);
-        }
-
-        var progress = MigrationProgressTools.Read(Firebird.ConnectionString(fb.PathOf("new.fdb")));
-        Assert.Equal((5, 5), (progress.ProcessedRows, progress.TotalRows));
-        Assert.Null(progress.ErrorMessage);
-        Assert.Equal("jdoe,mmax", Firebird.Scalar(fb.PathOf("new.fdb"), "SELECT LIST(ALIAS, ',') FROM (SELECT ALIAS FROM ALIAS ORDER BY ID)"));
-        Assert.Equal(22.5, Firebird.Scalar(fb.PathOf("new.fdb"), "SELECT SUM(AMOUNT) FROM PAYMENTBOOKING"));
-        Assert.Equal(0, Firebird.Scalar(fb.PathOf("new.fdb"), "SELECT RDB$INDEX_INACTIVE FROM RDB$INDICES WHERE RDB$INDEX_NAME = 'IX_PAYMENTBOOKING_SESSION'") is short s ? (int)s : -1);
+        FbConnection.CreateDatabase(Db(file));
+        using var connection = new FbConnection(Db(file));
+        connection.Open();
+        var sql = new FbScript(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sql", script)));
+        sql.Parse();
+        var batch = new FbBatchExecution(connection);
+        batch.AppendSqlStatements(sql);
+        batch.Execute();
     }
+
+    [Fact]
+    public void ProgramMigratesAndGoesOnWhereItStopped()
+    {
+        const string booking = "CREATE TABLE PAYMENTBOOKING (ID INTEGER NOT NULL PRIMARY KEY, PAYMENTSESSION_ID INTEGER, TYPE INTEGER, AMOUNT DOUBLE PRECISION, SOURCE VARCHAR(256), CREATED TIMESTAMP)";
+        CreateFromScript("old.fdb", "old-master.sql");
+        CreateFromScript("new.fdb", "new-master.sql");
+        Firebird.Execute(fb.PathOf("new.fdb"), "DROP TABLE PAYMENTBOOKING");
+        string[] args = { Db("old.fdb"), Db("new.fdb"), fb.Folder };
+
+        Assert.Equal(1, Program.Main(args));
+        var stopped = MigrationProgressTools.Read(Db("new.fdb"));
+        Assert.Equal((17, 24), (stopped.ProcessedRows, stopped.TotalRows));
+        Assert.Contains("PAYMENTBOOKING", stopped.ErrorMessage);
+
+        Firebird.Execute(fb.PathOf("new.fdb"), booking);
+        Assert.Equal(0, Program.Main(args));
+        Assert.Equal(0, Program.Main(args));
+
+        var progress = MigrationProgressTools.Read(Db("new.fdb"));
+        Assert.Equal((24, 24, null), (progress.ProcessedRows, progress.TotalRows, progress.ErrorMessage));
+        Assert.Equal("5 3 2 2 2 smtp.example.com", Firebird.Scalar(fb.PathOf("new.fdb"),
+            "SELECT (SELECT COUNT(*) FROM JOB) || ' ' || (SELECT COUNT(*) FROM USERSESSION) || ' ' || (SELECT COUNT(*) FROM PRINTER) || ' ' || " +
+            "(SELECT COUNT(*) FROM CARD) || ' ' || (SELECT COUNT(*) FROM PAYMENTBOOKING) || ' ' || DATA FROM DATASTORE WHERE NAME = 'setup.network.smtp.server'"));
+    }
+
+    [Fact]
+    public void ProgramFailsOnMissingDatabase() => Assert.Equal(1, Program.Main(new[] { Db("missing.fdb"), Db("missing.fdb"), fb.Folder }));
 
     [Fact]
     public void AccessRightsGetNewRightAndBuiltInIdsAndSkipExcludedObjects()
