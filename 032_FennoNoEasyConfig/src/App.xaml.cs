@@ -6,5 +6,12 @@ namespace FennoNo.EasyConfig
         {
             InitializeComponent();
         }
+
+        /// <summary>EasyConfig.exe: with a command on the command line it runs on the console, otherwise it shows its window.</summary>
+        [System.STAThread]
+        public static int Main(string[] args)
+        {
+            return new EasyConfig().Run(args, args.Length > 0);
+        }
     }
 }

@@ -1,10 +1,14 @@
-// Replacement for the WPF platform part of Caliburn.Micro 4 (not served): bootstrapper, window manager, view locator and view-model binding, reduced to what the callers use.
+// Replacement for the WPF platform part of Caliburn.Micro 4 (not served): bootstrapper, window manager, view locator and view-model binding
+// (with the two name conventions the views use: buttons call methods, ContentControls show child view models), reduced to what the callers use.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 
 namespace Caliburn.Micro
 {
@@ -30,7 +34,7 @@ namespace Caliburn.Micro
 
     public static class Bind
     {
-        /// <summary>Setting a view model on an element shows its view there with the model as data context.</summary>
+        /// <summary>Setting a view model on an element binds that element to it: data context, view and name conventions.</summary>
         public static readonly DependencyProperty ModelProperty =
             DependencyProperty.RegisterAttached("Model", typeof(object), typeof(Bind), new PropertyMetadata(null, OnModelChanged));
 
@@ -40,18 +44,24 @@ namespace Caliburn.Micro
 
         private static void OnModelChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e.NewValue == null || d is not System.Windows.Controls.ContentControl host)
+            if (e.NewValue != null && d is UIElement element)
             {
-                return;
+                ViewModelBinder.Bind(e.NewValue, element);
             }
-            var view = ViewLocator.LocateForModel(e.NewValue, d, null);
-            ViewModelBinder.Bind(e.NewValue, view);
-            host.Content = view;
         }
     }
 
     public static class ViewModelBinder
     {
+        /// <summary>The view model a ContentControl shows: its view is located, bound and put in as the content.</summary>
+        private static readonly DependencyProperty ContentModelProperty = DependencyProperty.RegisterAttached("ContentModel", typeof(object),
+            typeof(ViewModelBinder), new PropertyMetadata(null, (d, e) => ((ContentControl)d).Content = e.NewValue == null ? null : ViewFor(e.NewValue, d)));
+
+        /// <summary>
+        /// Makes the model the view's data context and applies the name conventions to the view's named elements: a button
+        /// named after a method of the model calls it when clicked, a ContentControl named after a property shows that
+        /// property's view model in its view.
+        /// </summary>
         public static void Bind(object viewModel, UIElement view)
         {
             if (view is FrameworkElement element)
@@ -59,6 +69,42 @@ namespace Caliburn.Micro
                 element.DataContext = viewModel;
             }
             (viewModel as IViewAware)?.AttachView(view);
+            ApplyConventions(viewModel, view);
+        }
+
+        private static UIElement ViewFor(object model, DependencyObject location)
+        {
+            var view = ViewLocator.LocateForModel(model, location, null);
+            Bind(model, view);
+            return view;
+        }
+
+        /// <summary>A button's click calls the method of its name on the model the view is bound to now.</summary>
+        private static void CallMethod(object sender, RoutedEventArgs e)
+        {
+            var button = (FrameworkElement)sender;
+            button.DataContext?.GetType().GetMethod(button.Name, Type.EmptyTypes)?.Invoke(button.DataContext, null);
+        }
+
+        /// <summary>Walks the named elements of one view; the views nested in it (user controls, pages) bind their own.</summary>
+        private static void ApplyConventions(object viewModel, DependencyObject parent)
+        {
+            foreach (var child in LogicalTreeHelper.GetChildren(parent).OfType<FrameworkElement>())
+            {
+                if (child is ButtonBase button && viewModel.GetType().GetMethod(child.Name, Type.EmptyTypes) != null)
+                {
+                    button.Click -= CallMethod;
+                    button.Click += CallMethod;
+                }
+                else if (child is ContentControl host && child is not ButtonBase && viewModel.GetType().GetProperty(child.Name) != null)
+                {
+                    BindingOperations.SetBinding(host, ContentModelProperty, new Binding(child.Name) { Source = viewModel });
+                }
+                if (child is not UserControl and not Page)
+                {
+                    ApplyConventions(viewModel, child);
+                }
+            }
         }
     }
 

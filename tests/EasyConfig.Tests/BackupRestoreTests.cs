@@ -58,7 +58,9 @@ public class BackupRestoreTests : IDisposable
         Assert.Equal("first floor", Installation.Scalar(inst.MainDb, "SELECT NAME FROM PRINTERS"));
         Assert.Equal(16384, Convert.ToInt32(Installation.Scalar(inst.MainDb, "SELECT MON$PAGE_SIZE FROM MON$DATABASE")));
         Assert.Equal("<setup port=\"9090\" />", File.ReadAllText(Path.Combine(inst.Data, "Settings", "setup.xml")));
-        Assert.Contains(BackupRestore.RestoreStep.RestoreDone, steps);
+        // The shell locks its menu at the first step of the restore and frees it at the last.
+        Assert.Equal(BackupRestore.RestoreStep.UpgradeStoppingServices, steps.First());
+        Assert.Equal(BackupRestore.RestoreStep.RestoreDone, steps.Last());
         Assert.False(Directory.Exists(folder));
         Assert.Contains(inst.Calls, c => c.StartsWith("api:Set log"));
     }

@@ -64,9 +64,6 @@ namespace FennoNo.EasyConfigLogic.Backup
 			ImportingSettings,
 			MigratingOemDb,
 			UpgradeStartingServices,
-			PrepareForRestore,
-			Finished,
-			RestoreKeepServices,
 			RestoreUserRejectedOemDbMigration
 		}
 
@@ -218,7 +215,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 			});
 		}
 
-		private static async Task BackupFirebirdDatabasesAsync(FennonoDatabaseConnection dbConn, string zipPath, BackUp backupConfiguration)
+		internal static async Task BackupFirebirdDatabasesAsync(FennonoDatabaseConnection dbConn, string zipPath, BackUp backupConfiguration)
 		{
 			TemporaryDirectory tempFolder = new TemporaryDirectory();
 			try

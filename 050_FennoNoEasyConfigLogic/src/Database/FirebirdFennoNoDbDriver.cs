@@ -62,9 +62,12 @@ namespace FennoNo.EasyConfigLogic.Database
             return RestoreState.CanContinue;
         }
 
+        /// <summary>Backs the database files of the configuration up with gbak into the configuration's archive in the data folder.</summary>
         public Task BackupFennoNoDbAsync(BackUp backupConfiguration)
         {
-            throw new NotImplementedException();
+            string zipPath = System.IO.Path.Combine(Constants.FennoNoDataFolder, backupConfiguration.Destination.Filename);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(zipPath));
+            return Backup.BackupRestore.BackupFirebirdDatabasesAsync((FennonoDatabaseConnection)dbFunctionProvider.DbConn, zipPath, backupConfiguration);
         }
 
         private async Task<bool> IsPrintServerInMasterModeAsync(string pathDatabase)

@@ -67,11 +67,11 @@ namespace FennoNo.EasyConfig.Views.Shell
                 return;
             }
 
-            if (arg.Step == BackupRestore.RestoreStep.PrepareForRestore)
+            if (arg.Step == BackupRestore.RestoreStep.UpgradeStoppingServices)
             {
                 _viewModel.MenuEnabled = false;
             }
-            else if (arg.Step == BackupRestore.RestoreStep.Finished)
+            else if (arg.Step == BackupRestore.RestoreStep.RestoreDone)
             {
                 _viewModel.MenuEnabled = true;
             }

@@ -216,11 +216,7 @@ namespace CommonUiLibrary.Database.Views.DatabaseBackupRestore
             }
             else if (backupArgs.Type == NotificationType.Error)
             {
-                if (backupArgs.Step == BackupRestore.RestoreStep.RestoreKeepServices)
-                {
-                    message = string.Format(message, backupArgs.Arguments[0]);
-                }
-                else if (backupArgs.Arguments?.Length > 0)
+                if (backupArgs.Arguments?.Length > 0)
                 {
                     message += " - " + string.Join(", ", backupArgs.Arguments);
                 }
