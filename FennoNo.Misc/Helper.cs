@@ -1,5 +1,5 @@
-// Part of the missing FennoNo.Misc assembly, written from its one caller (015 DecryptHelper): scripts that carry the
-// non-encrypted signature are handed back as they are; the product's decryption of the others is not part of this build.
+// Stand-in for FennoNo.Misc's script helper, as the DbDriver's DecryptHelper calls it: scripts that carry the
+// non-encrypted signature are handed back as they are; encrypted scripts are refused (their encryption is not decoded).
 using System.Text;
 
 namespace FennoNo.Misc;
@@ -17,6 +17,6 @@ public static class Helper
         if (content.TrimStart('\uFEFF').StartsWith(nonEncryptedSignature, StringComparison.Ordinal))
             return content;
 
-        throw new NotSupportedException("The script is encrypted; its decryption is not available in this build.");
+        throw new NotSupportedException("The script is encrypted; encrypted scripts are not decoded.");
     }
 }

@@ -1,4 +1,4 @@
-// Namespaces the files import and use nothing from (their types belong to parts not in this repository).
+// Namespaces of the DbDriver that its files import without using a type from them; declared here so those imports resolve.
 namespace FennoNo.CSharp.Library.DbDriver.Common { }
 namespace FennoNo.CSharp.Library.DbDriver.Shared { }
 namespace FennoNo.CSharp.Library.DbDriver.Licensing.Diagnostic { }

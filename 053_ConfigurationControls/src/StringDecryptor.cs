@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's string table, which the first commit does not hold: it holds no strings and decodes nothing, so every call fails.
+// Stand-in for the obfuscator's string table (the app's hidden strings are not decoded): it holds no strings and decodes nothing, so every call fails.
 using System;
 
 internal static class StringDecryptor

@@ -73,6 +73,16 @@ public class ConverterJobsTests(ConvertersFixture fixture)
     }
 
     [Fact]
+    public void Convert2PDF_keeps_text_that_looks_like_markup()
+    {
+        string src = fixture.File("markup.txt", "Compare a<b and <KEEP-ME> here\n"), dst = fixture.File("out/markup.pdf");
+
+        Call(fixture.Convert2Pdf, "Convert2PDF", "Convert", new JsonObject { ["srcFormat"] = "txt", ["srcFullPath"] = src, ["dstFullPath"] = dst });
+
+        Assert.Contains("Compare a<b and <KEEP-ME> here", ConvertersFixture.ReadPdf(dst).Words);
+    }
+
+    [Fact]
     public void Convert2PDF_converts_an_image_to_a_page_in_its_orientation()
     {
         string src = fixture.File("wide.png"), dst = fixture.File("out/wide.pdf");

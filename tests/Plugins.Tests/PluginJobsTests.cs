@@ -108,6 +108,20 @@ public class PluginJobsTests(PluginsFixture fixture)
     }
 
     [Fact]
+    public void WindowsAuthProxy_starts_on_the_ASP_NET_Core_framework_up_to_HTTP_sys()
+    {
+        var proxy = LoadedPlugin.Load(PluginsFixture.PluginPath("WindowsAuthProxyPlugin"));
+        Assert.Equal(0, Result(Parse(proxy.Init())));
+
+        JsonObject start = Parse(proxy.Call("Service", "StartService", "{}"));
+        proxy.Quit();
+
+        // HTTP.sys is Windows-only: the start gets as far as setting it up
+        Assert.Equal(1359, Result(start));
+        Assert.Contains("Microsoft.AspNetCore.Server.HttpSys", start["errMsg"]!.GetValue<string>());
+    }
+
+    [Fact]
     public void Unknown_operation_or_service_returns_the_error_result()
     {
         JsonObject operation = Parse(fixture.KissPlugin.Call("KissConnector", "NoSuchOperation", "{}"));

@@ -72,7 +72,7 @@ public sealed class PluginsFixture : IDisposable
 
     public ConcurrentQueue<string> Logs { get; } = new();
 
-    private static string PluginPath(string key)
+    public static string PluginPath(string key)
         => typeof(PluginsFixture).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == key).Value;
 
     public void Dispose()

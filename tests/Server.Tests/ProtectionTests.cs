@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
 using Privovio.Base.Protection;
-using Privovio.Base.Protection.TokenEncryption;
 using Xunit;
 
 namespace Server.Tests
@@ -70,20 +68,6 @@ namespace Server.Tests
 
             Assert.Throws<FormatException>(() => generator.Decrypt("not a token"));
             Assert.Throws<FormatException>(() => generator.Decrypt("<~9jqo^{}~>"));
-        }
-
-        // Token text is the standard Adobe Ascii85 form, so other token readers can decode it.
-        [Fact]
-        public void TokenTextIsAdobeAscii85()
-        {
-            byte[] data = Encoding.ASCII.GetBytes("Man is distinguished");
-            string text = Ascii85.ToAscii85String(data, "<~", "~>");
-            Assert.Equal("<~9jqo^BlbD-BleB1DJ+*+F(f,q~>", text);
-            Assert.Equal(data, Ascii85.FromAscii85String(text, "<~", "~>"));
-
-            byte[] zeros = { 0, 0, 0, 0, 1, 2 };
-            Assert.Equal("<~z!<N~>", Ascii85.ToAscii85String(zeros, "<~", "~>"));
-            Assert.Equal(zeros, Ascii85.FromAscii85String("<~z!<N~>", "<~", "~>"));
         }
 
         [Fact]

@@ -2,7 +2,7 @@ namespace Sellerex.Extensions;
 
 public static class CryptoExtensions
 {
-    // The product's encoding of stored secrets (setup.ini DbPwd) is hidden from readers: it is not decoded here.
+    // Stand-in for the decoding of stored secrets (setup.ini DbPwd): the product keeps that encoding hidden, so an encoded secret is refused.
     public static string DecodeString(string encoded)
-        => throw new NotSupportedException("Decoding of encoded secrets is not available in this build.");
+        => throw new NotSupportedException("Encoded secrets are not decoded.");
 }

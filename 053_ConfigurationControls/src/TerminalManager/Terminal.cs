@@ -1,4 +1,4 @@
-// Stand-in for the terminal devices (their protocol is not in the first commit and is not rebuilt): each Terminal keeps the settings and files the app hands it in memory.
+// Stand-in for the terminal devices: each Terminal keeps the settings and files the app hands it in memory; it talks to no device.
 using System;
 using System.Collections.Generic;
 using System.IO;

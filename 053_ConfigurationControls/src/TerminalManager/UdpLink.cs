@@ -1,4 +1,4 @@
-// Stand-in for the terminals' UDP discovery (its protocol is not in the first commit and is not rebuilt): a search walks the requested addresses and counts its progress; it finds no terminal.
+// Stand-in for the terminals' UDP discovery: a search walks the requested addresses and counts its progress; it sends nothing and finds no terminal.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 
 namespace FennoNo.PlugIn.Convert2PDF.Converters
@@ -293,7 +294,7 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 					if (message.HtmlBody != null && message.HtmlBody.Length != 0)
 					{
 
-						htmlBody = string.Format(htmlTemplate, subject, message.HtmlBody);
+						htmlBody = string.Format(htmlTemplate, WebUtility.HtmlEncode(subject), message.HtmlBody);
 						string htmlPath = new DirectoryInfo(path).Name;
 						// replace CIDs for images file name
 						foreach (ItemInline item in items)
@@ -306,7 +307,7 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 					}
 					else if (message.TextBody != null && message.TextBody.Length != 0)
 					{
-						htmlBody = string.Format(htmlTemplate, subject, "<pre style=\"font-family:'Courier New'; font-size:12pt; white-space: pre; white-space: pre-wrap; white-space: pre-line; white-space: -pre-wrap; white-space: -o-pre-wrap; white-space: -moz-pre-wrap; white-space: -hp-pre-wrap; word-wrap: normal;\">" + message.TextBody + "</pre>");
+						htmlBody = string.Format(htmlTemplate, WebUtility.HtmlEncode(subject), "<pre style=\"font-family:'Courier New'; font-size:12pt; white-space: pre; white-space: pre-wrap; white-space: pre-line; white-space: -pre-wrap; white-space: -o-pre-wrap; white-space: -moz-pre-wrap; white-space: -hp-pre-wrap; word-wrap: normal;\">" + WebUtility.HtmlEncode(message.TextBody) + "</pre>");
 					}
 
 					using (StreamWriter streamWriter = new StreamWriter(this.tmpHtmlFilePath))
@@ -398,7 +399,7 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 					String line;
 					while ((line = sr.ReadLine()) != null)
 					{
-						streamWriter.WriteLine(line);
+						streamWriter.WriteLine(WebUtility.HtmlEncode(line));
 					}
 
 					streamWriter.WriteLine(txtHtmlTemplateSplittedSring[1]);

@@ -1,4 +1,4 @@
-// svcutil-style message classes of the account_management contract (the operations' opRequest/opResponse and their message wrappers); written for this build.
+// svcutil-style message classes of the account_management contract (the operations' opRequest/opResponse and their message wrappers).
 namespace Privovio.Bravalia.AccountManagement.AccountManagementContract {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

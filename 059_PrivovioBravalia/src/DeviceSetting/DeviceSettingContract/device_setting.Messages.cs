@@ -1,4 +1,4 @@
-// svcutil-style message classes of the device_setting contract (the operations' opRequest/opResponse and their message wrappers); written for this build.
+// svcutil-style message classes of the device_setting contract (the operations' opRequest/opResponse and their message wrappers).
 namespace Privovio.Bravalia.DeviceSetting.DeviceSettingContract {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
