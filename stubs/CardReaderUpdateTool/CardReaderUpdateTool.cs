@@ -1,7 +1,12 @@
-// Stand-in for the TWN4 CardReaderUpdateTool (device tool that updates a printer's TWN4 card reader firmware; can't be had): the folder
-// check does its work on the configured folders; the update itself can't run here, so SetUpCardReader reports it failed and touches no device.
+// Replacement for the TWN4 CardReaderUpdateTool (device tool that sets up a printer's TWN4 card reader; can't be had): checks the
+// configured folders, then, through the Kmnv device SDK, checks the printer's serial number and installs and activates the card reader's
+// HyPAS package on it (the reader firmware in FWFolderPath is the HyPAS application's to hand to the reader).
 using System;
 using System.IO;
+using System.Linq;
+using Kmnv.Core.Adaptors;
+using Kmnv.Device.Controllers.HyPASController;
+using Kmnv.Device.Controllers.HyPASController.Types;
 
 namespace CardReaderUpdateTool
 {
@@ -59,12 +64,30 @@ namespace CardReaderUpdateTool
         }
     }
 
-    /// <summary>Sets up the card reader of a printer (stand-in: the tool can't be had, nothing is set up).</summary>
+    /// <summary>Sets up the card reader of a printer: the first package (by name) of HyPASFolderPath replaces the same-named
+    /// application on the printer and runs; the version is the one the printer then lists for it.</summary>
     public class ICardReaderUpdateController
     {
         public SetupResultEntry SetUpCardReader(DeviceInformationEntry deviceInfo, ConfigInformationEntry configInfo)
         {
-            return new SetupResultEntry { Result = ResultCodeType.FAILED, Version = string.Empty };
+            var failed = new SetupResultEntry { Result = ResultCodeType.FAILED, Version = string.Empty };
+            var device = new AdaptorParams(deviceInfo.Ipaddress);
+            var serial = (Kmnv.Device.Controllers.DeviceController.RequestResult)Kmnv.Device.Controllers.DeviceController.DeviceController
+                .GetController(null, device).GetProperty(5012);
+            if (serial.StringValue != deviceInfo.SerialNumber) return failed;
+
+            string package = Directory.GetFiles(configInfo.HyPASFolderPath).OrderBy(f => f, StringComparer.Ordinal).First();
+            string name = CommonHyPasController.GetPackageInfo(package).Name;
+            var user = new UserValue(deviceInfo.LoginName, deviceInfo.LoginPassword) { NetworkAuthentication = deviceInfo.AuthType == AuthenticationType.NETWORK_AUTHENTICATION };
+            var hypas = HyPASController.GetController(user, device, 1, int.Parse(configInfo.Timeout));
+            foreach (var old in hypas.GetInstalledApplications().Where(a => a.ApplicationName == name))
+            {
+                if (hypas.Uninstall(old.ApplicationID, null).Result != 0) return failed;
+            }
+            if (hypas.Install(package, null).Result != 0) return failed;
+            var installed = hypas.GetInstalledApplications().Single(a => a.ApplicationName == name);
+            if (hypas.Activate(deviceInfo.SerialNumber, installed.ApplicationID, null, null, true).Result != 0) return failed;
+            return new SetupResultEntry { Result = ResultCodeType.SUCCEED, Version = installed.ApplicationVersion };
         }
     }
 }

@@ -40,6 +40,12 @@ namespace DeviceStandIn
 
         private XElement Table { get { return state.Root.Element("snmp"); } }
 
+        /// <summary>The OIDs of device.xml's table and the HyPAS application table, made from the device's applications.</summary>
+        private IEnumerable<XElement> Oids
+        {
+            get { return Table.Elements("oid").Concat(Services.HypasApplicationManagementService.SnmpRows(state.Root.Elements("hypas_application_management").Elements("hypas_application"))); }
+        }
+
         private void Run()
         {
             while (true)
@@ -103,7 +109,7 @@ namespace DeviceStandIn
 
         private XElement Find(string oid)
         {
-            return Table.Elements("oid").FirstOrDefault(o => (string)o.Attribute("id") == oid);
+            return Oids.FirstOrDefault(o => (string)o.Attribute("id") == oid);
         }
 
         private int Get(string oid, bool v1, out SnmpPdu.VarBind result)
@@ -120,7 +126,7 @@ namespace DeviceStandIn
 
         private int GetNext(string oid, bool v1, out SnmpPdu.VarBind result)
         {
-            var next = Table.Elements("oid").Where(o => Compare((string)o.Attribute("id"), oid) > 0)
+            var next = Oids.Where(o => Compare((string)o.Attribute("id"), oid) > 0)
                 .OrderBy(o => (string)o.Attribute("id"), Comparer<string>.Create(Compare)).FirstOrDefault();
             if (next == null)
             {

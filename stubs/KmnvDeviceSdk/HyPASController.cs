@@ -1,11 +1,14 @@
-// Replacement for the Kmnv device SDK (not served): HyPAS application list of a device over SNMP and the package information of a
-// HyPAS package file. The SDK's package transfer and licence activation (IPP) can't be had: Install, Activate and Uninstall report
-// "failed: device not supported" (the device's hypas_application_management web service does these, see 022's KMWSDLHypasController).
+// Replacement for the Kmnv device SDK (not served): HyPAS application list of a device over SNMP, the package information of a
+// HyPAS package file, and install / activate / deactivate / uninstall through the device's hypas_application_management web service
+// (the IPP path the SDK is given is not used): results are computed from the device's answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Net;
 using System.Text;
+using System.Threading;
+using System.Xml.Linq;
 using Kmnv.Core.Adaptors;
 using Kmnv.Device.Controllers.HyPASController.Types;
 
@@ -17,6 +20,7 @@ namespace Kmnv.Device.Controllers.HyPASController
         HyPasResult Install(string file, string ippPath);
         HyPasResult Activate(string serialNumber, string applicationId, string activationCode, string ippPath, bool isAfterInstall);
         HyPasResult Uninstall(string applicationId, string ippPath);
+        HyPasResult Deactivate(string applicationId, string ippPath);
     }
 
     public class HyPASController : IHyPasController
@@ -25,11 +29,26 @@ namespace Kmnv.Device.Controllers.HyPASController
         /// columns .1 application number, .2 name, .3 state (1 ready, 2 running, 3 error), .4 version; one row per application.</summary>
         public const string ApplicationTableOid = "1.3.6.1.4.1.32473.1.1.1";
 
-        private readonly AdaptorParams m_Params;
+        private const string Service = "extension/hypas_application_management";
 
-        private HyPASController(AdaptorParams adaptorParams)
+        // reason of a failed operation by the device's result code (any other failure: 3, device status error)
+        private static readonly Dictionary<string, int> s_Reasons = new Dictionary<string, int>
+        {
+            { "SUCCESS", 0 }, { "INVALID_ACTIVATION_KEY_ERROR", 1 }, { "INVALID_VALUE_ERROR", 7 }, { "MAXIMUM_INFORMATION_ERROR", 8 }
+        };
+
+        private readonly AdaptorParams m_Params;
+        private readonly UserValue m_User;
+        private readonly int m_PollInterval, m_PollTimeout;
+        private readonly DeviceWebService m_Service;
+
+        private HyPASController(AdaptorParams adaptorParams, UserValue user, int pollInterval, int pollTimeout)
         {
             m_Params = adaptorParams;
+            m_User = user;
+            m_PollInterval = pollInterval;
+            m_PollTimeout = pollTimeout;
+            m_Service = new DeviceWebService(adaptorParams, Math.Max(pollTimeout, 1) * 1000);
         }
 
         /// <param name="pollInterval">seconds between two status polls of an install</param>
@@ -40,7 +59,7 @@ namespace Kmnv.Device.Controllers.HyPASController
             {
                 throw new ArgumentNullException("adaptorParams");
             }
-            return new HyPASController(adaptorParams);
+            return new HyPASController(adaptorParams, user, pollInterval, pollTimeout);
         }
 
         public List<ApplicationValue> GetInstalledApplications()
@@ -63,19 +82,64 @@ namespace Kmnv.Device.Controllers.HyPASController
             return applications;
         }
 
+        /// <summary>Sends the package and follows the install until the device reports it completed.</summary>
         public HyPasResult Install(string file, string ippPath)
         {
-            return HyPasResult.NotSupported;
+            return Run(() => Follow(m_Service.Call(Service, "install_hypas_application", "application_data", Convert.ToBase64String(File.ReadAllBytes(file)))));
         }
 
+        /// <summary>Activates an installed application: with an activation code under an official licence, else without one.</summary>
         public HyPasResult Activate(string serialNumber, string applicationId, string activationCode, string ippPath, bool isAfterInstall)
         {
-            return HyPasResult.NotSupported;
+            return Run(() => m_Service.Call(Service, "activate_hypas_application", "application_number", applicationId,
+                "license_type", string.IsNullOrEmpty(activationCode) ? "NOT_USED" : "OFFICIAL", "activation_key", activationCode ?? ""));
         }
 
+        public HyPasResult Deactivate(string applicationId, string ippPath)
+        {
+            return Run(() => m_Service.Call(Service, "deactivate_hypas_application", "application_number", applicationId));
+        }
+
+        /// <summary>Removes an application and follows the removal until the device reports it completed.</summary>
         public HyPasResult Uninstall(string applicationId, string ippPath)
         {
-            return HyPasResult.NotSupported;
+            return Run(() => Follow(m_Service.Call(Service, "uninstall_hypas_application", "application_number", applicationId)));
+        }
+
+        /// <summary>Logs in and runs one operation; its result code gives the result. A refused login or token: auth error (1),
+        /// no answer in time: timeout (6).</summary>
+        private HyPasResult Run(Func<XElement> operation)
+        {
+            string code;
+            try
+            {
+                m_Service.Login(m_User);
+                code = DeviceWebService.Text(operation(), "result");
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return new HyPasResult { Result = 1, Reason = 1 };
+            }
+            catch (WebException e) when (e.Status == WebExceptionStatus.Timeout)
+            {
+                return new HyPasResult { Result = 1, Reason = 6 };
+            }
+            int reason;
+            return new HyPasResult { Result = code == "SUCCESS" ? 0 : 1, Reason = s_Reasons.TryGetValue(code ?? "", out reason) ? reason : 3 };
+        }
+
+        /// <summary>Polls the install status of an accepted install / uninstall every poll interval until COMPLETED (past the poll
+        /// timeout: a timeout).</summary>
+        private XElement Follow(XElement accepted)
+        {
+            if (DeviceWebService.Text(accepted, "result") != "SUCCESS") return accepted;
+            for (int waited = 0; ; waited += Math.Max(m_PollInterval, 1))
+            {
+                var status = m_Service.Call(Service, "check_hypas_application_install_status", "id", DeviceWebService.Text(accepted, "id"));
+                if (DeviceWebService.Text(status, "result") != "SUCCESS" || DeviceWebService.Text(status, "install_status") == "COMPLETED") return status;
+                if (waited >= m_PollTimeout) throw new WebException("install " + DeviceWebService.Text(accepted, "id") + " not completed", WebExceptionStatus.Timeout);
+                Thread.Sleep(Math.Max(m_PollInterval, 1) * 1000);
+            }
         }
 
         private static string Text(Fenvevo.Core.Adaptors.Snmp.SnmpWrapper.SnmpValue value)
@@ -141,13 +205,14 @@ namespace Kmnv.Device.Controllers.HyPASController.Types
 
         public string UserName { get; private set; }
         public string Password { get; private set; }
+
+        /// <summary>Log in as a network user (else as a local user of the device).</summary>
+        public bool NetworkAuthentication { get; set; }
     }
 
     /// <summary>Result (0 success, 1 failed, 2 cancelled, 3 no result) and reason code of a HyPAS operation.</summary>
     public class HyPasResult
     {
-        internal static HyPasResult NotSupported { get { return new HyPasResult { Result = 1, Reason = 4 }; } }
-
         public int Result { get; set; }
         public int Reason { get; set; }
     }

@@ -10,7 +10,7 @@ using Xunit;
 namespace IxmeRo.Tests
 {
     /// <summary>HyPAS application jobs through 022's KMWSDLHypasController (login proxy + hypas_application_management over
-    /// SOAP 1.2/MTOM) against the stand-in.</summary>
+    /// SOAP 1.2/MTOM) and KNVHypasController (Kmnv SDK replacement), and 036's card reader setup, against the stand-in.</summary>
     [Collection("device")]
     public class HypasJobTests
     {
@@ -51,7 +51,41 @@ namespace IxmeRo.Tests
         {
             var snmp = new System.Collections.Generic.Dictionary<string, string> { { "SNMP_VERSION", "1" }, { "SNMP_TIMEOUT", "2000" } };
             var applications = new KNVHypasController(DeviceFixture.Ip, snmp).GetInstalledApplications();
-            Assert.Contains(applications, a => a.ApplicationName == "Card Login" && a.ApplicationState == "RUNNING" && a.Version == "2.1");
+            Assert.Contains(applications, a => a.ApplicationName == "Card Login" && a.ApplicationState == "RUNNING" && a.Version == "2.1"
+                && a.ApplicationCategory == null);
+        }
+
+        [Fact]
+        public void ApplicationIsInstalledActivatedDeactivatedAndRemovedThroughTheDeviceSdk()
+        {
+            var hypas = new KNVHypasController(DeviceFixture.Ip, new System.Collections.Generic.Dictionary<string, string> { { "SNMP_VERSION", "1" } });
+            Assert.Equal("Success", hypas.Install(Package("Copy Quota")).resultCode);
+            string number = hypas.GetInstalledApplications().Single(a => a.ApplicationName == "Copy Quota").ApplicationNumber;
+            Assert.Equal(INSTALL_STATUS_TYPE.COMPLETED, hypas.CheckInstallationStatus(int.Parse(number)).InstallStatus);
+
+            Assert.Equal("Success", hypas.Activate(0, "STANDIN0001", number, "", null, "NOT_USED", true).resultCode);
+            Assert.Equal("RUNNING", hypas.GetInstalledApplications().Single(a => a.ApplicationNumber == number).ApplicationState);
+            Assert.Equal("Success", hypas.Deactivate(number).resultCode);
+            Assert.Equal("READY", hypas.GetInstalledApplications().Single(a => a.ApplicationNumber == number).ApplicationState);
+
+            Assert.Equal("Success", hypas.Uninstall(number, null).resultCode);
+            Assert.Equal("Not Installed", hypas.CheckInstallationStatus(int.Parse(number)).Reason);
+        }
+
+        [Fact]
+        public void CardReaderPackageIsSetUpOnTheDevice()
+        {
+            // App.config: TWN4.Enabled 1, folders twn4/fw and twn4/hypas
+            Directory.CreateDirectory("twn4/fw");
+            File.WriteAllText("twn4/fw/reader.bix", "firmware");
+            Directory.CreateDirectory("twn4/hypas");
+            File.Copy(Package("Card Reader"), "twn4/hypas/reader.pkg", true);
+
+            var result = new PolicyManager.TWN4Wrapper.TWN4Wrapper().StartSetupRequest(DeviceFixture.Ip, "Admin", "Admin", true, "STANDIN0001");
+
+            Assert.Equal("SUCCEED", result.Result);
+            Assert.Equal("1.2", result.Version);
+            Assert.Equal("RUNNING", new KMWSDLHypasController(DeviceFixture.Ip).GetInstalledApplications().Single(a => a.ApplicationName == "Card Reader").ApplicationState);
         }
 
         [Fact]

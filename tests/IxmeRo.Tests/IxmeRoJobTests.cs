@@ -48,10 +48,9 @@ namespace IxmeRo.Tests
         {
             var device = Controller();
             device.Login("Admin", "Admin", true);
-            // the device's PRINTER_FULL_COLOR kind has no counter kind here and is left out
             var counters = device.GetCounter("1001");
-            Assert.Equal(new[] { CounterKindType.PrinterBlackAndWhite, CounterKindType.CopyBlackAndWhite }, counters.Select(c => c.GetCounterKindType()).ToArray());
-            Assert.Equal(new[] { 120, 12 }, counters.Select(c => c.GetCount()));
+            Assert.Equal(new[] { CounterKindType.PrinterBlackAndWhite, CounterKindType.PrinterColor, CounterKindType.CopyBlackAndWhite }, counters.Select(c => c.GetCounterKindType()).ToArray());
+            Assert.Equal(new[] { 120, 35, 12 }, counters.Select(c => c.GetCount()));
 
             var totals = device.GetDeviceCounterInfo();
             Assert.Equal(1510, totals.GetTotalPrintedPageCount());

@@ -16,6 +16,7 @@ namespace AllHypas
 
         public string ApplicationNumber { get; set; }
 
-        public Teldatra.Server.Device.INSTALL_STATUS_TYPE InstallStatus { get; set; }
+        /// <summary>The install / uninstall's state (none when the device knows no such install).</summary>
+        public Teldatra.Server.Device.INSTALL_STATUS_TYPE? InstallStatus { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 namespace IxmeRo.Common
 {
-    enum JobAccountingModeType
+    public enum JobAccountingModeType
     {
         OnDevice,
         JobAccountingServer

@@ -3,12 +3,14 @@ using IxmeRo.Common;
 using IxmeRo.Model;
 using IxmeRo.Service;
 using IxmeRo.Service.AuthenticationAuthorization;
+using Privovio.Bravalia.DeviceSetting.DeviceSettingContract;
 using log4net;
 
 namespace IxmeRo.Controller
 {
     /// <summary>
-    /// Login and logout of a user on the device (authentication_authorization service); the token goes into the shared LoginInfo.
+    /// Login and logout of a user on the device (authentication_authorization service; the token goes into the shared LoginInfo) and
+    /// the device's registration with the accounting system.
     /// </summary>
     internal class DeviceOperationController : AbstractDeviceController
     {
@@ -32,10 +34,39 @@ namespace IxmeRo.Controller
             get { return m_LoginInfo.LoginToken; }
         }
 
-        /// <summary>Device registration: the first commit holds neither its data nor the service call it makes.</summary>
+        /// <summary>Registers the device with the accounting system under the current login (device_setting set_system_setting): the job
+        /// accounting mode of the account-management type, and a report mail titled with the company and unit name to the e-mail address.</summary>
         public void Register(RegisterInfo i_RegisterInfo)
         {
-            throw new IxmeRoException(IxmeRoErrorCode.Error, new NotSupportedException("device registration is not available"));
+            UpdateLoginToken();
+            SYSTEM_SETTING_ENTRY accounting = new SYSTEM_SETTING_ENTRY();
+            accounting.job_accounting_setting = new JOB_ACCOUNTING_SETTING_ENTRY();
+            accounting.job_accounting_setting.mode = i_RegisterInfo.AccountManagementType == JobAccountingModeType.JobAccountingServer ? "JOB_ACCOUNTING_SERVER" : "ON_DEVICE";
+            SetSystemSetting("JOB_ACCOUNTING", accounting);
+
+            REPORT_MAIL_SETTING_ENTRY mail = new REPORT_MAIL_SETTING_ENTRY();
+            mail.title = i_RegisterInfo.CompanyName + " " + i_RegisterInfo.UnitName;
+            mail.e_mail_address = i_RegisterInfo.EMail;
+            SYSTEM_SETTING_ENTRY report = new SYSTEM_SETTING_ENTRY();
+            report.report_setting = new REPORT_SETTING_ENTRY();
+            report.report_setting.report_mail_setting = new REPORT_MAIL_SETTING_ENTRY[] { mail };
+            SetSystemSetting("REPORT", report);
+        }
+
+        private void SetSystemSetting(string i_Type, SYSTEM_SETTING_ENTRY i_Setting)
+        {
+            device_settingClient client = (device_settingClient)GetClient(KMWSDLClientType.DeviceSetting);
+            Privovio.Bravalia.AuthenticationAuthorization.WsseSecurity.AttachSecurityHeader(m_LoginInfo.LoginToken, client.InnerChannel);
+            set_system_settingRequest request = new set_system_settingRequest();
+            request.type = i_Type;
+            request.information = i_Setting;
+
+            set_system_settingResponse response = client.set_system_setting(request);
+            log.Info("[Device Controller] -  set_system_setting(" + i_Type + ") finished! result = " + response.result);
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(response.result))
+            {
+                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("set_system_setting(" + i_Type + ") is error : " + response.result));
+            }
         }
 
         public void Login(string i_UserName, string i_Password, AuthenticationType i_AuthType)

@@ -23,7 +23,8 @@ namespace DeviceStandIn.Services
                 return Response(request, "result", "INVALID_DATA_TYPE_ERROR");
             }
             var configuration = request.State.At("account_management/configuration");
-            DeviceState.Merge(configuration, received);
+            // only what the request sends changes: an empty account_management (no setting of it sent) leaves the configuration as it is
+            if (received.HasElements) DeviceState.Merge(configuration, received);
             return Response(request, "result", "SUCCESS", "information", configuration);
         }
 

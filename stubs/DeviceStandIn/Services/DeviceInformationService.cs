@@ -1,4 +1,4 @@
-// Stand-in for the printer: device_information service — constitution (printer, memory, toner) and identification information from device.xml's <device_information>.
+// Stand-in for the printer: device_information service — constitution (printer, memory, toner), identification and functionality information from device.xml's <device_information>.
 namespace DeviceStandIn.Services
 {
     public class DeviceInformationService : SoapService
@@ -12,6 +12,7 @@ namespace DeviceStandIn.Services
         {
             On("get_device_constitution_information", r => Response(r, "result", "SUCCESS", "information", r.State.At("device_information/constitution_information")));
             On("get_device_identification_information", r => Response(r, "result", "SUCCESS", "information", r.State.At("device_information/identification_information")));
+            On("get_device_functionality_information", r => Response(r, "result", "SUCCESS", "information", r.State.At("device_information/functionality_information")));
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the printer: hypas_application_management service — the HyPAS applications of device.xml's <hypas_application_management>:
 // install (a HyPAS package = JAR whose META-INF/MANIFEST.MF names it), install status, list (enumerations), search, count, maximum,
 // activate / deactivate, uninstall. Licensed activation (OFFICIAL / TRIAL with a key) is always refused: the stand-in verifies no keys.
-// The application list is also served over SNMP (table 1.3.6.1.4.1.32473.1.1.1, the Kmnv SDK replacement's).
+// The application list is also served over SNMP (table 1.3.6.1.4.1.32473.1.1.1, the Kmnv SDK replacement's, see SnmpRows).
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -68,11 +68,6 @@ namespace DeviceStandIn.Services
                 new XElement("application_number", number), new XElement("application_name", name), new XElement("version", version),
                 new XElement("manufacturer", vendor), new XElement("application_category", "USABILITY"), new XElement("program_type", "USER_INITIATED"),
                 new XElement("application_state", "READY"), new XElement("license_type", "NOT_USED"), new XElement("activation_key_required", "NOT_REQUIRED")));
-            var snmp = r.State.Root.Element("snmp");
-            snmp.Add(new XElement("oid", new XAttribute("id", SnmpTable + ".1." + number), new XAttribute("type", "STRING"), new XAttribute("access", "ro"), number),
-                new XElement("oid", new XAttribute("id", SnmpTable + ".2." + number), new XAttribute("type", "STRING"), new XAttribute("access", "ro"), name),
-                new XElement("oid", new XAttribute("id", SnmpTable + ".3." + number), new XAttribute("type", "INTEGER"), new XAttribute("access", "ro"), "1"),
-                new XElement("oid", new XAttribute("id", SnmpTable + ".4." + number), new XAttribute("type", "STRING"), new XAttribute("access", "ro"), version));
             // the package is installed at once: its install status is COMPLETED
             return Response(r, "result", "SUCCESS", "id", AddInstall(root, number).ToString());
         }
@@ -184,8 +179,6 @@ namespace DeviceStandIn.Services
                 return Response(r, "result", "INVALID_VALUE_ERROR");
             }
             application.Element("application_state").Value = state;
-            var row = SnmpOid(r, ".3." + (string)application.Element("application_number"));
-            if (row != null) row.Value = state == "RUNNING" ? "2" : "1";
             return Response(r, "result", "SUCCESS");
         }
 
@@ -198,17 +191,22 @@ namespace DeviceStandIn.Services
             }
             string number = (string)application.Element("application_number");
             application.Remove();
-            foreach (var column in new[] { ".1.", ".2.", ".3.", ".4." })
-            {
-                var oid = SnmpOid(r, column + number);
-                if (oid != null) oid.Remove();
-            }
             return Response(r, "result", "SUCCESS", "id", AddInstall(Root(r), number).ToString());
         }
 
-        private static XElement SnmpOid(SoapRequest r, string suffix)
+        /// <summary>The applications as SNMP table rows (read-only OIDs, row index = application number): .1 number, .2 name,
+        /// .3 state (1 READY, 2 RUNNING, 3 ERROR), .4 version.</summary>
+        public static System.Collections.Generic.IEnumerable<XElement> SnmpRows(System.Collections.Generic.IEnumerable<XElement> applications)
         {
-            return r.State.Root.Element("snmp").Elements("oid").FirstOrDefault(o => (string)o.Attribute("id") == SnmpTable + suffix);
+            return applications.SelectMany(a =>
+            {
+                string number = (string)a.Element("application_number");
+                Func<int, string, string, XElement> oid = (column, type, value) => new XElement("oid",
+                    new XAttribute("id", SnmpTable + "." + column + "." + number), new XAttribute("type", type), new XAttribute("access", "ro"), value);
+                int state = Array.IndexOf(new[] { "READY", "RUNNING", "ERROR" }, (string)a.Element("application_state")) + 1;
+                return new[] { oid(1, "STRING", number), oid(2, "STRING", (string)a.Element("application_name")),
+                    oid(3, "INTEGER", state.ToString()), oid(4, "STRING", (string)a.Element("version")) };
+            });
         }
     }
 }
