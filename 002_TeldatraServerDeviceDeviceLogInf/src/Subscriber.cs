@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Security;
@@ -9,6 +10,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Xml;
 using log4net;
+using Newtonsoft.Json;
 using RKiss.WSEventing;
 
 
@@ -18,6 +20,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
     {
         private readonly static ILog log = LogManager.GetLogger(typeof(Subscriber));
         public const string SUBSCRIPTIONTYPE = "JOBLOG";
+        public static string PERSIST_IN_FILE = "LogInformationSubscriber.json";
         public static ConcurrentDictionary<string, string> Subscribed = new ConcurrentDictionary<string, string>();
         SubscriptionManagerClient m_manager;
         static string m_strIdentifier = string.Empty;
@@ -25,7 +28,33 @@ namespace Teldatra.Server.Device.DeviceLogInformation
 
         static Subscriber()
         {
-            var c = Subscribed.Count;
+            // reload the subscriptions persisted at the last stop
+            try
+            {
+                foreach (var s in JsonConvert.DeserializeObject<ConcurrentDictionary<string, string>>(File.ReadAllText(Path.Combine(Privovio.Base.Configuration.Configuration.DataDirectory, PERSIST_IN_FILE))))
+                    Subscribed.TryAdd(s.Key, s.Value);
+            }
+            catch (Exception ex)
+            {
+                if (log.IsDebugEnabled)
+                    log.DebugFormat("PolicyManagerServer: Device Log Information Subscriber static constructor {0}", ex);
+            }
+        }
+
+        /// <summary>Writes the subscriptions (at most the last 1000) to the data folder, for the next start.</summary>
+        public static void Persist()
+        {
+            try
+            {
+                log.Debug("PolicyManagerServer: Device Log Information Subscriber static Persist called");
+                File.WriteAllText(Path.Combine(Privovio.Base.Configuration.Configuration.DataDirectory, PERSIST_IN_FILE),
+                    JsonConvert.SerializeObject(Subscribed.Skip(Math.Max(0, Subscribed.Count - 1000)).ToDictionary(s => s.Key, s => s.Value)));
+            }
+            catch (Exception ex)
+            {
+                if (log.IsDebugEnabled)
+                    log.DebugFormat("PolicyManagerServer: Device Log Information Subscriber static Persist {0}", ex);
+            }
         }
 
         string mDeviceIP = "";
@@ -138,7 +167,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                     "http://schemas.xmlsoap.org/ws/2006/02/devprof/Action";
 
                 SubscribeRequest.Filter =
-                    "http://www.acme.example/ws/km-wsdl/log/log_information/log_accumulation";
+                    "http://www.cydalio.com/ws/km-wsdl/log/log_information/log_accumulation";
 
                 SubscribeRequest.MessageId = "urn:uuid:" + Guid.NewGuid().ToString();
                 Util.ShowMe(SubscribeRequest);

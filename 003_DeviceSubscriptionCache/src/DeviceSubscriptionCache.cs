@@ -1,5 +1,6 @@
 using Privovio.Bravalia.DeviceInformation;
 using Teldatra.Server.Device.JobManagement;
+using LogSubscriber = Teldatra.Server.Device.DeviceLogInformation.Subscriber;
 using Weldeto.Server;
 using log4net;
 using System;
@@ -85,7 +86,7 @@ namespace DeviceSubscriptionCache
             }
             try
             {
-              return Subscriber.Subscribe(deviceIP);
+              return Subscriber.Subscribe(deviceIP) & LogSubscriber.Subscribe(deviceIP);
             }
             catch (Exception ex)
             {
@@ -113,7 +114,7 @@ namespace DeviceSubscriptionCache
                     if (hasAdvancedPullPrinting)
                     {
                         Task.Factory.StartNew(() => {
-                            bool bAlphard2Subscribe = Subscriber.Subscribe(device.Device_ip);
+                            bool bAlphard2Subscribe = Subscriber.Subscribe(device.Device_ip) & LogSubscriber.Subscribe(device.Device_ip);
                             mDictionary[device.Device_serial_id].SubscriptionSuccessful = bAlphard2Subscribe;
                         });
                     }

@@ -1,9 +1,11 @@
 /*
  * Holds one logged-in user on one device: the owner, its token, the device serial number and the
- * device version. The token is copied from the owner's user token at construction and is the key
- * SessionCache stores the session under. For device versions above 2 the constructor also creates
- * an account session through AccountSessionController. KeepAlive records the last access time, and
- * Close, called by SessionCache when a session is deleted, has no body.
+ * device version. The token is the access token GenerateAccessToken issues at construction (naming
+ * the user by the MD5 of the owner's user token, encrypted with the token certificate): the device
+ * sends it to these services and to the spooler, and SessionCache stores the session under it. For
+ * device versions above 2 the constructor also creates an account session through
+ * AccountSessionController. KeepAlive records the last access time, and Close, called by
+ * SessionCache when a session is deleted, has no body.
  */
 using Privovio.Base.Protection;
 using log4net;
@@ -73,7 +75,7 @@ namespace Teldatra.Server.Services.UserAccess
             this.deviceSerialNumber = deviceId;
             this.deviceVersion = version;
 
-            token = owner.UserToken;
+            token = GenerateAccessToken(deviceId, deviceMacAddress, expirationDateTime, version);
 
             // Only versions 3 and above create an account session, passing the owner's token and
             // login, a fixed 1 and the device id.

@@ -1,7 +1,7 @@
 /*
  * Carries a user's identity and profile: the login and user token are fixed by the constructor,
- * while domain, email, full name and policies can be set later. Session copies UserToken as its
- * own token, which SessionCache uses as its key.
+ * while domain, email, full name and policies can be set later. UserToken is the platform's token
+ * of the user; Session's access token names the user by its MD5 (the MOID).
  */
 namespace Teldatra.Server.Services.UserAccess
 {

@@ -1,8 +1,9 @@
 /*
  * The login layer of the device-facing services: checks a user's credentials (user name and password, card, or PIN) with
  * the FennoNo platform, opens a Session for the device the login came from and keeps it in SessionCache under the
- * session token the platform issued, which the device sends back with every later call. A refused login is thrown as
- * the exception the platform's result code names; an unknown or expired token as InvalidSessionException.
+ * session's access token, which the device sends back with every later call; calls to the platform go with the user
+ * token the platform issued. A refused login is thrown as the exception the platform's result code names; an unknown
+ * or expired token as InvalidSessionException.
  */
 namespace Teldatra.Server.Services.UserAccess
 {
@@ -50,7 +51,7 @@ namespace Teldatra.Server.Services.UserAccess
         {
             Session session = Session(token);
             FennoNoThriftClient client = new FennoNoThriftClient();
-            GetPolicyResponse response = client.GetPolicy(token);
+            GetPolicyResponse response = client.GetPolicy(session.Owner.UserToken);
             client.Close();
             if (response == null || response.Result_code != QUARALORConstants.RESULTCODE_SUCCESS)
             {
@@ -58,6 +59,13 @@ namespace Teldatra.Server.Services.UserAccess
             }
             session.Owner.Policies = response.Policies ?? new Dictionary<string, string>();
             return session.Owner.Policies;
+        }
+
+        /// <summary>The platform's user token behind a device's token (the token itself when no session holds it).</summary>
+        public static string UserToken(string token)
+        {
+            Session session = SessionCache.GetSession(token);
+            return session == null ? token : session.Owner.UserToken;
         }
 
         private static Session Session(string token)

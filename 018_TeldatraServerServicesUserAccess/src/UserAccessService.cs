@@ -144,7 +144,7 @@ namespace Teldatra.Server.Services.UserAccess
                         // A new Thrift client is created for this single call and closed right
                         // after, so no connection is shared between concurrent requests on this
                         // singleton service.
-                        Apache.FennoNo.SetUserInformationResponse tempResponse = thriftClient.SetUserInfo(strToken, strCardData, strCardId, strCardType, strDomain, strPassword, strPinCode);
+                        Apache.FennoNo.SetUserInformationResponse tempResponse = thriftClient.SetUserInfo(UserAccess.UserToken(strToken), strCardData, strCardId, strCardType, strDomain, strPassword, strPinCode);
                         thriftClient.Close();
                         // The back end's Result_code string becomes the device-facing result
                         // unchanged, so its values must match the result strings devices expect.
@@ -577,7 +577,7 @@ namespace Teldatra.Server.Services.UserAccess
                         string token = request.get_user_informationRequest.user_token.user_token;
 
                         Teldatra.Server.ThriftClient.FennoNoThriftClient thriftClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
-                        Apache.FennoNo.GetUserInformationResponse getUserInformationResponse = thriftClient.GetUserInfo(request.get_user_informationRequest.user_token.user_token);
+                        Apache.FennoNo.GetUserInformationResponse getUserInformationResponse = thriftClient.GetUserInfo(UserAccess.UserToken(token));
                         thriftClient.Close();
 
                         // The session cache is updated only if it still holds this token; a
@@ -718,7 +718,7 @@ namespace Teldatra.Server.Services.UserAccess
                 (int)DiagnosticCode.USERACCESS, "",
                 string.Format("UserAccessService" + " " + "Generate_POLICY_RULE_ENTRY" + " " + "token {0} ", token), "");
             Teldatra.Server.ThriftClient.FennoNoThriftClient thriftClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
-            Apache.FennoNo.GetPolicyResponse getPolicyResponse = thriftClient.GetPolicy(token);
+            Apache.FennoNo.GetPolicyResponse getPolicyResponse = thriftClient.GetPolicy(UserAccess.UserToken(token));
             thriftClient.Close();
 
             if (getPolicyResponse == null)
@@ -910,7 +910,7 @@ namespace Teldatra.Server.Services.UserAccess
                 Teldatra.Server.ThriftClient.FennoNoThriftClient mqClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
                 // Only Cancel_on_logout and Version are taken from the back-end reply; the token
                 // is passed along but not checked here.
-                Apache.FennoNo.GetServiceInformationResponse mqResponse = mqClient.GetServiceInformation(userToken);
+                Apache.FennoNo.GetServiceInformationResponse mqResponse = mqClient.GetServiceInformation(UserAccess.UserToken(userToken));
                 mqClient.Close();
 
                 string currentSessionIpAddress = Privovio.Common.Utils.GetCurrentAccessPoint();
@@ -1119,7 +1119,7 @@ namespace Teldatra.Server.Services.UserAccess
             // The Thrift call is outside any try, so a back-end failure reaches the device as a
             // SOAP fault rather than INTERNAL_ERROR.
             Teldatra.Server.ThriftClient.FennoNoThriftClient thriftClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
-            Apache.FennoNo.ReleaseAllJobsResponse releaseAllJobsResponse = thriftClient.ReleaseAllJobs(request.release_all_jobsRequest.user_token.user_token);
+            Apache.FennoNo.ReleaseAllJobsResponse releaseAllJobsResponse = thriftClient.ReleaseAllJobs(UserAccess.UserToken(request.release_all_jobsRequest.user_token.user_token));
             thriftClient.Close();
 
             releaseAllJobsResponse1.release_all_jobsResponse.result = releaseAllJobsResponse.Result_code;
@@ -1234,7 +1234,7 @@ namespace Teldatra.Server.Services.UserAccess
                 ret.get_accounting_informationResponse.accout_information.limit.limit_fax_port = "NONE";
 
                 Teldatra.Server.ThriftClient.FennoNoThriftClient thriftClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
-                Apache.FennoNo.GetAccountingInformationResponse getAccountingInformationResponse = thriftClient.GetAccountingInformation(token);
+                Apache.FennoNo.GetAccountingInformationResponse getAccountingInformationResponse = thriftClient.GetAccountingInformation(UserAccess.UserToken(token));
                 thriftClient.Close();
                 // A null back-end reply is replaced by an empty INTERNAL_ERROR reply, so the code
                 // below can read Accounts and Account_code_number without null checks. A

@@ -220,6 +220,7 @@ namespace Teldatra.Server.UserManagerServer
 				Talmezo.Server.SpoolerService.Hosting.Start(args);
 				Teldatra.Server.Services.UserAccess.JobLogInformationHosting.Start(args);
 				Teldatra.Server.Services.UserAccess.JobStatusManagementHosting.Start(args);
+				SchedulerManagerFactory.GetSchedulerManager().LoadJobs();
 
 				SystemEvents.SessionEnded += new SessionEndedEventHandler(SystemEvents_SessionEnded);
 				log.Info("OnStart: Policy Manager Service Start: " + majorVersion + "." + minorVersion);
@@ -261,6 +262,7 @@ namespace Teldatra.Server.UserManagerServer
 				Teldatra.Server.Services.PolicyManagerDiscoveryService.Hosting.Stop(null);
 				Teldatra.Server.Services.KDService.UserSessionServiceHosting.Stop(null);
 				Teldatra.Server.Device.JobManagement.Subscriber.Persist();
+				Teldatra.Server.Device.DeviceLogInformation.Subscriber.Persist();
 				FinalizePools();
 			}
 			catch (System.Exception exc)

@@ -5,6 +5,7 @@ using log4net;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
 using System.IO;
@@ -69,6 +70,7 @@ namespace Teldatra.Server.Services.KDService
                         Port = userSessionBaseAddress.Port;
 
                         serviceHost = new ServiceHost(typeof(UserSessionService), userSessionBaseAddress);
+                        ((WebHttpBinding)serviceHost.Description.Endpoints[0].Binding).ContentTypeMapper = new UserSessionContentTypeMapper();
                         serviceHost.Open();
 
                         log.DebugFormat("PolicyManagerServer:UserSessionServiceHosting is started.{0}", string.Empty);
@@ -124,6 +126,16 @@ namespace Teldatra.Server.Services.KDService
         }
 
     }
+
+    /// <summary>Hands every request body to the operations as raw bytes, whatever its content type (JSON, form, text).</summary>
+    public class UserSessionContentTypeMapper : WebContentTypeMapper
+    {
+        public override WebContentFormat GetMessageFormatForContentType(string contentType)
+        {
+            return WebContentFormat.Raw;
+        }
+    }
+
     public class SessionInfo
     {
         [JsonProperty(PropertyName = "user_name")]

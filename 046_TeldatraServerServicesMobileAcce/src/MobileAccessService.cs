@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.Text.RegularExpressions;
 using System.ServiceModel.Web;
@@ -365,6 +366,7 @@ namespace Teldatra.Server.Services.MobileAccess
                 Uri baseAddress = new Uri(instance);
 
                 serviceHost = new System.ServiceModel.ServiceHost(typeof(MobileAccessService), baseAddress);
+                ((WebHttpBinding)serviceHost.Description.Endpoints[0].Binding).ContentTypeMapper = new MobileAccessContentTypeMapper();
 
                 var usefuld = new UseRequestHeadersForMetadataAddressBehavior();
                 usefuld.DefaultPortsByScheme.Add("http", baseAddress.Port);
@@ -387,5 +389,14 @@ namespace Teldatra.Server.Services.MobileAccess
             }
         }
 
+    }
+
+    /// <summary>Hands the login body to loginPost as raw bytes, whatever its content type (form, JSON, text).</summary>
+    public class MobileAccessContentTypeMapper : WebContentTypeMapper
+    {
+        public override WebContentFormat GetMessageFormatForContentType(string contentType)
+        {
+            return WebContentFormat.Raw;
+        }
     }
 }

@@ -7,7 +7,8 @@ namespace DeviceStandIn
 {
     public static class Program
     {
-        /// <summary>DeviceStandIn.exe [--http-port 9090] [--snmp-port 161] [--state device.xml]; runs until stdin closes or Ctrl+C.</summary>
+        /// <summary>DeviceStandIn.exe [--http-port 9090] [--snmp-port 161] [--state device.xml]; runs until stdin closes or Ctrl+C.
+        /// Each stdin line "EVENT-ACTION EVENT-BODY-XML" is an event the device sends to its subscribers.</summary>
         public static int Main(string[] args)
         {
             var options = new DeviceOptions();
@@ -26,10 +27,25 @@ namespace DeviceStandIn
                 Console.WriteLine("DeviceStandIn: SOAP on http://localhost:{0}/, SNMP on udp/{1}, state {2}", options.HttpPort, options.SnmpPort, options.StateFile);
                 var stop = new ManualResetEvent(false);
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-                new Thread(() => { try { while (Console.In.ReadLine() != null) { } } catch (IOException) { } stop.Set(); }) { IsBackground = true }.Start();
+                new Thread(() => { try { string line; while ((line = Console.In.ReadLine()) != null) Send(device, line); } catch (IOException) { } stop.Set(); }) { IsBackground = true }.Start();
                 stop.WaitOne();
             }
             return 0;
+        }
+
+        private static void Send(Device device, string line)
+        {
+            int space = line.IndexOf(' ');
+            if (space < 0) return;
+            try
+            {
+                var to = Services.EventingService.Notify(device.State, line.Substring(0, space), System.Xml.Linq.XElement.Parse(line.Substring(space + 1)));
+                Console.WriteLine("DeviceStandIn: event {0} delivered to [{1}]", line.Substring(0, space), string.Join(" ", to));
+            }
+            catch (System.Xml.XmlException e)
+            {
+                Console.Error.WriteLine("DeviceStandIn: event body: " + e.Message);
+            }
         }
     }
 }

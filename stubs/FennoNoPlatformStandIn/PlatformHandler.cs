@@ -1,5 +1,5 @@
 // Stand-in for the FennoNo platform (not had here): answers the QUARALORService calls the server makes from the store
-// (logins check the stored password/PIN/card, tokens name sessions it opened, jobs and counters change as they are reported).
+// (logins check the stored password/PIN/card, a user's token names the user, jobs and counters change as they are reported).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +16,6 @@ namespace FennoNoPlatformStandIn
         public const string RESULTCODE_INVALID_TOKEN_ERROR = "INVALID_TOKEN_ERROR";
 
         private readonly PlatformStore store;
-        private readonly Dictionary<string, StoredUser> sessions = new Dictionary<string, StoredUser>();
 
         public PlatformHandler(PlatformStore store)
         {
@@ -32,9 +31,7 @@ namespace FennoNoPlatformStandIn
                 MobileAuthenticateResponse response = new MobileAuthenticateResponse(result);
                 if (user == null)
                     return response;
-                string token = Guid.NewGuid().ToString("N");
-                sessions[token] = user;
-                response.User_token = token;
+                response.User_token = user.UserToken();
                 response.Policies = ToMap(user.Policies);
                 response.Queues = user.Queues.Select(q => new Queue(q.Name, q.Model, q.IsDirect)).ToList();
                 return response;
@@ -280,8 +277,7 @@ namespace FennoNoPlatformStandIn
 
         private StoredUser Session(string token)
         {
-            StoredUser user;
-            return token != null && sessions.TryGetValue(token, out user) ? user : null;
+            return token == null ? null : store.Users.FirstOrDefault(u => u.Token == token);
         }
 
         private static Dictionary<string, string> ToMap(List<Entry> entries)

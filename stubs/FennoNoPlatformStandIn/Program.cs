@@ -24,7 +24,17 @@ namespace FennoNoPlatformStandIn
                     return 2;
                 }
             }
-            PlatformServer server = new PlatformServer(url, PlatformStore.Load(storePath));
+            PlatformStore store = PlatformStore.Load(storePath);
+            try
+            {
+                store.SpoolWaitingJobs();
+                Console.WriteLine("waiting jobs spooled in {0}", store.SpoolDirectory);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("waiting jobs not spooled (is the \"PMServer Token\" certificate installed?): {0}", ex.Message);
+            }
+            PlatformServer server = new PlatformServer(url, store);
             server.Start();
             Console.WriteLine("FennoNo platform stand-in serving QUARALORService at {0} from {1}", url, storePath);
             ManualResetEvent stop = new ManualResetEvent(false);

@@ -4,10 +4,15 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Threading;
 using DeviceStandIn;
 using FennoNoPlatformStandIn;
+using Xunit;
+
+// every test runs its own PMServer and stand-ins on the same ports: one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PMServer.Tests
 {
@@ -33,20 +38,23 @@ namespace PMServer.Tests
         private PlatformServer platform;
         private string lockFile;
         private TcpListener discoveryLock;
+        private X509Certificate2 tokenCertificate;
 
         public PlatformStore Store { get; private set; }
         public Device Device { get; private set; }
         public int Pid { get; private set; }
         public string LogFile { get; private set; }
 
-        public PMServerRun()
+        /// <param name="prepare">Called with the exe folder and the data folder before the start (job assemblies, Schedulers.xml).</param>
+        public PMServerRun(Action<string, string> prepare = null)
         {
             string bin = Path.Combine(root, "bin");
             CopyDirectory(ServerOutput(), bin);
             string config = Path.Combine(bin, Exe + ".config");
             string text = Regex.Replace(File.ReadAllText(config), @"(localhost|127\.0\.0\.1):(\d+)/",
                 m => Ports.ContainsKey(m.Groups[2].Value) ? m.Groups[1].Value + ":" + Ports[m.Groups[2].Value] + "/" : m.Value);
-            File.WriteAllText(config, text);
+            // the token certificate of this test (README: "PMServer Token"), so it never meets one installed for a manual run
+            File.WriteAllText(config, text.Replace("\"PMServer Token\"", "\"PMServer.Tests Token\""));
             string log4net = Path.Combine(bin, "log4net.xml");
             File.WriteAllText(log4net, File.ReadAllText(log4net).Replace("<level value=\"INFO\" />", "<level value=\"DEBUG\" />"));
 
@@ -58,13 +66,18 @@ namespace PMServer.Tests
                 Directory.CreateDirectory(dir);
                 File.WriteAllText(Path.Combine(dir, "values.xml"), "<values>\n<value name=\"DataPath\"\ntype=\"string\">" + data + "</value>\n</values>");
             }
-            // server.xml of <DataPath>/PMServer: the platform stand-in's address
+            // server.xml of <DataPath>/PMServer: the platform stand-in's address, the addresses get_service_information gives devices,
+            // the spooler's job folder (the platform stand-in's spool folder)
             string platformUrl = "http://localhost:" + PlatformPort + "/Thrift/QUARALOR";
             Directory.CreateDirectory(Path.Combine(data, "PMServer"));
             File.WriteAllText(Path.Combine(data, "PMServer", "server.xml"),
-                "<Data name=\"server\"><NetworkSetting.FennoNoServer>" + platformUrl + "</NetworkSetting.FennoNoServer></Data>");
+                "<Data name=\"server\"><NetworkSetting.FennoNoServer>" + platformUrl + "</NetworkSetting.FennoNoServer>"
+                + "<SpoolerServer.Address>localhost:" + Ports["9095"] + "</SpoolerServer.Address><UserAccessAddress>localhost:" + Ports["9092"] + "</UserAccessAddress>"
+                + "<JobSetting.StorageLocation>" + Path.Combine(root, "spool") + "</JobSetting.StorageLocation></Data>");
             LogFile = Path.Combine(data, "PMServer", "Logs", "server.log");
 
+            if (prepare != null)
+                prepare(bin, Path.Combine(data, "PMServer"));
             try
             {
                 Start(platformUrl, bin);
@@ -80,6 +93,7 @@ namespace PMServer.Tests
         {
             Store = PlatformStore.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform-store.xml"));
             Store.SpoolDirectory = Path.Combine(root, "spool");
+            tokenCertificate = InstallTokenCertificate();
             platform = new PlatformServer(platformUrl + "/", Store);
             platform.Start();
             Device = Device.Start(new DeviceOptions { HttpPort = DevicePort, SnmpPort = DeviceSnmpPort });
@@ -137,6 +151,30 @@ namespace PMServer.Tests
             }
         }
 
+        /// <summary>
+        /// The token certificate (test-made, token-cert.pfx) PMServer issues and reads access tokens with (LocalMachine\My,
+        /// its key kept beside it by Mono's certmgr) and reads password tokens with (LocalMachine\TrustedPeople).
+        /// </summary>
+        private static X509Certificate2 InstallTokenCertificate()
+        {
+            string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx");
+            Run("certmgr", "-add -c -m -p test My \"" + pfx + "\"");
+            X509Certificate2 certificate = new X509Certificate2(pfx, "test", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
+            TokenStores(store => store.Add(certificate));
+            return certificate;
+        }
+
+        private static void TokenStores(Action<X509Store> action)
+        {
+            foreach (StoreName name in new[] { StoreName.My, StoreName.TrustedPeople })
+            {
+                X509Store store = new X509Store(name, StoreLocation.LocalMachine);
+                store.Open(OpenFlags.ReadWrite);
+                action(store);
+                store.Close();
+            }
+        }
+
         private static bool Running(int pid)
         {
             return Directory.Exists("/proc/" + pid);
@@ -186,6 +224,8 @@ namespace PMServer.Tests
                 Device.Dispose();
             if (platform != null)
                 platform.Stop();
+            if (tokenCertificate != null)
+                TokenStores(store => store.Remove(tokenCertificate));
             try { Directory.Delete(root, true); } catch (IOException) { }
         }
     }

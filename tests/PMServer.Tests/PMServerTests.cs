@@ -41,10 +41,10 @@ namespace PMServer.Tests
                         login_source = "PANEL"
                     }))).login_systemResponse;
                 Assert.Equal("SUCCESS", login.result);
-                string token = login.user_token.user_token;
 
-                // DriverAccess (SOAP): the user's devices
-                List<Device> devices = Service<IDriverAccessService>.Call("http://localhost:49501/ws/user_manager/DriverAccess", c => c.GetDevices(token));
+                // DriverAccess (SOAP): the user's devices, asked with the platform's user token (the one a driver holds)
+                List<Device> devices = Service<IDriverAccessService>.Call("http://localhost:49501/ws/user_manager/DriverAccess",
+                    c => c.GetDevices(server.Store.Users.Single(u => u.Id == "alice").Token));
                 Assert.Equal("STANDIN0001", devices.Single().SerialNumber);
                 Assert.Equal("127.0.0.1", devices.Single().IP);
                 Assert.Equal(3, devices.Single().DeviceVersion);

@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using DeviceStandIn;
 using FennoNoPlatformStandIn;
 using log4net.Appender;
@@ -13,7 +15,8 @@ namespace UserAccess.Tests
 {
     /// <summary>
     /// The server side as PMServer starts it (018's six hostings, App.config ports 48390-48395) with the FennoNo platform
-    /// stand-in (Thrift on 48397) behind it and the printer stand-in (SOAP on 127.0.0.1:48396, SNMP udp/48396) in front.
+    /// stand-in (Thrift on 48397) behind it and the printer stand-in (SOAP on 127.0.0.1:48396, SNMP udp/48396) in front, and the
+    /// certificate a login's access token is made with (App.config) with its key in LocalMachine\My (under Mono through certmgr).
     /// </summary>
     public sealed class UserAccessHost : IDisposable
     {
@@ -25,6 +28,7 @@ namespace UserAccess.Tests
         public readonly Device Device;
         public readonly MemoryAppender Log = new MemoryAppender();
         private readonly PlatformServer platform;
+        private readonly X509Certificate2 tokenCertificate;
 
         public UserAccessHost()
         {
@@ -34,6 +38,15 @@ namespace UserAccess.Tests
             }
             Directory.CreateDirectory(DataRoot);
             BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(UserAccessService).Assembly), Log);
+            string pfx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx");
+            if (Type.GetType("Mono.Runtime") != null)
+                using (Process certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -m -p test My \"" + pfx + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    certmgr.StandardOutput.ReadToEnd();
+                    certmgr.WaitForExit();
+                }
+            tokenCertificate = new X509Certificate2(pfx, "test", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
+            TokenStore(store => store.Add(tokenCertificate));
 
             Configuration.Initialize(DataRoot, "UserAccess.Tests", "server", false);
             Configuration.Property.Set("NetworkSetting.FennoNoServer", PlatformUrl);
@@ -61,7 +74,16 @@ namespace UserAccess.Tests
             JobStatusManagementHosting.Stop(null);
             Device.Dispose();
             platform.Stop();
+            TokenStore(store => store.Remove(tokenCertificate));
             try { Directory.Delete(DataRoot, true); } catch (IOException) { }
+        }
+
+        private static void TokenStore(Action<X509Store> action)
+        {
+            X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            action(store);
+            store.Close();
         }
 
         /// <summary>A platform user of the test's own (with waiting jobs of the given names), so tests don't share state.</summary>

@@ -18,7 +18,7 @@ namespace UserAccess.Tests
     public class UserAccessTests
     {
         private const string JobStatusAction = "http://www.cydalio.com/ws/km-wsdl/job/job_management/job_status_information";
-        private const string LogAction = "http://www.acme.example/ws/km-wsdl/log/log_information/log_accumulation";
+        private const string LogAction = "http://www.cydalio.com/ws/km-wsdl/log/log_information/log_accumulation";
         private static readonly XNamespace JobNs = "http://www.cydalio.com/ws/km-wsdl/job/job_management";
         private static readonly XNamespace LogNs = "http://www.cydalio.com/ws/km-wsdl/log/log_information";
 

@@ -167,10 +167,10 @@ namespace Privovio.Bravalia.DeviceLogInformation.DeviceLogInformationContract {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.acme.example/ws/km-wsdl/log/log_information", ConfigurationName="log_informationCallback")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.cydalio.com/ws/km-wsdl/log/log_information", ConfigurationName="log_informationCallback")]
     public interface log_informationCallback {
         
-        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://www.acme.example/ws/km-wsdl/log/log_information/log_accumulati" +
+        [System.ServiceModel.OperationContractAttribute(IsOneWay=true, Action="http://www.cydalio.com/ws/km-wsdl/log/log_information/log_accumulati" +
             "on")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         void log_accumulation(log_accumulationEvent1 request);

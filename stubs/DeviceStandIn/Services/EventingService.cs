@@ -23,7 +23,7 @@ namespace DeviceStandIn.Services
         public static readonly string[] EventActions =
         {
             "http://www.cydalio.com/ws/km-wsdl/job/job_management/job_status_information",
-            "http://www.acme.example/ws/km-wsdl/log/log_information/log_accumulation"
+            "http://www.cydalio.com/ws/km-wsdl/log/log_information/log_accumulation"
         };
 
         /// <summary>How long a subscription lasts when the subscriber asks for no expiry.</summary>
