@@ -23,7 +23,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
         public static string PERSIST_IN_FILE = "LogInformationSubscriber.json";
         public static ConcurrentDictionary<string, string> Subscribed = new ConcurrentDictionary<string, string>();
         SubscriptionManagerClient m_manager;
-        static string m_strIdentifier = string.Empty;
+        string m_strIdentifier = string.Empty;
         private static object m_lock = new object();
 
         static Subscriber()
@@ -98,7 +98,15 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                         }
                     }
 
-                    result = new Subscriber(deviceIP).subscribeToLogInformation(GetEndpoint(new EndpointAddress(oLocalCallbackAddress), Privovio.Common.Utils.GetLocalIpAddress()));
+                    var subscriber = new Subscriber(deviceIP);
+                    try
+                    {
+                        result = subscriber.subscribeToLogInformation(GetEndpoint(new EndpointAddress(oLocalCallbackAddress), Privovio.Common.Utils.GetLocalIpAddress()));
+                    }
+                    finally
+                    {
+                        subscriber.CloseManager();
+                    }
                 
                     return result;
             } catch (Exception) {
@@ -310,6 +318,18 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                 Console.WriteLine(ex);
             }
             return bUnsubscriptionstatus;
+        }
+
+        private void CloseManager()
+        {
+            try
+            {
+                m_manager.Close();
+            }
+            catch (Exception)
+            {
+                m_manager.Abort();
+            }
         }
 
         private static EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)
