@@ -6,6 +6,7 @@ namespace Teldatra.Server.IxmeRo {
     public class IxmeRoManager {
         private static ExpirableItemDictionary<string, IxmeRoItem> dictionary  = new ExpirableItemDictionary<string, IxmeRoItem>();
         private static bool m_s_IsSSL;
+        private static readonly object m_s_Lock = new object();
         
         static IxmeRoManager() {
             dictionary.ItemExpired +=
@@ -24,11 +25,11 @@ namespace Teldatra.Server.IxmeRo {
         public static IxmeRoItem GetDeviceController(string ipAddress) {
 
             IxmeRoItem newController;
-            if (dictionary.ContainsKey(ipAddress)) {
-                dictionary.TryGetValue(ipAddress, out newController);
-            } else {
-                newController = new IxmeRoItem(ipAddress, m_s_IsSSL);
-                dictionary.Add(ipAddress, newController);
+            lock (m_s_Lock) {
+                if (!dictionary.TryGetValue(ipAddress, out newController)) {
+                    newController = new IxmeRoItem(ipAddress, m_s_IsSSL);
+                    dictionary.Add(ipAddress, newController);
+                }
             }
             return newController;
         }
