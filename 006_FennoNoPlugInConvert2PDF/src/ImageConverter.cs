@@ -16,8 +16,11 @@ namespace FennoNo.PlugIn.Convert2PDF
             List<string> filesToConvert;
             if ((srcFormat == "tif") || (srcFormat == "tiff")) {
                 filesToConvert = ConvertTiffToJPG (srcFullPath);
-                Convert (filesToConvert, dstFullPath);
-                DeleteTempImagesFiles (filesToConvert);
+                try {
+                    Convert (filesToConvert, dstFullPath);
+                } finally {
+                    DeleteTempImagesFiles (filesToConvert);
+                }
                 return;
             }
 
@@ -60,7 +63,7 @@ namespace FennoNo.PlugIn.Convert2PDF
                 for (int idx = 0; idx < pageCount; idx++)
                 {
                     image.SelectActiveFrame(FrameDimension.Page, idx);
-                    string fileName = output + filename + idx.ToString () + ".jpg"; // criar temporariamente o jpg
+                    string fileName = output + filename + "_" + Guid.NewGuid ().ToString ("N") + "_" + idx.ToString () + ".jpg"; // criar temporariamente o jpg
                     image.Save(fileName, ImageFormat.Jpeg);
                     filesImages.Add (fileName);
                 }              
@@ -96,8 +99,11 @@ namespace FennoNo.PlugIn.Convert2PDF
                 }
                 else
                 {
-                    pdfImage = new PdfImage(new RectangleF(imagePosX, imagePosY, page.Size.Width, page.Size.Height), image);
-                    pdfImage.ClipRectangle = new RectangleF(imagePosX, imagePosY, page.Size.Width, page.Size.Height);
+                    float scale = Math.Min((page.Size.Width - 2 * imagePosX) / imagePixelWidth, (page.Size.Height - 2 * imagePosY) / imagePixelHeight);
+                    float scaledWidth = imagePixelWidth * scale;
+                    float scaledHeight = imagePixelHeight * scale;
+                    pdfImage = new PdfImage(new RectangleF(imagePosX, imagePosY, scaledWidth, scaledHeight), image);
+                    pdfImage.ClipRectangle = new RectangleF(imagePosX, imagePosY, scaledWidth, scaledHeight);
                 }
                 
                 page.Layout(pdfImage);

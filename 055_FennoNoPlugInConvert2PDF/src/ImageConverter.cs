@@ -54,7 +54,7 @@ namespace FennoNo.PlugIn.Convert2PDF
                 for (int i = 0; i < count; i++)
                 {
                     bitmap.SelectActiveFrame(System.Drawing.Imaging.FrameDimension.Page, i);
-                    var imageOutputPath = fpath + fname + i + ".jpg";
+                    var imageOutputPath = fpath + fname + "_" + Guid.NewGuid().ToString("N") + "_" + i + ".jpg";
                     bitmap.Save(imageOutputPath, System.Drawing.Imaging.ImageFormat.Jpeg);
                     ret.Add(imageOutputPath);
                 }
