@@ -54,7 +54,7 @@ namespace FennoNo.PlugIn.Convert2PDF
             float pageWidth = (htmlToPdfDocument.PageOrientation == PdfPageOrientation.Portrait) ? htmlToPdfDocument.PageSize.Width : htmlToPdfDocument.PageSize.Height;
             float html_width = pageWidth - htmlToPdfDocument.Margins.Left - htmlToPdfDocument.Margins.Right;
             float html_height = htmlToPdfDocument.Header.Height;
-            headerContent = string.Format(headerContent, "{CrtPage}", "{PageCount}");
+            headerContent = FillPagePlaceHolders(headerContent);
             PdfHtmlWithPlaceHolders pdfHtml = new PdfHtmlWithPlaceHolders(5, 2, headerContent, null);
             pdfHtml.FontEmbedding = true;
             htmlToPdfDocument.Header.Layout(pdfHtml);
@@ -66,10 +66,21 @@ namespace FennoNo.PlugIn.Convert2PDF
             float pageWidth = (htmlToPdfDocument.PageOrientation == PdfPageOrientation.Portrait) ? htmlToPdfDocument.PageSize.Width : htmlToPdfDocument.PageSize.Height;
             float html_width = pageWidth - htmlToPdfDocument.Margins.Left - htmlToPdfDocument.Margins.Right;
             float html_height = htmlToPdfDocument.Footer.Height;
-            footerContent = string.Format(footerContent, "{CrtPage}", "{PageCount}");
+            footerContent = FillPagePlaceHolders(footerContent);
             PdfHtmlWithPlaceHolders pdfHtml = new PdfHtmlWithPlaceHolders(5, 0, footerContent, null);
             pdfHtml.FontEmbedding = true;
             htmlToPdfDocument.Footer.Layout(pdfHtml);
+        }
+        private static string FillPagePlaceHolders(string content)
+        {
+            try
+            {
+                return string.Format(content, "{CrtPage}", "{PageCount}");
+            }
+            catch (FormatException)
+            {
+                return content.Replace("{0}", "{CrtPage}").Replace("{1}", "{PageCount}");
+            }
         }
         private PdfPageSize GetPaperSizeObject(string paperSize)
         {

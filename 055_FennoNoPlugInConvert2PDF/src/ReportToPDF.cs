@@ -84,7 +84,7 @@ namespace FennoNo.PlugIn.Convert2PDF
             //Header HTML to be written with available width and available height to fit the header area
             //A {CrtPage} will be replaced by the current page number
             // and a {PageCount} will be replaced by the total page count
-            headerContent = string.Format(headerContent, "{CrtPage}", "{PageCount}");
+            headerContent = FillPagePlaceHolders(headerContent);
             PdfHtmlWithPlaceHolders headerHtml = new PdfHtmlWithPlaceHolders(5, 2, headerContent, null);
 
             headerHtml.FontEmbedding = true;
@@ -112,12 +112,24 @@ namespace FennoNo.PlugIn.Convert2PDF
             //Footer HTML to be written with available width and available height to fit the footer area
             //A {CrtPage} will be replaced by the current page number
             // and a {PageCount} will be replaced by the total page count
-            footerContent = string.Format(footerContent, "{CrtPage}", "{PageCount}");
+            footerContent = FillPagePlaceHolders(footerContent);
             PdfHtmlWithPlaceHolders footerHtml = new PdfHtmlWithPlaceHolders(5, 0, footerContent, null);
 
             footerHtml.FontEmbedding = true;
 
             htmlToPdfDocument.Footer.Layout(footerHtml);
+        }
+
+        private static string FillPagePlaceHolders(string content)
+        {
+            try
+            {
+                return string.Format(content, "{CrtPage}", "{PageCount}");
+            }
+            catch (FormatException)
+            {
+                return content.Replace("{0}", "{CrtPage}").Replace("{1}", "{PageCount}");
+            }
         }
 
         private PdfPageSize GetPaperSizeObject(string paperSize)
