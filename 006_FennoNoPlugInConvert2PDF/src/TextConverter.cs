@@ -235,7 +235,7 @@ namespace FennoNo.PlugIn.Convert2PDF
             {
                 if (fileInfo.Extension != ".html")
                 { 
-                    filename = fileInfo.FullName.Replace(fileInfo.Extension, ".html");
+                    filename = Path.ChangeExtension(fileInfo.FullName, ".html");
                     fileInfo.CopyTo(filename);
                     fileRename = true;
                 }
@@ -372,12 +372,11 @@ namespace FennoNo.PlugIn.Convert2PDF
 
             try {              
 
-                string tempFile = Path.GetTempFileName();
-
                 using (FileStream fs = File.OpenRead(mimeFile))
                 {
                     var message = MimeKit.MimeMessage.Load(fs);
                     subject = message.Subject ?? string.Empty;
+                    string tempFile = Path.GetTempFileName();
 
                     tempPath = Path.GetTempPath() + Path.GetFileNameWithoutExtension(tempFile) + @"\";
                     fileName = Path.GetTempPath() + Path.GetFileNameWithoutExtension(tempFile)  + ".html";
@@ -401,14 +400,16 @@ namespace FennoNo.PlugIn.Convert2PDF
                                 if (objItem.id == null)
                                 {
                                     objItem.id = headers["Content-ID"];
+                                    if (objItem.id == null)
+                                        continue;
                                     var charsToTrim = new char[] { '<', '>' };
                                     objItem.id = objItem.id.Trim(charsToTrim);
                                     objItem.id = objItem.id.Trim(charsToTrim);
                                 }
 
-                                objItem.name = MakeValidFileName(part.ContentType.Name.ToString());
+                                objItem.name = MakeValidFileName(part.FileName ?? part.ContentType.Name ?? Path.GetRandomFileName());
                                 lstInline.Add(objItem);
-                                using (System.IO.FileStream stream = System.IO.File.Create(tempPath + MakeValidFileName(part.FileName.ToString())))
+                                using (System.IO.FileStream stream = System.IO.File.Create(tempPath + objItem.name))
                                     part.Content.DecodeTo((System.IO.Stream)stream);
                             }
                         }
@@ -444,7 +445,7 @@ namespace FennoNo.PlugIn.Convert2PDF
             foreach (ItemInline item in lstInline)
                 File.Delete(tempPath + item.name);
             if (Directory.Exists(tempPath))
-                Directory.Delete(tempPath);
+                Directory.Delete(tempPath, true);
             if (File.Exists(fileName))
                 File.Delete(fileName);
             
@@ -473,6 +474,8 @@ namespace FennoNo.PlugIn.Convert2PDF
             foreach(var key in imageUriList)            
                 if (key.Contains("src=\"http://") || key.Contains("src=\"https://")) 
                 {
+                    width = string.Empty;
+                    height = string.Empty;
                     matches = Regex.Matches(key, @"width=\""(.)*?\""");
                     foreach (Match m in matches)
                     {
