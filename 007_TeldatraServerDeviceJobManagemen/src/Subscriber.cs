@@ -29,7 +29,7 @@ namespace Teldatra.Server.Device.JobManagement
         public static ConcurrentDictionary<string, string> Subscribed = new ConcurrentDictionary<string, string>();
         private string mDeviceIP = "";
         SubscriptionManagerClient m_manager;
-        static string m_strIdentifier = string.Empty;
+        string m_strIdentifier = string.Empty;
         static object m_lock = new object();
 
         static Subscriber()
@@ -176,7 +176,23 @@ namespace Teldatra.Server.Device.JobManagement
                 }
                 #endregion
 
-                bool bResult = new Subscriber(deviceIP).subscribeToJobStatusInformation(GetEndpoint(new EndpointAddress(oLocalCallbackAddress), local, -1));
+                Subscriber subscriber = new Subscriber(deviceIP);
+                bool bResult;
+                try
+                {
+                    bResult = subscriber.subscribeToJobStatusInformation(GetEndpoint(new EndpointAddress(oLocalCallbackAddress), local, -1));
+                }
+                finally
+                {
+                    try
+                    {
+                        subscriber.m_manager.Close();
+                    }
+                    catch (Exception)
+                    {
+                        subscriber.m_manager.Abort();
+                    }
+                }
                 return bResult;
             }
             catch (Exception ex)
