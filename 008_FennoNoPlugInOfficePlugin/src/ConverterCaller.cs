@@ -20,7 +20,7 @@ namespace FennoNo.PlugIn.OfficePlugin
         public virtual void Convert(string srcFullPath, string dstFullPath, string srcFormat, string dstFormat,
             OptionsPrinter options)
         {
-            bool print = (dstFormat.IndexOf('.') > 0 ? Path.GetExtension(dstFormat) : dstFormat) == "prn";
+            bool print = (dstFormat.IndexOf('.') > 0 ? Path.GetExtension(dstFormat).TrimStart('.') : dstFormat) == "prn";
             string srcExtension = srcFormat.IndexOf('.') > 0 ? Path.GetExtension(srcFormat) : srcFormat;
 
             if (!File.Exists(srcFullPath))
