@@ -115,8 +115,10 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             if (IsSupportedFileFormat(Path.GetExtension(args.SourcePath)))
             {
                 var sta = new Utils.STAThreadTaskScheduler(1);
-                return Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args),
+                var task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args),
                     args.CancellationSource.Token, TaskCreationOptions.None, sta);
+                task.ContinueWith(_ => sta.Dispose(), TaskScheduler.Default);
+                return task;
             }
             else
             {
@@ -180,7 +182,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 sw.Start();
                 try
                 {
-                    pc = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit);
+                    pc = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit) ?? throw new TimeoutException("MSOfficeExcel [" + args.SourcePath + "]");
                     args.ProcessControl = pc;
 
                     Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
@@ -351,6 +353,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                             pc.ReleaseSemaphore();
                             pc.KillCapturedProcesses(5000);
                             pc.Dispose();
+                            pc = null;
                         }
                     }
                 }

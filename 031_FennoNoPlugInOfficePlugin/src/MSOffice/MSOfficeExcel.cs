@@ -62,7 +62,9 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             if (IsSupportedFileFormat(ext))
             {
                 var scheduler = new STAThreadTaskScheduler(1);
-                return Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, scheduler);
+                var task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, scheduler);
+                task.ContinueWith(_ => scheduler.Dispose(), TaskScheduler.Default);
+                return task;
             }
             var tsc = new TaskCompletionSource<bool>();
             tsc.SetResult(false);
@@ -120,7 +122,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 sw.Start();
                 try
                 {
-                    processControl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit);
+                    processControl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit) ?? throw new TimeoutException("MSOfficeExcel [" + args.SourcePath + "]");
                     args.ProcessControl = processControl;
 
                     officeApplication = new Microsoft.Office.Interop.Excel.ApplicationClass()
