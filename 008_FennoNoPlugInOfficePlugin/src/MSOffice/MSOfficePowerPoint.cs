@@ -37,7 +37,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             "potx", "potm", "pot",
             "ppsm", "pps", "ppsx",
             "ppam", "ppa", "thmx", "xml",
-            "gif", "jpg", "png", "tif", "bmp", "rft", "odp"
+            "gif", "jpg", "png", "tif", "bmp", "rtf", "odp"
         };
 
         public static string[] MainOfficeExtension = 
@@ -105,8 +105,10 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             if (IsSupportedFileFormat(System.IO.Path.GetExtension(args.SourcePath)))
             {
                 var sta = new Utils.STAThreadTaskScheduler(1);
-                return System.Threading.Tasks.Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args),
+                var task = System.Threading.Tasks.Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args),
                     args.CancellationSource.Token, System.Threading.Tasks.TaskCreationOptions.None, sta);
+                task.ContinueWith(_ => sta.Dispose(), System.Threading.Tasks.TaskScheduler.Default);
+                return task;
             }
             else
             {
@@ -161,7 +163,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 
             try
             {
-                pc = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit);
+                pc = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit) ?? throw new TimeoutException("MSOfficePowerPoint [" + args.SourcePath + "]");
                 args.ProcessControl = pc;
 
                 Mso.Application app = new Mso.Application {

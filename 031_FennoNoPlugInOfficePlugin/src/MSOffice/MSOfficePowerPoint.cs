@@ -57,7 +57,9 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             if (IsSupportedFileFormat(ext))
             {
                 var scheduler = new STAThreadTaskScheduler(1);
-                return Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, scheduler);
+                var task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, scheduler);
+                task.ContinueWith(_ => scheduler.Dispose(), TaskScheduler.Default);
+                return task;
             }
             args.Error = "Not supported file format";
             var tsc = new TaskCompletionSource<bool>();
@@ -100,7 +102,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
             ProcessControl processControl = null;
             try
             {
-                processControl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit);
+                processControl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit) ?? throw new TimeoutException("MSOfficePowerPoint [" + args.SourcePath + "]");
                 args.ProcessControl = processControl;
 
                 officeApplication = new Microsoft.Office.Interop.PowerPoint.ApplicationClass()
