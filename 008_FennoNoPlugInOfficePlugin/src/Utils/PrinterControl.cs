@@ -5,6 +5,7 @@
  * the printer is installed and then hands off to the locked section.
  */
 using System;
+using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -57,17 +58,26 @@ public class PrinterControl
         // for one lock.
         using var printMutex = GetPrintMutex(millisecondsTimeout);
         // Waits at most millisecondsTimeout for the lock before switching the printer.
-        printMutex.WaitOne(millisecondsTimeout);
-        // A new PrinterSettings reports the current default printer, so the system call is made
-        // only when the default actually differs.
-        if (new PrinterSettings().PrinterName != printerName)
+        if (!printMutex.WaitOne(millisecondsTimeout))
         {
-            SetDefaultPrinter(printerName);
+            throw new TimeoutException("Printer lock not acquired within " + millisecondsTimeout + " ms");
         }
-        // The callback runs while the lock is still held, so its printing goes to the printer set
-        // just above.
-        callBack.Invoke();
-        printMutex.ReleaseMutex();
+        try
+        {
+            // A new PrinterSettings reports the current default printer, so the system call is made
+            // only when the default actually differs.
+            if (new PrinterSettings().PrinterName != printerName && !SetDefaultPrinter(printerName))
+            {
+                throw new Win32Exception(Marshal.GetLastWin32Error());
+            }
+            // The callback runs while the lock is still held, so its printing goes to the printer set
+            // just above.
+            callBack.Invoke();
+        }
+        finally
+        {
+            printMutex.ReleaseMutex();
+        }
     }
 
     /// <summary>
