@@ -107,8 +107,8 @@ public class ProcessControl : IDisposable
     private bool _capturing;
 
     /// <summary>
-    /// The mutex starts unowned; a single-slot semaphore exists only when a positive limit is
-    /// given.
+    /// The mutex starts unowned and is shared by name; a semaphore sized by the limit exists only
+    /// when a positive limit is given.
     /// </summary>
     protected ProcessControl(string processName, int millisecodsTimeOut, int simultaneouseProcessesLimit)
     {
@@ -119,10 +119,11 @@ public class ProcessControl : IDisposable
         _notReadOnlyPIDS = new List<int>();
         CapturedPIDS = _notReadOnlyPIDS.AsReadOnly();
 
-        _mutex = new Mutex(false);
+        var sharedName = Path.GetFileNameWithoutExtension(processName);
+        _mutex = new Mutex(false, "ProcessControl.Mutex." + sharedName);
 
         if (simultaneouseProcessesLimit > 0)
-            _semaphore = new Semaphore(1, 1);
+            _semaphore = new Semaphore(simultaneouseProcessesLimit, simultaneouseProcessesLimit, "ProcessControl.Semaphore." + sharedName);
     }
 
     public static ProcessControl? StartCaptureProcessByNameSync(string processName, int millisecondsTimeOut, int simultaneouseProcessesLimit = 0)
@@ -132,6 +133,11 @@ public class ProcessControl : IDisposable
         try
         {
             pc = new ProcessControl(processName, millisecondsTimeOut, simultaneouseProcessesLimit);
+            if (!pc.WaitForHandles(true))
+            {
+                pc.Dispose();
+                return null;
+            }
 
             // Records the PIDs already running under the name; the caller then starts the
             // application and calls StopCaptureAndGetPID to find what appeared.
@@ -145,6 +151,8 @@ public class ProcessControl : IDisposable
         catch (AbandonedMutexException )
         {
             // On AbandonedMutexException the partly built object is disposed and null is returned.
+            if (pc != null)
+                pc._isMutexReleased = false;
             pc?.Dispose();
         }
             
@@ -160,6 +168,11 @@ public class ProcessControl : IDisposable
             // No snapshot is taken and _capturing stays false, so StopCaptureAndGetPID returns
             // DisposedObject for this object.
             pc = new ProcessControl(processName, milllisecondsTimeOut, simultaneouseProcessesLimit);
+            if (!pc.WaitForHandles(false))
+            {
+                pc.Dispose();
+                return null;
+            }
 
             return pc;
         }
@@ -167,6 +180,25 @@ public class ProcessControl : IDisposable
         {
         }
         return null;
+    }
+
+    private bool WaitForHandles(bool takeMutex)
+    {
+        if (_semaphore != null)
+        {
+            if (!_semaphore.WaitOne(MillisecondsTimeOut))
+                return false;
+            _isSemaphoreReleased = false;
+        }
+
+        if (takeMutex)
+        {
+            if (!_mutex!.WaitOne(MillisecondsTimeOut))
+                return false;
+            _isMutexReleased = false;
+        }
+
+        return true;
     }
 
     public int CapterByHwnd(IntPtr hwnd)
@@ -297,8 +329,11 @@ public class ProcessControl : IDisposable
         // three processes and the default 5000 this can take up to 15 seconds.
         foreach (var process in CapturedProcessesStillRunning)
         {
-            process.WaitForExit(waitForExitMilliseconds);
-            process.Kill();
+            using (process)
+            {
+                process.WaitForExit(waitForExitMilliseconds);
+                process.Kill();
+            }
         }
     }
 }

@@ -94,8 +94,8 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
         private bool _capturing;
 
         /// <summary>
-        /// The mutex is unnamed and not initially owned, so it is private to this instance; the
-        /// semaphore has a single slot.
+        /// The mutex is not initially owned and is shared by name; the semaphore, shared by name
+        /// too, has as many slots as the limit.
         /// </summary>
         protected ProcessControl(string processName, int millisecodsTimeOut, int simultaneouseProcessesLimit)
         {
@@ -104,8 +104,9 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
             this.SimultaneouseProcessesLimit = simultaneouseProcessesLimit;
             _notReadOnlyPIDS = new List<int>();
             PIDS = _notReadOnlyPIDS.AsReadOnly();
-            _mutex = new Mutex(false);
-            if(simultaneouseProcessesLimit>0) _semaphore = new Semaphore(1, 1);
+            var sharedName = Path.GetFileNameWithoutExtension(processName);
+            _mutex = new Mutex(false, "ProcessControl.Mutex." + sharedName);
+            if(simultaneouseProcessesLimit>0) _semaphore = new Semaphore(simultaneouseProcessesLimit, simultaneouseProcessesLimit, "ProcessControl.Semaphore." + sharedName);
         }
 #endregion
 
@@ -118,6 +119,11 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
             var controll = new ProcessControl(processName, millisecondsTimeOut, simultaneouseProcessesLimit);
             try
             {
+                if (!controll.WaitForHandles(true))
+                {
+                    controll.Dispose();
+                    return null;
+                }
                 controll._capturing = true;
                 var pids = GetPIDsOfProcessName(processName);
                 controll._pidsSet = new HashSet<int>(pids);
@@ -125,6 +131,8 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
             }
             catch (AbandonedMutexException)
             {
+                // An abandoned mutex is owned by this thread once the wait returns.
+                controll._isMutexReleased = false;
                 controll?.Dispose();
             }
             return null;
@@ -139,6 +147,11 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
             var controll = new ProcessControl(processName, milllisecondsTimeOut, simultaneouseProcessesLimit);
             try
             {
+                if (!controll.WaitForHandles(false))
+                {
+                    controll.Dispose();
+                    return null;
+                }
                 return controll;
             }
             catch (AbandonedMutexException)
@@ -146,6 +159,21 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
 
             }
             return null;
+        }
+
+        private bool WaitForHandles(bool takeMutex)
+        {
+            if (_semaphore != null)
+            {
+                if (!_semaphore.WaitOne(MillisecondsTimeOut)) return false;
+                _isSemaphoreReleased = false;
+            }
+            if (takeMutex)
+            {
+                if (!_mutex.WaitOne(MillisecondsTimeOut)) return false;
+                _isMutexReleased = false;
+            }
+            return true;
         }
 
         /// <summary>
