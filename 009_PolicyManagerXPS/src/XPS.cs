@@ -39,9 +39,11 @@ namespace PolicyManager.XPS
 		{
 			try
 			{
-				ZipFile zip = new ZipFile(settings.ZipFilePath);
-				zip.ExtractAll(settings.ExtractPath,
-					ExtractExistingFileAction.OverwriteSilently);
+				using (ZipFile zip = new ZipFile(settings.ZipFilePath))
+				{
+					zip.ExtractAll(settings.ExtractPath,
+						ExtractExistingFileAction.OverwriteSilently);
+				}
 			}
 			catch (Exception)
 			{
