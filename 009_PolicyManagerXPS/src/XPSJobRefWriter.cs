@@ -85,13 +85,18 @@ namespace PolicyManager.XPS
 				pathInZip = InnerFile2;
 			}
 
-			WriteJobRefId(localPath, targetPath, Settings.PSF_URI, Settings.XPath, Settings.JobRefIdElement, fullJobRefId);
+			try
+			{
+				WriteJobRefId(localPath, targetPath, Settings.PSF_URI, Settings.XPath, Settings.JobRefIdElement, fullJobRefId);
+			}
+			finally
+			{
+				// reconstruct zip file, with the print ticket unchanged when the reference was not written
+				ReconstructFile(zipFilePath, localPath, pathInZip);
 
-			// reconstruct zip file
-			ReconstructFile(zipFilePath, localPath, pathInZip);
-
-			// delete extract xps directory
-			Utils.DeleteDirectory(settings.ExtractPath);
+				// delete extract xps directory
+				Utils.DeleteDirectory(settings.ExtractPath);
+			}
 		}
 
 		private void WriteJobRefId(string xmlLocalPathOrig,
@@ -133,6 +138,7 @@ namespace PolicyManager.XPS
 				{
 					log.DebugFormat("SpoolerService: XPSJobRefWriter.WriteJobRefId ex: {0}", ex.ToString());
 				}
+				throw;
 			}
 		}
 
@@ -223,6 +229,7 @@ namespace PolicyManager.XPS
 				{
 					log.DebugFormat("SpoolerService: XPSJobRefWriter.ReconstructFile: {0}", ex.ToString());
 				}
+				throw;
 			}
 		}
 	}
