@@ -38,7 +38,7 @@ internal class Proxy
     public Proxy(Microsoft.Extensions.Options.IOptions<WindowsAuthOptions> options)
     {
         _options = options.Value;
-        _unauthorizedResponse = new AsyncLazy<string>(Get401ErrorPageAsync);
+        _unauthorizedResponse = new AsyncLazy<string>(Get401ErrorPageAsync, AsyncLazyFlags.RetryOnFailure);
     }
 
     public async Task StartAsync()
