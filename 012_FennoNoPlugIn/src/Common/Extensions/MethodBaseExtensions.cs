@@ -42,6 +42,11 @@ public static class MethodBaseExtensions
         {
             var name = namedParameter.Key;
             var index = Array.IndexOf(parameterNames, name);
+            if (index < 0)
+            {
+                throw new ArgumentException($"Method '{method.Name}' has no parameter named '{name}'.", nameof(namedParameters));
+            }
+
             parameters[index] = namedParameter.Value;
         }
 
