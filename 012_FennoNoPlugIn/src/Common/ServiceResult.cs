@@ -35,7 +35,7 @@ namespace FennoNo.PlugIn.Common
 
         public ErrorResult()
         {
-            Result = EServiceResult.SUCCESS;
+            Result = EServiceResult.EXCEPTION;
         }
 
         public ErrorResult(Exception e)
