@@ -42,6 +42,7 @@ namespace LornebexThriftServer
             catch (Exception e)
             {
                 Console.WriteLine(e.StackTrace);
+                _log.Error("LornebexThriftServer failed to start", e);
             }
 
             Console.WriteLine("done.");
