@@ -5,6 +5,7 @@
  */
 using System;
 using System.ServiceProcess;
+using System.Diagnostics;
 using System.Net;
 using WeldetoThriftService;
 using Thrift.Transport;
@@ -47,12 +48,13 @@ namespace LornebexThriftServer
                 THttpHandler handler = new THttpHandler(processor);
                 handler.ProcessRequest(ctx.Request.InputStream, ctx.Response.OutputStream);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.EventLog.WriteEntry("Request processing failed: " + ex, EventLogEntryType.Error);
             }
             
             // The callback re-posts on the listener passed as AsyncState. Exceptions above are
-            // swallowed, so a bad request does not stop the loop.
+            // logged and not rethrown, so a bad request does not stop the loop.
             listener.BeginGetContext(OnRequestReceive, listener);
         }
 
