@@ -762,6 +762,8 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             var dbName = dbFunctionProvider.DbConn.DbName;
 
             UpgradeLogger.Setup(SourcePath.LogPath);
+            try
+            {
             UpgradeOperationNotifier.Invoke(null,
                 new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Start, DateTime.Now, dbName, IsMainDatabase));
 
@@ -791,7 +793,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                 throw new UpgradeDbException("No upgrade needed!");
             }
 
-            if (checkAfterCreation && !dbStatus.CurrentVersion.IsNewerVersionThan(MinimalSupportedVersion))
+            if (checkAfterCreation && !dbStatus.CurrentVersion.IsNewerOrEqualVersionThan(MinimalSupportedVersion))
                 throw new UpgradeDbException("Database can not be upgraded. The minimal supported version to upgrade from is " + MinimalSupportedVersion + ".");
 
             var start = DateTime.Now;
@@ -853,7 +855,11 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                     new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Fail, DateTime.Now, dbName, IsMainDatabase));
                 throw;
             }
-            UpgradeLogger.UnSetup();
+            }
+            finally
+            {
+                UpgradeLogger.UnSetup();
+            }
         }
 
         void ICredentialsSetter.ChangeAdminPassword(string password)
@@ -925,7 +931,9 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                 .Replace("%DbPath%", temporaryDb)
                 .Replace("%DbConnectionString%", connectionString)
                 .Replace("%PasswordLine%", createUserPasswordLine)
-                .Replace("%OldPassword%", oldPassword);
+                // isql's CONNECT takes the password as written between its quotes, so one holding a
+                // single quote goes between double quotes.
+                .Replace("'%OldPassword%'", oldPassword?.Contains('\'') == true ? "\"" + oldPassword + "\"" : "'" + oldPassword + "'");
         }
         private enum GsecExitCodes
         {
