@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Threading;
 using Log = FennoNo.CSharp.Library.DbDriver.Log;
@@ -66,7 +67,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             {
                 result = await dbFunctionProvider.CheckDatabaseAsync();
             }
-            catch (AggregateException ae) when (ae.InnerException is SqlException sqlEx)
+            catch (SqlException sqlEx)
             {
                 log.Warn("FennoNo database connection check failed", sqlEx);
                 DriverFennoNoDbDriverFactory.ConnectionEstablished = false;
@@ -105,7 +106,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                 DriverFennoNoDbDriverFactory.ConnectionEstablished = result;
                 return result;
             }
-            catch (AggregateException ae) when (ae.InnerException is SqlException sqlEx)
+            catch (SqlException sqlEx)
             {
                 log.Warn("FennoNo database connection check failed", sqlEx);
                 DriverFennoNoDbDriverFactory.ConnectionEstablished = false;
@@ -176,8 +177,24 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             var createDbScriptFile = Path.Combine(SourcePath.SqlSourceFolder, SQLInitCreateDatabase);
             var createUserScriptFile = Path.Combine(SourcePath.SqlSourceFolder, SQLInitCreateUser);
 
-            var createDbScript = await File.ReadAllTextAsync(createDbHelper.PrepareScript(createDbScriptFile));
-            var createUsersScript = await File.ReadAllTextAsync(createDbHelper.PrepareScript(createUserScriptFile));
+            string preparedDbScriptFile = null;
+            string preparedUserScriptFile = null;
+            string createDbScript;
+            string createUsersScript;
+            try
+            {
+                preparedDbScriptFile = createDbHelper.PrepareScript(createDbScriptFile);
+                createDbScript = await File.ReadAllTextAsync(preparedDbScriptFile);
+                preparedUserScriptFile = createDbHelper.PrepareScript(createUserScriptFile);
+                createUsersScript = await File.ReadAllTextAsync(preparedUserScriptFile);
+            }
+            finally
+            {
+                if (File.Exists(preparedDbScriptFile))
+                    File.Delete(preparedDbScriptFile);
+                if (File.Exists(preparedUserScriptFile))
+                    File.Delete(preparedUserScriptFile);
+            }
 
             var decodeQueryCreateDb = createDbScript.Replace("$(dbName)", dbFunctionProvider.DbConn.DbName);
             var decodeQueryCreateUsers = createUsersScript.Replace("$(dbName)", dbFunctionProvider.DbConn.DbName)
@@ -363,71 +380,76 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             var dbName = dbFunctionProvider.DbConn.DbName.ToLowerInvariant();
 
             Log.UpgradeLogger.Setup(SourcePath.LogPath);
-            UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Start, DateTime.Now, dbName,IsMainDatabase));
-            Log.UpgradeLogger.Log.Info($"Upgrading database {dbName}");
-
-            IDbInfoTable dbInfoLog;
-            DatabaseStatus dbStatus;
             try
             {
-                dbInfoLog = await createDbHelper.PrepareDBInfoAsync(IsMaster);
-                dbStatus = await GetDbUpgradeStatusAsync();
-            }
-            catch (Exception ex)
-            {
-                Log.UpgradeLogger.Log.Error("Error during Creation/Update DbInfo table:", ex);
-                throw;
-            }
-            if (!dbStatus.NeedBeUpgraded)
-                throw new UpgradeDbException("Not upgrade need it!");
+                UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Start, DateTime.Now, dbName,IsMainDatabase));
+                Log.UpgradeLogger.Log.Info($"Upgrading database {dbName}");
 
-            if (dbStatus.PreviousUpgradeFail)
-                throw new UpgradeDbException("Database previous upgrade fail!");
-            if (checkAfterCreation && !dbStatus.CurrentVersion.IsNewerVersionThan(MinimalSupportedVersion))
-                throw new UpgradeDbException("Database can not be upgraded. The minimal supported version to upgrade from is " + MinimalSupportedVersion + ".");
-
-            var start = DateTime.Now;
-            log.InfoFormat("Executing commands before upgrade process start ");
-            await createDbHelper.ExecuteCommandsAsync(processSettings.upgradeCommands?.beforeUpgrade);
-
-            Log.UpgradeLogger.Log.InfoFormat("Upgrading database {0}", dbName);
-
-            var configVersionList = processSettings.configurationVersion;
-            string dbVersion = dbStatus.CurrentVersion;
-            dbVersion = dbVersion == null ? "0.0.0" : dbVersion;
-            string lastSuccesfullStep = string.Empty;
-            foreach (var item in configVersionList)
-            {
-                Log.UpgradeLogger.Log.InfoFormat("Version " + item.FennonoVersion);
-                if ("1.0".Equals(item.FennonoVersion)) continue;
-
-                foreach (var step in item.steps)
+                IDbInfoTable dbInfoLog;
+                DatabaseStatus dbStatus;
+                try
                 {
-                    try
+                    dbInfoLog = await createDbHelper.PrepareDBInfoAsync(IsMaster);
+                    dbStatus = await GetDbUpgradeStatusAsync();
+                }
+                catch (Exception ex)
+                {
+                    Log.UpgradeLogger.Log.Error("Error during Creation/Update DbInfo table:", ex);
+                    throw;
+                }
+                if (!dbStatus.NeedBeUpgraded)
+                    throw new UpgradeDbException("Not upgrade need it!");
+
+                if (dbStatus.PreviousUpgradeFail)
+                    throw new UpgradeDbException("Database previous upgrade fail!");
+                if (checkAfterCreation && !dbStatus.CurrentVersion.IsNewerOrEqualVersionThan(MinimalSupportedVersion))
+                    throw new UpgradeDbException("Database can not be upgraded. The minimal supported version to upgrade from is " + MinimalSupportedVersion + ".");
+
+                var start = DateTime.Now;
+                log.InfoFormat("Executing commands before upgrade process start ");
+                await createDbHelper.ExecuteCommandsAsync(processSettings.upgradeCommands?.beforeUpgrade);
+
+                Log.UpgradeLogger.Log.InfoFormat("Upgrading database {0}", dbName);
+
+                var configVersionList = processSettings.configurationVersion;
+                string dbVersion = dbStatus.CurrentVersion;
+                dbVersion = dbVersion == null ? "0.0.0" : dbVersion;
+                string lastSuccesfullStep = string.Empty;
+                foreach (var item in configVersionList)
+                {
+                    Log.UpgradeLogger.Log.InfoFormat("Version " + item.FennonoVersion);
+                    if ("1.0".Equals(item.FennonoVersion)) continue;
+
+                    foreach (var step in item.steps)
                     {
-                        lastSuccesfullStep = await RunUpgradeStepAsync(step, dbVersion, dbInfoLog);
-                    }
-                    catch (Exception e)
-                    {
-                        Log.UpgradeLogger.Log.Error($"Error while upgrading database {dbName}, script: {step.ScriptVersion} execution fail.", e);
-                        await dbInfoLog.RegisterStepAsync(step, start, DateTime.Now, 1, e.Message);
-                        UpgradeOperationNotifier.Invoke(null, new StepUpgradeNotificationEventArgs(step, ProcessNotificationType.Fail, DateTime.Now));
-                        UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Fail, DateTime.Now, dbName, IsMainDatabase));
-                        throw;
+                        try
+                        {
+                            lastSuccesfullStep = await RunUpgradeStepAsync(step, dbVersion, dbInfoLog);
+                        }
+                        catch (Exception e)
+                        {
+                            Log.UpgradeLogger.Log.Error($"Error while upgrading database {dbName}, script: {step.ScriptVersion} execution fail.", e);
+                            await dbInfoLog.RegisterStepAsync(step, start, DateTime.Now, 1, e.Message);
+                            UpgradeOperationNotifier.Invoke(null, new StepUpgradeNotificationEventArgs(step, ProcessNotificationType.Fail, DateTime.Now));
+                            UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Fail, DateTime.Now, dbName, IsMainDatabase));
+                            throw;
+                        }
                     }
                 }
+                if (lastSuccesfullStep != string.Empty)
+                {
+                    await StoreLastUgradeVersionAsync(lastSuccesfullStep);
+                    Log.UpgradeLogger.Log.InfoFormat("Upgrading database {0} finished!", dbName);
+
+                }
+                UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Finish, DateTime.Now, dbName,IsMainDatabase));
+                Log.UpgradeLogger.Log.InfoFormat("Executing commands after upgrade process finished");
+                await createDbHelper.ExecuteCommandsAsync(processSettings.upgradeCommands?.afterUpgrade);
             }
-            if (lastSuccesfullStep != string.Empty)
+            finally
             {
-                await StoreLastUgradeVersionAsync(lastSuccesfullStep);
-                Log.UpgradeLogger.Log.InfoFormat("Upgrading database {0} finished!", dbName);
-
+                Log.UpgradeLogger.UnSetup();
             }
-            UpgradeOperationNotifier.Invoke(null, new UpgradeProcessNotificationEventArgs(ProcessNotificationType.Finish, DateTime.Now, dbName,IsMainDatabase));
-            Log.UpgradeLogger.Log.InfoFormat("Executing commands after upgrade process finished");
-            await createDbHelper.ExecuteCommandsAsync(processSettings.upgradeCommands?.afterUpgrade);
-
-            Log.UpgradeLogger.UnSetup();
         }
 
         protected string GetAvailableUpgradeVersion()
@@ -535,11 +557,38 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                     $"SELECT TOP {maxCount} 0 as IsNew, * FROM [{dbFunctionProvider.DbConn.DbName}].[dbo].[TBLLOGRECORDS] WHERE ID > {lastIdReceived}",
                     parameters);
 
-                return dbFunctionProvider.ExecuteListQueryAsync<LogItem>($"SELECT * from ({query.TrimEnd(';')}) X order by CREATION_DATE, ID;", false, parameters, token);
+                return TranslateSqlErrorsAsync(dbFunctionProvider.ExecuteListQueryAsync<LogItem>($"SELECT * from ({query.TrimEnd(';')}) X order by CREATION_DATE, ID;", false, parameters, token));
             }
-            catch (AggregateException ae) when ((ae.InnerException) is SqlException sqlEx)
+            catch (SqlException sqlEx)
             {
                 throw ParseError(sqlEx, dbFunctionProvider.DbConn.DbName);
+            }
+        }
+
+        private async IAsyncEnumerable<T> TranslateSqlErrorsAsync<T>(IAsyncEnumerable<T> source, [EnumeratorCancellation] CancellationToken token = default)
+        {
+            var enumerator = source.GetAsyncEnumerator(token);
+            try
+            {
+                while (true)
+                {
+                    T current;
+                    try
+                    {
+                        if (!await enumerator.MoveNextAsync())
+                            yield break;
+                        current = enumerator.Current;
+                    }
+                    catch (SqlException sqlEx)
+                    {
+                        throw ParseError(sqlEx, dbFunctionProvider.DbConn.DbName);
+                    }
+                    yield return current;
+                }
+            }
+            finally
+            {
+                await enumerator.DisposeAsync();
             }
         }
 
@@ -551,7 +600,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                     $"SELECT TOP {maxCount} 0 as IsNew, * FROM [{dbFunctionProvider.DbConn.DbName}].[dbo].[TBLLOGRECORDS] WHERE ID < {firstIdReceived}",
                     parameters);
 
-                return dbFunctionProvider.ExecuteListQueryAsync<LogItem>(query, false, parameters, token);
+                return TranslateSqlErrorsAsync(dbFunctionProvider.ExecuteListQueryAsync<LogItem>(query, false, parameters, token));
             }
             catch (AggregateException ae) when ((ae.InnerException) is SqlException sqlEx)
             {
@@ -563,7 +612,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
         {
             try
             {
-                return dbFunctionProvider.ExecuteListQueryAsync<FennoNoSubsystem>($"SELECT 0 as IsNew, * FROM [{dbFunctionProvider.DbConn.DbName}].[dbo].[TBLSUBSYSTEM];", false);
+                return TranslateSqlErrorsAsync(dbFunctionProvider.ExecuteListQueryAsync<FennoNoSubsystem>($"SELECT 0 as IsNew, * FROM [{dbFunctionProvider.DbConn.DbName}].[dbo].[TBLSUBSYSTEM];", false));
             }
             catch (SqlException sqlEx)
             {
