@@ -8,7 +8,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Events
 
         public static void Invoke(object sender, UpgradeNotificationEventArgs e)
         {
-            OnUpgradeProcessCall?.Invoke(null, e);
+            OnUpgradeProcessCall?.Invoke(sender, e);
         }
     }
 }
