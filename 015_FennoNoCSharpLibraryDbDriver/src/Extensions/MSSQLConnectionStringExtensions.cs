@@ -188,10 +188,10 @@ namespace FennoNo.CSharp.Library.DbDriver.Extensions
 
         public static string[] SplitToSubQueries(this string query)
         {
-            return query.Split(_queriesDelimiters, StringSplitOptions.RemoveEmptyEntries);
+            return (query + "\n").Split(_queriesDelimiters, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        private static readonly string[] _queriesDelimiters = new string[] { "\nGO", "GO\n\n", "GO\r\n", "\r\nCOMMIT;", "\r\nGO" };
+        private static readonly string[] _queriesDelimiters = new string[] { "\nGO\n", "GO\n\n", "GO\r\n", "\r\nCOMMIT;", "\r\nGO\r\n" };
 
         #endregion
     }
