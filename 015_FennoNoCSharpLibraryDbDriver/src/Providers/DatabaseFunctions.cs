@@ -21,7 +21,7 @@ public static class DatabaseFunctions
         }
         else
         {
-            p.SetValue(obj, Convert.ChangeType(value, p.PropertyType), null);
+            p.SetValue(obj, Convert.ChangeType(value, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType), null);
         }
     }
 
