@@ -120,7 +120,7 @@ public interface IDatabaseProvider
 
     public Task<T> ExecuteQueryAsync<T>(string query, bool execOnDb, int timeout, CancellationToken token = default(CancellationToken))
     {
-        return ExecuteQueryAsync<T>(query, execOnDb, null, timeout, default(CancellationToken));
+        return ExecuteQueryAsync<T>(query, execOnDb, null, timeout, token);
     }
 
     async Task<T> ExecuteQueryAsync<T>(string query, bool execOnDb, Dictionary<string, object> parameters, int timeout, CancellationToken token = default(CancellationToken))
