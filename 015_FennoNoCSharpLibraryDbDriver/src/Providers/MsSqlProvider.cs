@@ -28,17 +28,17 @@ namespace FennoNo.CSharp.Library.DbDriver.Providers
 			return TestConnectionAsync(true, rethrow);
 		}
 
-		public async void CreateDatabase(string dbName, int timeout)
+		public void CreateDatabase(string dbName, int timeout)
 		{
-			await using (var serverConn = new SqlConnection(GenerateConnectionString(false)))
+			using (var serverConn = new SqlConnection(GenerateConnectionString(false)))
 			{
-				await serverConn.OpenAsync();
+				serverConn.Open();
 
-				await using (var command = new SqlCommand("CREATE DATABASE [" + dbName?.Replace("]", "]]") + "]"))
+				using (var command = new SqlCommand("CREATE DATABASE [" + dbName?.Replace("]", "]]") + "]"))
 				{
 					command.Connection = serverConn;
 					command.CommandTimeout = timeout;
-					await using (var d = await command.ExecuteReaderAsync())
+					using (var d = command.ExecuteReader())
 					{ }
 				}
 			}
