@@ -62,7 +62,7 @@ namespace FennoNo.PlugIn
         static PluginAPI()
         {
             DataStore dataStore = new DataStore(CallNoThrow);
-            Type[] types = typeof(PluginAPI).Assembly.GetTypes().Where(type => type.IsSubclassOf(typeof(Service))).ToArray();
+            Type[] types = typeof(PluginAPI).Assembly.GetTypes().Where(type => type.IsSubclassOf(typeof(Service)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null).ToArray();
 
             //create new instances of services
             foreach (var type in types)
@@ -93,7 +93,11 @@ namespace FennoNo.PlugIn
                         };
                     }
                 }
-                catch (Exception) { continue; }
+                catch (Exception ex)
+                {
+                    LogError($"Creating service failed | type={type.FullName} | error message={ex.Message}");
+                    continue;
+                }
             }
         }
 
@@ -284,15 +288,27 @@ namespace FennoNo.PlugIn
             IntPtr resultJsonBuffer = Marshal.AllocHGlobal(sizeof(long));
             IntPtr resultJsonBufferSize = Marshal.AllocHGlobal(sizeof(long));
 
-            platformPluginCallback(servicesReference, servicesReference.Length, operation, operation.Length, paramsJson, paramsJson.Length, resultJsonBuffer, resultJsonBufferSize);
+            platformPluginCallback(servicesReference, Encoding.UTF8.GetByteCount(servicesReference), operation, Encoding.UTF8.GetByteCount(operation), paramsJson, Encoding.UTF8.GetByteCount(paramsJson), resultJsonBuffer, resultJsonBufferSize);
 
             var resultJson = Marshal.ReadIntPtr(resultJsonBuffer);
-            string result = Marshal.PtrToStringAnsi(resultJson);
+            string result = PtrToStringUtf8(resultJson);
 
             Marshal.FreeCoTaskMem(resultJson);
             Marshal.FreeHGlobal(resultJsonBuffer);
             Marshal.FreeHGlobal(resultJsonBufferSize);
             return result;
+        }
+
+        private static string PtrToStringUtf8(IntPtr ptr)
+        {
+            if (ptr == IntPtr.Zero)
+                return null;
+            int len = 0;
+            while (Marshal.ReadByte(ptr, len) != 0)
+                len++;
+            byte[] bytes = new byte[len];
+            Marshal.Copy(ptr, bytes, 0, len);
+            return Encoding.UTF8.GetString(bytes);
         }
 
         private static PluginDescription GetPluginDescription()
@@ -420,7 +436,7 @@ namespace FennoNo.PlugIn
                             CSType = typeof(string);
                             break;
                         case JTokenType.Integer:
-                            CSType = typeof(int);
+                            CSType = property.Value.Value<long>() >= int.MinValue && property.Value.Value<long>() <= int.MaxValue ? typeof(int) : typeof(long);
                             break;
                         case JTokenType.Float:
                             CSType = typeof(float);
@@ -430,6 +446,9 @@ namespace FennoNo.PlugIn
                             break;
                         case JTokenType.Object:
                             CSType = typeof(Dictionary<string, object>);
+                            break;
+                        case JTokenType.Array:
+                            CSType = typeof(List<object>);
                             break;
                         case JTokenType.Null:
                             CSType = null;

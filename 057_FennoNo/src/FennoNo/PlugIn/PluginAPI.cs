@@ -30,7 +30,7 @@ namespace FennoNo.PlugIn
                                              .GetTypes()
                                              .Where(type =>
                                              {
-                                                 return type.IsSubclassOf(typeof(Service));
+                                                 return type.IsSubclassOf(typeof(Service)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null;
                                              })
                                              .ToArray();
 
