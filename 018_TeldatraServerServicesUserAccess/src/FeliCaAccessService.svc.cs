@@ -44,9 +44,15 @@ namespace Teldatra.Server.Services.UserAccess
 
             FennoNoThriftClient client = new FennoNoThriftClient();
 
-            FelicaLoginResponse login_response = client.FelicaLogin(QUARALORConstants.AUTHENTICATION_TYPE_USER, emp, unit);
-
-            client.Close();
+            FelicaLoginResponse login_response;
+            try
+            {
+                login_response = client.FelicaLogin(QUARALORConstants.AUTHENTICATION_TYPE_USER, emp, unit);
+            }
+            finally
+            {
+                client.Close();
+            }
 
             if (login_response.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
             {
