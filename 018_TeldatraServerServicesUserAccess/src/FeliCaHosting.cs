@@ -12,6 +12,7 @@ namespace Teldatra.Server.Services.UserAccess
     public class FeliCaHosting
     {
         static ServiceHost serviceHost = null;
+        static bool unobservedHandlerAdded = false;
         private static readonly ILog log = LogManager.GetLogger(typeof(FeliCaHosting));
         public static int Port = 0;
 
@@ -44,17 +45,21 @@ namespace Teldatra.Server.Services.UserAccess
 
                 serviceHost.Open();
 
-                TaskScheduler.UnobservedTaskException += (sender, args1) =>
+                if (!unobservedHandlerAdded)
                 {
-                    foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
+                    unobservedHandlerAdded = true;
+                    TaskScheduler.UnobservedTaskException += (sender, args1) =>
                     {
-                        if (log.IsDebugEnabled)
+                        foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
                         {
-                            log.Debug("PolicyManager.FeliCa hosting: Observed exception", x);
+                            if (log.IsDebugEnabled)
+                            {
+                                log.Debug("PolicyManager.FeliCa hosting: Observed exception", x);
+                            }
                         }
-                    }
-                    args1.SetObserved();
-                };
+                        args1.SetObserved();
+                    };
+                }
             }
             catch (AggregateException aex)
             {
