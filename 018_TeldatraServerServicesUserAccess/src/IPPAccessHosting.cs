@@ -16,6 +16,7 @@ namespace Teldatra.Server.Services.UserAccess
     public class IPPAccessHosting
     {
         static ServiceHost serviceHost = null;
+        static bool unobservedHandlerAdded = false;
         private static readonly ILog log = LogManager.GetLogger(typeof(IPPAccessHosting));
         public static int Port = 0;
 
@@ -62,6 +63,9 @@ namespace Teldatra.Server.Services.UserAccess
 
                         serviceHost.Open();
 
+                        if (!unobservedHandlerAdded)
+                        {
+                        unobservedHandlerAdded = true;
                         TaskScheduler.UnobservedTaskException += (sender, args1) =>
                         {
                             foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
@@ -73,6 +77,7 @@ namespace Teldatra.Server.Services.UserAccess
                             }
                             args1.SetObserved();
                         };
+                        }
                         break;
 
 
@@ -88,6 +93,10 @@ namespace Teldatra.Server.Services.UserAccess
                     log.Debug("Net manager print job data success");
                     _retryAttempt++;
                     Thread.Sleep(_waitTimeBtnRetriesMs);
+                }
+                if (_retryAttempt >= _maxRetries && log.IsErrorEnabled)
+                {
+                    log.Error("PolicyManagerServer:IPPAccessHosting.Start: Service could not be started, address already in use");
                 }
             }
             catch (AggregateException aex)
