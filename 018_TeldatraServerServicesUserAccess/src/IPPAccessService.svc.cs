@@ -79,7 +79,7 @@ namespace Teldatra.Server.Services.UserAccess
                         
                         if (karixheaderFound != -1)
                         {
-                            reader.BaseStream.Position = karixheaderFound - 1;
+                            reader.BaseStream.Position = Math.Max(0, karixheaderFound - 1);
                             len = Convert.ToInt32(reader.BaseStream.Length - reader.BaseStream.Position);
 
                             // Save File
@@ -120,6 +120,7 @@ namespace Teldatra.Server.Services.UserAccess
                                 // Spool Job
                                 CreateJobRequest create_job_req = new CreateJobRequest();
                                 create_job_req.File_location = getLoc_res.File_location;
+                                create_job_req.Client_ip = clientIp;
 
                                 CreateJobResponse create_job_res = client.CreateJob(create_job_req);
                                 if (create_job_res.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
@@ -132,9 +133,15 @@ namespace Teldatra.Server.Services.UserAccess
                 }
                 catch (Exception ex)
                 {
-                    _log.DebugFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:stack trace {0}", ex.StackTrace);
-                    _log.DebugFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:Message {0}", ex.Message);
+                    _log.ErrorFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:stack trace {0}", ex.StackTrace);
+                    _log.ErrorFormat("PolicyManager IPPAccessService loginPost Called AND Exception happened:Message {0}", ex.Message);
+                    WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
                 }
+            }
+            else
+            {
+                _log.ErrorFormat("PolicyManager IPPAccessService loginPost GetJobLocation failed with result code {0}", getLoc_res.Result_code);
+                WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
             }
 
             _log.DebugFormat("PolicyManager IPPAccessService loginPost test {0}", "something was received");
