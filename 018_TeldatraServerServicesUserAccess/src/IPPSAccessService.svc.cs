@@ -63,7 +63,7 @@ namespace Teldatra.Server.Services.UserAccess
 
                         if (karixheaderFound != -1)
                         {
-                            reader1.BaseStream.Position = karixheaderFound - 1;
+                            reader1.BaseStream.Position = Math.Max(0, karixheaderFound - 1);
                             len = Convert.ToInt32(reader1.BaseStream.Length - reader1.BaseStream.Position);
 
                             // Save File
@@ -112,7 +112,7 @@ namespace Teldatra.Server.Services.UserAccess
                                 // Spool Job
                                 CreateJobRequest create_job_req = new CreateJobRequest();
                                 create_job_req.File_location = getLoc_res.File_location;
-                                
+                                create_job_req.Client_ip = clientIp;
 
                                 CreateJobResponse create_job_res = client.CreateJob(create_job_req);
                                 if (create_job_res.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
@@ -126,9 +126,15 @@ namespace Teldatra.Server.Services.UserAccess
                 }
                 catch (Exception ex)
                 {
-                    _log.DebugFormat("PolicyManager IPPSAccessService loginPost Called AND Exception happened:stack trace {0}", ex.StackTrace);
-                    _log.DebugFormat("PolicyManager IPPSAccessService loginPost Called AND Exception happened:Message {0}", ex.Message);
+                    _log.ErrorFormat("PolicyManager IPPSAccessService loginPost Called AND Exception happened:stack trace {0}", ex.StackTrace);
+                    _log.ErrorFormat("PolicyManager IPPSAccessService loginPost Called AND Exception happened:Message {0}", ex.Message);
+                    WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
                 }
+            }
+            else
+            {
+                _log.ErrorFormat("PolicyManager IPPSAccessService loginPost GetJobLocation failed with result code {0}", getLoc_res.Result_code);
+                WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
             }
 
             _log.DebugFormat("PolicyManager IPPSAccessService loginPost test {0}", "something was received");
