@@ -121,7 +121,7 @@ namespace Teldatra.Server.Services.UserAccess
                     {
                         return;
                     }
-                    if (string.IsNullOrEmpty(arrCopyToApikey[1]))
+                    if (arrCopyToApikey.Length < 2 || string.IsNullOrEmpty(arrCopyToApikey[1]))
                     {
                         return;
                     }
@@ -131,6 +131,8 @@ namespace Teldatra.Server.Services.UserAccess
 
                     // A client is created for each event and closed after at most one report.
                     FennoNoThriftClient client = new FennoNoThriftClient();
+                    try
+                    {
                     // Status strings are compared exactly, case included; a status outside these
                     // branches, such as COMPLETED with any other completion value, sends nothing
                     // but the client is still closed.
@@ -169,7 +171,11 @@ namespace Teldatra.Server.Services.UserAccess
                         }
                     }
 
-                    client.Close();
+                    }
+                    finally
+                    {
+                        client.Close();
+                    }
                 }
 
 
