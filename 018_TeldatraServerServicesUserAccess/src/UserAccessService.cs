@@ -86,11 +86,11 @@ namespace Teldatra.Server.Services.UserAccess
             QUARALOR.Common.DataAccess.FennoNoLogContext.WriteToLog(LogSeverity.DEBUG,
                 (int)DiagnosticCode.USERACCESS, "",
                 string.Format("UserAccessService" + " " + "set_user_information" + " " + "request.set_user_informationRequest.user_token.user_token {0} ",
-                request.set_user_informationRequest.user_token.user_token), "");
+                request?.set_user_informationRequest?.user_token?.user_token), "");
             QUARALOR.Common.DataAccess.FennoNoLogContext.WriteToLog(LogSeverity.DEBUG,
                 (int)DiagnosticCode.USERACCESS, "",
                 string.Format("UserAccessService" + " " + "set_user_information" + " " + "request.set_user_informationRequest.information.user_card_info.card_id {0} ",
-                request.set_user_informationRequest.information.user_card_info.card_id), "");
+                request?.set_user_informationRequest?.information?.user_card_info?.card_id), "");
 
             // When not the Jalrovik or branoTor product, service cannot be provided.
             bool isJalrovikImagePath = Privovio.Base.Configuration.Configuration.QUARALORImagePath.Contains(@"\Jalrovik\");
@@ -233,7 +233,7 @@ namespace Teldatra.Server.Services.UserAccess
                     case "USER":
                         {
                             // Get Login Info
-                            USER_INFORMATION_ENTRY userInformation = (USER_INFORMATION_ENTRY)request.login_systemRequest.login_info.Item;
+                            USER_INFORMATION_ENTRY userInformation = request.login_systemRequest.login_info?.Item as USER_INFORMATION_ENTRY;
 
                             try
                             {
@@ -291,7 +291,7 @@ namespace Teldatra.Server.Services.UserAccess
                     case "CARD":
                         {
                             // Get Login Info
-                            USER_CARD_INFORMATION_ENTRY cardInformation = (USER_CARD_INFORMATION_ENTRY)request.login_systemRequest.login_info.Item;
+                            USER_CARD_INFORMATION_ENTRY cardInformation = request.login_systemRequest.login_info?.Item as USER_CARD_INFORMATION_ENTRY;
 
                             try
                             {
@@ -372,7 +372,7 @@ namespace Teldatra.Server.Services.UserAccess
                     case "PIN":
                         {
                             // Get Login Info
-                            USER_PIN_INFORMATION_ENTRY pinInformation = (USER_PIN_INFORMATION_ENTRY)request.login_systemRequest.login_info.Item;
+                            USER_PIN_INFORMATION_ENTRY pinInformation = request.login_systemRequest.login_info?.Item as USER_PIN_INFORMATION_ENTRY;
 
                             try
                             {
@@ -502,7 +502,7 @@ namespace Teldatra.Server.Services.UserAccess
             QUARALOR.Common.DataAccess.FennoNoLogContext.WriteToLog(LogSeverity.DEBUG,
                     (int)DiagnosticCode.USERACCESS, "",
                     string.Format("UserAccessService" + " " + "logout_system" + " " + "user_token {0} ",
-                request.logout_systemRequest.user_token.user_token), "");
+                request?.logout_systemRequest?.user_token?.user_token), "");
             if ((request != null) && (request.logout_systemRequest != null))
             {
                 // Note: IpAdress should be obtained in the HTTP Header of the Message (instead of using "WCF hack" by sending IpAddress in the message body).
@@ -563,7 +563,7 @@ namespace Teldatra.Server.Services.UserAccess
 
             QUARALOR.Common.DataAccess.FennoNoLogContext.WriteToLog(LogSeverity.DEBUG,
                 (int)DiagnosticCode.USERACCESS, "",
-                string.Format("UserAccessService" + " " + "get_user_information" + " " + "request.get_user_informationRequest.user_token.user_token {0} ", request.get_user_informationRequest.user_token.user_token), "");
+                string.Format("UserAccessService" + " " + "get_user_information" + " " + "request.get_user_informationRequest.user_token.user_token {0} ", request?.get_user_informationRequest?.user_token?.user_token), "");
             if ((request != null) && (request.get_user_informationRequest != null))
             {
                 if (request.get_user_informationRequest.user_token == null)
@@ -1057,14 +1057,15 @@ namespace Teldatra.Server.Services.UserAccess
             {
                 QUARALOR.Common.DataAccess.FennoNoLogContext.WriteToLog(LogSeverity.DEBUG,
                 (int)DiagnosticCode.USERACCESS, "",
-                string.Format("UserAccessService" + " " + "get_user_information_set" + " " + "request.get_user_information_setRequest.user_token.user_token {0}", request.get_user_information_setRequest.user_token.user_token), "");
-                string token = request.get_user_information_setRequest.user_token.user_token;
-                Session session = SessionCache.GetSession(request.get_user_information_setRequest.user_token.user_token);
-                // An unknown token throws InvalidSessionException outside any try, so the device
-                // receives a SOAP fault instead of a result code.
+                string.Format("UserAccessService" + " " + "get_user_information_set" + " " + "request.get_user_information_setRequest.user_token.user_token {0}", request.get_user_information_setRequest.user_token?.user_token), "");
+                string token = request.get_user_information_setRequest.user_token?.user_token;
+                Session session = (request.get_user_information_setRequest.user_token == null) ? null : SessionCache.GetSession(request.get_user_information_setRequest.user_token.user_token);
+                // A missing token object or an unknown token is answered with
+                // INVALID_TOKEN_ERROR.
                 if (null == session)
                 {
-                    throw new InvalidSessionException(null);
+                    response.result = "INVALID_TOKEN_ERROR";
+                    return new get_user_information_setResponse1(response);
                 }
                 User user = session.Owner;
                 // A session without an owner leaves the result at INTERNAL_ERROR.
@@ -1371,10 +1372,13 @@ namespace Teldatra.Server.Services.UserAccess
                 // would not reach the response.
                 ret.get_accounting_informationResponse.accout_information.limit.limit_setting = dmLimitSettings.ToArray();
 
-                // The session is looked up with the stripped token and must be cached; it is used
-                // below without a null check, so an uncached token ends in an exception that
-                // reaches the device as a SOAP fault.
+                // The session is looked up with the stripped token and must be cached; an
+                // uncached token returns the response with the result still INTERNAL_ERROR.
                 Session session = SessionCache.GetSession(token);
+                if (session == null)
+                {
+                    return ret;
+                }
 
                 // The Specified flag makes the serializer emit the optional unacquired account
                 // code number, which is copied straight from the back-end reply.
