@@ -81,7 +81,8 @@ namespace CertificatesTool
             var hasFormatterOutput = string.IsNullOrEmpty(outputFormatter) is false;
             if (hasFormatterOutput || exception != null)
             {
-                using (var loggerFactory = CreateLoggerFactory(logLevel))
+                var loggerFactory = CreateLoggerFactory(logLevel);
+                using (LoggerFactory is null ? loggerFactory : null)
                 {
                     var logger = loggerFactory.CreateLogger<CertManager>();
 
@@ -105,7 +106,8 @@ namespace CertificatesTool
             Console.WriteLine(ex.Message);
             Console.WriteLine(ex.StackTrace);
 
-            using (var factory = CreateLoggerFactory(LogLevel.Error))
+            var factory = CreateLoggerFactory(LogLevel.Error);
+            using (LoggerFactory is null ? factory : null)
             {
                 var log = factory.CreateLogger<CertManager>();
                 log.LogError(KnownEvents.UnhaldedException, ex, message, args);
