@@ -49,7 +49,7 @@ namespace CertificatesTool.Extensions
                 return String.Empty;
 
             startRange = startRange + startWith.Length;
-            var insideSubstring = value.IndexOf(endWith, startRange + 1) ;
+            var insideSubstring = value.IndexOf(endWith, startRange) ;
 
             if (insideSubstring >= 0)
             {
