@@ -17,7 +17,7 @@ namespace CertificatesTool.Extensions
 
         static String GetCN(string subject)
         {
-            subject = subject.Replace(" ", "");
+            subject = subject.Trim();
             var result = subject.SubStringRange("CN=", ",");
 
             if (!string.IsNullOrEmpty(result))
