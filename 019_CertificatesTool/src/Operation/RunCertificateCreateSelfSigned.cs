@@ -91,11 +91,11 @@ namespace CertificatesTool.Operation
             selfSignedRequest.CertificateFile = outFile;
             Log.LogDebug(EventId, "Certificate file: [file='{file}']", outFile);
 
-            selfSignedRequest.RSAKeyBits = 1024;
+            selfSignedRequest.RSAKeyBits = 2048;
             if (!string.IsNullOrEmpty(rsaBits))
             {
                 Log.LogDebug(EventId, "Parsing RSA bits [rsaBits={rsabits}]", rsaBits);
-                selfSignedRequest.RSAKeyBits = rsaBits.ParseOrDefault(1024);
+                selfSignedRequest.RSAKeyBits = rsaBits.ParseOrDefault(2048);
                 Log.LogDebug(EventId, "RSA bits: [rsaBits={rsabits}]", selfSignedRequest.RSAKeyBits);
             }
 
