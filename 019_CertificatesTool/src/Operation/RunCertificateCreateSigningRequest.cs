@@ -42,6 +42,15 @@ namespace CertificatesTool.Operation
 
         private char[] AlterNamesDelimiter = new[] { ',', ';' };
 
+        // subject alternative names of an input certificate (GeneralName tags) -> prefixes
+        private static readonly System.Collections.Generic.Dictionary<int, string> AlterNamePrefixByTag = new()
+        {
+            { Org.BouncyCastle.Asn1.X509.GeneralName.DnsName, PrefixDN },
+            { Org.BouncyCastle.Asn1.X509.GeneralName.IPAddress, PrefixIP },
+            { Org.BouncyCastle.Asn1.X509.GeneralName.Rfc822Name, PrefixEmail },
+            { Org.BouncyCastle.Asn1.X509.GeneralName.UniformResourceIdentifier, PrefixUri },
+        };
+
         #endregion
 
         #region Public Constructors
@@ -67,12 +76,19 @@ namespace CertificatesTool.Operation
             X509Certificate2 signingCertWin = null;
             X509Certificate signingCertBouncy = null;
             AsymmetricCipherKeyPair keypair = null;
+            Pkcs10CertificationRequest inputCsr = null;
 
             // if using PEM then there is a private key in file too
-            if (!string.IsNullOrEmpty(inFile) && !inFile.TryGetAnyCert(pwdFinder, out var bChainCollection, out var psCsr, out keypair))
+            if (!string.IsNullOrEmpty(inFile))
             {
-                Log.LogError(EventId, "Input file doesn't contains primary key [file='{file}']", inFile);
-                return -100;
+                if (!inFile.TryGetAnyCert(pwdFinder, out var bChainCollection, out var psCsr, out keypair))
+                {
+                    Log.LogError(EventId, "Input file doesn't contains primary key [file='{file}']", inFile);
+                    return -100;
+                }
+
+                signingCertBouncy = bChainCollection?.OfType<X509Certificate>().FirstOrDefault();
+                inputCsr = psCsr;
             }
 
             // if the keypair was still not loaded we can use the Certificate as alternative
@@ -104,7 +120,7 @@ namespace CertificatesTool.Operation
             }
 
             // subject parsing
-            if (string.IsNullOrEmpty(subject) && !TryGetSubject(signingCertWin, signingCertBouncy, null, out subject))
+            if (string.IsNullOrEmpty(subject) && !TryGetSubject(signingCertWin, signingCertBouncy, inputCsr, out subject))
             {
                 exitCode = -102;
                 ValidateRequiredParameter(subject, nameof(subject), out exitCode);
@@ -138,10 +154,10 @@ namespace CertificatesTool.Operation
 
                 if (signingCertBouncy != null)
                 {
-                    request.AlternativeNames = X509ExtensionUtilities
-                        .GetSubjectAlternativeNames(signingCertBouncy)
-                        .OfType<string>()
-                        .Select(x => x.TrimSpaceAndQuotes())
+                    request.AlternativeNames = signingCertBouncy
+                        .GetAlternativeNamesAsGeneralNames()?
+                        .Where(x => AlterNamePrefixByTag.ContainsKey(x.TagNo))
+                        .Select(x => $"{AlterNamePrefixByTag[x.TagNo]}:{x.ToStringByGeneralName()}")
                         .ToArray();
                 }
             }
