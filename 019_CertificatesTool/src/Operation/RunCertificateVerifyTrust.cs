@@ -62,7 +62,11 @@ public class RunCertificateVerifyTrust : RunCommandBase
             Log.LogInformation(EventId, "Revocation mode: {revocationMode}", mode);
 
             var index = 0;
-            ForEach<X509ChainElement>(context, e => e.DisplayValidationElementInfo(index++, Log, EventId));
+            ForEach<X509ChainElement>(context, e =>
+            {
+                processedCertificates.Add(e.Certificate.Thumbprint);
+                e.DisplayValidationElementInfo(index++, Log, EventId);
+            });
 
             if (context.Length < inPackage.WinChain.Count)
             {
@@ -81,7 +85,13 @@ public class RunCertificateVerifyTrust : RunCommandBase
 
                         processedCertificates.Add(winCertificate.Thumbprint);
 
-                        ForEach<X509ChainElement>(context, e => e.DisplayValidationElementInfo(containerIndex++, Log, EventId));
+                        ForEach<X509ChainElement>(context, e =>
+                        {
+                            processedCertificates.Add(e.Certificate.Thumbprint);
+                            e.DisplayValidationElementInfo(containerIndex++, Log, EventId);
+                        });
+
+                        index = containerIndex;
                     }
                 }
             }
