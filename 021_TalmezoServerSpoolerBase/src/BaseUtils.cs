@@ -217,8 +217,11 @@ namespace Talmezo.Server.SpoolerBase
         {
             string search = DomainName.ToLower().Trim();
 
-            if (m_domainAlias.ContainsKey(search))
-                return m_domainAlias[search];
+            lock (m_domainAlias)
+            {
+                if (m_domainAlias.ContainsKey(search))
+                    return m_domainAlias[search];
+            }
 
             try
             {
@@ -226,7 +229,10 @@ namespace Talmezo.Server.SpoolerBase
                 Domain domain = null;
                 domain = Domain.GetDomain(context);
                 string s_Name = domain.Name.ToLower();
-                m_domainAlias.Add(search, s_Name);
+                lock (m_domainAlias)
+                {
+                    m_domainAlias[search] = s_Name;
+                }
                 return s_Name;
             }
             catch
@@ -320,7 +326,7 @@ namespace Talmezo.Server.SpoolerBase
 
         public static string GetConnectionSpecificDNSSuffix()
         {
-            string ipAddress = GetLocalIpAddress();
+            string ipAddress = GetLocalIpAddress().Trim('[', ']');
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
             // Find UnicastIPAddressInformation
             foreach (NetworkInterface networkInterface in networkInterfaces)
@@ -331,7 +337,7 @@ namespace Talmezo.Server.SpoolerBase
                 {
                     foreach (UnicastIPAddressInformation unicast in unicasts)
                     {
-                        if (unicast.Address.ToString().Equals(ipAddress))
+                        if (unicast.Address.ToString().Split('%')[0].Equals(ipAddress))
                         {
                             String dnsSuffix = iPInterfaceProperties.DnsSuffix;
                             return dnsSuffix;
