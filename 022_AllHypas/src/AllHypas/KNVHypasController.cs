@@ -60,7 +60,8 @@ namespace AllHypas
                     );
                 Kmnv.Core.Adaptors.AdaptorParams adapterParams =
                     BuildAdaptorsParams(deviceIP, snmpSettings);
-                adapterParams.AdaptorSnmpParams.Timeout = 15000;
+                if (snmpSettings == null || !snmpSettings.ContainsKey("SNMP_TIMEOUT"))
+                    adapterParams.AdaptorSnmpParams.Timeout = 15000;
                 mController =
                     Kmnv.Device.Controllers.HyPASController.HyPASController.GetController(
                         user,
@@ -69,8 +70,9 @@ namespace AllHypas
                         pollTimeout
                     );
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.Error("KNVHypasController: error creating controller", ex);
             }
         }
 
@@ -166,10 +168,18 @@ namespace AllHypas
                 resultObj.resultCode = ConvertResult(hResult.Result);
                 return resultObj;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.DebugFormat(
+                    "KNVHypasController.Activate {0}",
+                    ex.ToString()
+                    );
             }
-            return null;
+            return new HyPasResult()
+            {
+                resultCode = "Failed",
+                Reason = "Unknown"
+            };
         }
 
         public HyPasResult Uninstall(string applicationId, string ippPath)
@@ -187,10 +197,18 @@ namespace AllHypas
                 resultObj.resultCode = ConvertResult(hResult.Result);
                 return resultObj;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.DebugFormat(
+                    "KNVHypasController.Uninstall {0}",
+                    ex.ToString()
+                    );
             }
-            return null;
+            return new HyPasResult()
+            {
+                resultCode = "Failed",
+                Reason = "Unknown"
+            };
         }
 
         public List<HyPasApplication> GetInstalledApplications()
@@ -339,11 +357,6 @@ namespace AllHypas
                             (o) => o.Key == "SNMP_PRIVACY_PASSWORD"
                         )
                        )
-                    snmp.PrivacyPassword = snmp.Password;
-                }
-                if (snmp.PrivacyPassword.Length == 0 &&
-                    snmp.Password.Length > 0)
-                {
                     snmp.PrivacyPassword = snmp.Password;
                 }
                 snmp.Encryption = SnmpParams.PrivProtocol.PRIV_AES;
