@@ -18,6 +18,10 @@ namespace Teldatra.Server.DeviceController
         public DeviceController(string ipAddress)
         {
             m_AdaptorParams = CreateAdaptorParams(ipAddress);
+            if (m_AdaptorParams == null)
+            {
+                throw new ArgumentException("The value is not a valid IP address.", "ipAddress");
+            }
             m_DeviceController = Kmnv.Device.Controllers.DeviceController.DeviceController.GetController("KYOCERA", m_AdaptorParams);
         }
 
