@@ -256,6 +256,13 @@ namespace Teldatra.Server.UserManagerServer
 				log.Info("Service is stopping");
 				FennoNoLogContext.WriteToLog(0, 28, "", "PM stopped: version=7.3.7610", "");
 				Privovio.Base.Configuration.Configuration.Property.Save();
+				SystemEvents.SessionEnded -= new SessionEndedEventHandler(SystemEvents_SessionEnded);
+				Teldatra.Server.Services.UserAccess.JobStatusManagementHosting.Stop(null);
+				Teldatra.Server.Services.UserAccess.JobLogInformationHosting.Stop(null);
+				LornebexThriftServer.Hosting.Stop(null);
+				Teldatra.Server.Services.UserAccess.FeliCaHosting.Stop(null);
+				Teldatra.Server.Services.UserAccess.IPPAccessHosting.Stop(null);
+				Teldatra.Server.Services.UserAccess.IPPSAccessHosting.Stop(null);
 				Teldatra.Server.Services.UserAccess.Hosting.Stop(null);
 				Teldatra.Server.Services.DriverAccess.Hosting.Stop(null);
 				Teldatra.Server.Services.MobileAccess.Hosting.Stop(null);
