@@ -47,11 +47,11 @@ namespace FennoNo.BaseControllers.FileSystem
             {
                 var lDestinationFolderName = Path.GetDirectoryName(dst);
                 // A trailing backslash is added before the existence check.
-                if (lDestinationFolderName.Substring(lDestinationFolderName.Length - 1, 1) != @"\")
+                if (!string.IsNullOrEmpty(lDestinationFolderName) && !lDestinationFolderName.EndsWith(@"\"))
                     lDestinationFolderName += @"\";
                 // When the folder is missing and CreateDestinationFolder is false, nothing is
                 // created and the copy is attempted anyway.
-                if (!Directory.Exists(lDestinationFolderName))
+                if (!string.IsNullOrEmpty(lDestinationFolderName) && !Directory.Exists(lDestinationFolderName))
                     if (options.CreateDestinationFolder)
                         Directory.CreateDirectory(lDestinationFolderName);
 
