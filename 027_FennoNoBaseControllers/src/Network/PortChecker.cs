@@ -40,11 +40,11 @@ namespace FennoNo.BaseControllers.Network
                 // digits, dots, colons or commas in optional brackets, then ':' and a whole-word
                 // port. Any listed protocol pairs with any listed port here, so each exact pair is
                 // checked again below.
-                var activeLinesWithTcpProtocol = Regex.Matches(result.Output + result.Error, $@"(\b({protocols})\b)(\s+)(\[?[0-9, \., :]+\]?)?(?=:)(:)(\b({activePortsOnOtherPorts})\b).+").Cast<Match>().Select(m => m.Value).ToList();
+                var activeLinesWithTcpProtocol = Regex.Matches(result.Output + result.Error, $@"(\b({protocols})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({activePortsOnOtherPorts})\b).+").Cast<Match>().Select(m => m.Value).ToList();
                 
                 foreach (var item in portsToCheck)
 				{
-                    var matchingLine = activeLinesWithTcpProtocol.FirstOrDefault(x => Regex.IsMatch(x, $@"(\b({item.protocol})\b)(\s+)(\[?[0-9, \., :]+\]?)?(?=:)(:)(\b({item.port_number})\b).+"));
+                    var matchingLine = activeLinesWithTcpProtocol.FirstOrDefault(x => Regex.IsMatch(x, $@"(\b({item.protocol})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({item.port_number})\b).+"));
 
                     if (matchingLine != null)
 					{
