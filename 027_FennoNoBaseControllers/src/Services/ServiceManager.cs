@@ -162,10 +162,18 @@ namespace FennoNo.BaseControllers.Services
             public async Task WaitForStatusAsync(ServiceControllerStatus desired, TimeSpan timeout)
             {
                 var t = Task.Delay(timeout);
+                var tcs = new TaskCompletionSource<bool>();
+                EventHandler<StatusEventArgs> handle = null;
+                handle = (o, e) => { if (e.Status == desired) { this.OnStatusChanged -= handle; tcs.TrySetResult(true); } };
+                this.OnStatusChanged += handle;
 
-                // When the delay finishes first, a System.ServiceProcess.TimeoutException is
-                // thrown; the status wait itself is not cancelled.
-                if (await Task.WhenAny(WaitForStatusAsync(desired), t) == t) throw new System.ServiceProcess.TimeoutException();
+                // When the delay finishes first, the status handler is removed and a
+                // System.ServiceProcess.TimeoutException is thrown.
+                if (await Task.WhenAny(tcs.Task, t) == t)
+                {
+                    this.OnStatusChanged -= handle;
+                    throw new System.ServiceProcess.TimeoutException();
+                }
             }
 
             public ServiceWatcher(string pServiceName)
@@ -385,12 +393,12 @@ namespace FennoNo.BaseControllers.Services
             return _ServiceWatcher(serviceName);
         }
 
-        private static ConcurrentDictionary<string, ServiceWatcher> watchers = new ConcurrentDictionary<string, ServiceWatcher>();
+        private static ConcurrentDictionary<string, ServiceWatcher> watchers = new ConcurrentDictionary<string, ServiceWatcher>(StringComparer.OrdinalIgnoreCase);
         /// <summary>
         /// Gets or creates the watcher; adding one changes watchers.Count, which makes the poller
         /// rebuild its query to include the new name.
         /// </summary>
-        private static ServiceWatcher _ServiceWatcher(string serviceName) => watchers.TryGetValue(serviceName, out var watcher) ? watcher : watchers[serviceName] = new ServiceWatcher(serviceName);
+        private static ServiceWatcher _ServiceWatcher(string serviceName) => watchers.GetOrAdd(serviceName, name => new ServiceWatcher(name));
 
         /// <summary>Check if is service not Running</summary>
         public static bool IsNotRunning(string serviceName)
