@@ -9,7 +9,7 @@ public static class Utils
             if (overwrite)
                 File.Delete(destinationPath);
 
-            using (Stream destination = File.Create(destinationPath))
+            using (Stream destination = File.Open(destinationPath, overwrite ? FileMode.Create : FileMode.CreateNew, FileAccess.Write))
                 await source.CopyToAsync(destination);
         }
     }
