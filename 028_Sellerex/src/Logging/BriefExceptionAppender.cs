@@ -28,7 +28,9 @@ public class BriefExceptionAppender : ForwardingAppender
             if (state is not null)
             {
                 string stack = (IncrementalCallstack && print)
-                    ? (exception.StackTrace ?? string.Empty)[state.LoggedStackLength..].TrimStart()
+                    ? (state.LoggedStackLength <= (exception.StackTrace?.Length ?? 0)
+                        ? (exception.StackTrace ?? string.Empty)[state.LoggedStackLength..]
+                        : exception.StackTrace ?? string.Empty).TrimStart()
                     : string.Empty;
 
                 loggingEventData.ExceptionString = $"[{state.Id}] {stack}";
