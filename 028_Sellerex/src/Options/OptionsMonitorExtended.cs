@@ -80,7 +80,7 @@ public class OptionsMonitorExtended<T> : IDisposable where T : IEquatable<T>
 
         lock (_onChangeCallbacks)
         {
-            foreach (OnChangeCallback<T> onChangeCallback in _onChangeCallbacks)
+            foreach (OnChangeCallback<T> onChangeCallback in _onChangeCallbacks.ToArray())
                 onChangeCallback.Callback(newOptions);
         }
     }
