@@ -35,8 +35,15 @@ public class IniStorage : IStorage
                 IniFile = INIFile.FromString(Load());
                 IniFile.SectionSeparator = null;
             }
-            catch
-            { }
+            catch (Exception e)
+            {
+                _logger.LogWarning("Loading storage file failed. | Error={Message}", e.Message);
+                if (IniFile == null)
+                {
+                    IniFile = INIFile.FromString(string.Empty);
+                    IniFile.SectionSeparator = null;
+                }
+            }
         }
     }
 
