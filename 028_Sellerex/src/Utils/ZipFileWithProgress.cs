@@ -16,7 +16,7 @@ namespace Sellerex.Utils
             {
                 foreach (var file in files)
                 {
-                    string entryName = file.FullName.Substring(sourceDirectoryName.Length + 1);
+                    string entryName = System.IO.Path.GetRelativePath(sourceDirectoryName, file.FullName).Replace(System.IO.Path.DirectorySeparatorChar, '/');
 
                     var entry = archive.CreateEntry(entryName);
                     entry.LastWriteTime = file.LastWriteTime;
@@ -54,9 +54,11 @@ namespace Sellerex.Utils
                     if (!fullPath.StartsWith(destinationRoot, StringComparison.Ordinal))
                         throw new IOException("Extracting zip entry '" + entry.FullName + "' would result in a file outside the destination directory.");
                     Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fullPath));
+                    if (entry.Name.Length == 0)
+                        continue;
 
                     using (var source = entry.Open())
-                    using (var destinationRaw = File.OpenWrite(fullPath))
+                    using (var destinationRaw = File.Create(fullPath))
                     {
                         Stream destination = new StreamWithProgress(destinationRaw, writeProgress: new BasicProgress<long>(i =>
                         {
