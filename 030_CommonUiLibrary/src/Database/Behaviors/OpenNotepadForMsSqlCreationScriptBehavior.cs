@@ -55,16 +55,26 @@ namespace CommonUiLibrary.Database.Behaviors
 
             if (string.IsNullOrEmpty(databaseName) || !userNames.Any())
             {
-                DialogBox.Show(Window.GetWindow(this), Resources.CredentialsPageSQLScriptRequiredDbNameAndUserName,
+                DialogBox.Show(Window.GetWindow(AssociatedObject), Resources.CredentialsPageSQLScriptRequiredDbNameAndUserName,
                     Resources.GenericErrorTitle, DialogBox.DialogLevels.Error, DialogBox.DialogButtons.Ok);
 
                 return;
             }
 
+            var owner = Window.GetWindow(AssociatedObject);
+            var dispatcher = Dispatcher;
             Task.Run(async () =>
                 {
-                    await SaveAndOpenAsync(await MSSQLCreateDBScriptLoader.LoadSQLCreationScriptAsync(databaseName,
-                        databaseLogName, userNames));
+                    try
+                    {
+                        await SaveAndOpenAsync(await MSSQLCreateDBScriptLoader.LoadSQLCreationScriptAsync(databaseName,
+                            databaseLogName, userNames));
+                    }
+                    catch (Exception ex)
+                    {
+                        dispatcher.Invoke(() => DialogBox.Show(owner, ex.Message,
+                            Resources.GenericErrorTitle, DialogBox.DialogLevels.Error, DialogBox.DialogButtons.Ok));
+                    }
                 }
             );
         }
@@ -72,6 +82,7 @@ namespace CommonUiLibrary.Database.Behaviors
         private static async Task SaveAndOpenAsync(string script)
         {
             string tempFile = Path.GetTempFileName();
+            File.Delete(tempFile);
             tempFile = Path.ChangeExtension(tempFile, "txt");
 
             await File.WriteAllTextAsync(tempFile, script);
