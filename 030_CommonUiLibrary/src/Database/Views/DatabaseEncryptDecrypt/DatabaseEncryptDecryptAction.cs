@@ -339,26 +339,39 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
         {
             await StopServicesAsync();
 
-            var files = GetJobsFiles();
-            byte[] passwordByteArray = EncryptDecryptHelper.GetEncryptionKeyForJobs(message.SelectedCertificate.Certificate);
-            StartProgress(message);
-
-            int encryptedFilesCount = 0;
-            // encrypt all files
-            foreach (var file in files)
+            var processedFiles = new List<string>();
+            byte[] passwordByteArray = null;
+            try
             {
-                // encrypt file in different location
-                await file.EncryptAesAsync(EncryptedExtension, passwordByteArray);
-                // delete original file
-                File.Delete(file);
-                // move encrypted file back to original position
-                File.Move(file + EncryptedExtension, file);
+                var files = GetJobsFiles();
+                passwordByteArray = EncryptDecryptHelper.GetEncryptionKeyForJobs(message.SelectedCertificate.Certificate);
+                StartProgress(message);
 
-                MidProgress(++encryptedFilesCount, files.Count, message);
+                int encryptedFilesCount = 0;
+                // encrypt all files
+                foreach (var file in files)
+                {
+                    // encrypt file in different location
+                    await file.EncryptAesAsync(EncryptedExtension, passwordByteArray);
+                    // delete original file
+                    File.Delete(file);
+                    // move encrypted file back to original position
+                    File.Move(file + EncryptedExtension, file);
+                    processedFiles.Add(file);
+
+                    MidProgress(++encryptedFilesCount, files.Count, message);
+                }
+                Constants.AreJobsEncrypted = true;
             }
-            Constants.AreJobsEncrypted = true;
-
-            await StartServicesAsync();
+            catch
+            {
+                await RevertJobsAsync(processedFiles, passwordByteArray, false);
+                throw;
+            }
+            finally
+            {
+                await StartServicesAsync();
+            }
             EndProgress(message);
         }
         
@@ -366,28 +379,59 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
         {
             await StopServicesAsync();
 
-            var files = GetJobsFiles();
-            byte[] passwordByteArray = EncryptDecryptHelper.GetEncryptionKeyForJobs(message.SelectedCertificate.Certificate);
+            var processedFiles = new List<string>();
+            byte[] passwordByteArray = null;
+            try
+            {
+                var files = GetJobsFiles();
+                passwordByteArray = EncryptDecryptHelper.GetEncryptionKeyForJobs(message.SelectedCertificate.Certificate);
 
-            StartProgress(message);
+                StartProgress(message);
 
-            int decryptedFilesCount = 0;
-            // decrypt all files
+                int decryptedFilesCount = 0;
+                // decrypt all files
+                foreach (var file in files)
+                {
+                    // decrypt file in different location
+                    await file.DecryptAesAsync(DecryptedExtension, passwordByteArray);
+                    // delete original file
+                    File.Delete(file);
+                    // move decrypted file back to original position
+                    File.Move(file + DecryptedExtension, file);
+                    processedFiles.Add(file);
+
+                    MidProgress(++decryptedFilesCount, files.Count, message);
+                }
+                Constants.AreJobsEncrypted = false;
+            }
+            catch
+            {
+                await RevertJobsAsync(processedFiles, passwordByteArray, true);
+                throw;
+            }
+            finally
+            {
+                await StartServicesAsync();
+            }
+            EndProgress(message);
+        }
+
+        private static async Task RevertJobsAsync(List<string> files, byte[] passwordByteArray, bool encrypt)
+        {
+            string extension = encrypt ? EncryptedExtension : DecryptedExtension;
             foreach (var file in files)
             {
-                // decrypt file in different location
-                await file.DecryptAesAsync(DecryptedExtension, passwordByteArray);
-                // delete original file
+                if (encrypt)
+                {
+                    await file.EncryptAesAsync(extension, passwordByteArray);
+                }
+                else
+                {
+                    await file.DecryptAesAsync(extension, passwordByteArray);
+                }
                 File.Delete(file);
-                // move decrypted file back to original position
-                File.Move(file + DecryptedExtension, file);
-
-                MidProgress(++decryptedFilesCount, files.Count, message);
+                File.Move(file + extension, file);
             }
-            Constants.AreJobsEncrypted = false;
-
-            await StartServicesAsync();
-            EndProgress(message);
         }
 
         private static List<string> GetJobsFiles()
