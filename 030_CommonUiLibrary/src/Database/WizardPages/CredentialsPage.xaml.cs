@@ -349,7 +349,7 @@ namespace CommonUiLibrary.Database.WizardPages
         /// </summary>
         private static bool CheckIfNumberWithin(TextBox sender, string text, int min, int max)
         {
-            if (!int.TryParse(sender.Text.Insert(sender.SelectionStart, text.ToString()), out var number))
+            if (!int.TryParse(sender.Text.Remove(sender.SelectionStart, sender.SelectionLength).Insert(sender.SelectionStart, text.ToString()), out var number))
             {
                 return false;
             }
