@@ -126,7 +126,7 @@ namespace CommonUiLibrary.Database.WizardPages
         {
             FennonoDatabaseConnection logConnection = new FennonoDatabaseConnection();
             logConnection.Address = ReadConnection.Address;
-            logConnection.Password = ReadConnection.ReleaseYear >= 2017 ? ReadConnection.Password : ServerPasswordBox.Password;
+            logConnection.Password = ReadConnection.ReleaseYear >= 2017 ? ReadConnection.Password : Dispatcher.Invoke(() => ServerPasswordBox.Password);
             logConnection.Username = ReadConnection.ReleaseYear >= 2017 ? ReadConnection.Username : WriteConnection.Username;
             logConnection.DbName = ReadConnection.DbName + "log";
             logConnection.Port = ReadConnection.Port;
@@ -156,7 +156,7 @@ namespace CommonUiLibrary.Database.WizardPages
         // When ReleaseYear is 2017 or later both credentials come from ReadConnection; otherwise
         // the password comes from the password box and the username stays as typed into the bound
         // text box.
-        WriteConnection.Password = ReadConnection.ReleaseYear >= 2017 ? ReadConnection.Password : ServerPasswordBox.Password;
+        WriteConnection.Password = ReadConnection.ReleaseYear >= 2017 ? ReadConnection.Password : Dispatcher.Invoke(() => ServerPasswordBox.Password);
         if (ReadConnection.ReleaseYear >= 2017)
         {
             WriteConnection.Username = ReadConnection.Username;
@@ -222,7 +222,8 @@ namespace CommonUiLibrary.Database.WizardPages
                 // The registry record is written first, then the main database is created and
                 // reached, and only then the log database; a failure at any step skips the rest
                 // and lands in the catches below.
-                InstallHelper.CreateDbRegistryRecord(ReadConnection);
+                if (!InstallHelper.CreateDbRegistryRecord(ReadConnection))
+                    throw new InvalidOperationException("Unable to create database registry record");
                 driver.CreateFennoNoDb();
                 RetryDatabaseConnection(driver);
 
@@ -280,6 +281,11 @@ namespace CommonUiLibrary.Database.WizardPages
                 try
                 {
                     result = driver.CheckFennoNoDatabaseConnection();
+                    if (!result)
+                    {
+                        trycount++;
+                        Thread.Sleep(2000);
+                    }
                 }
                 catch (FennonoDatabaseException ex)
                 {
