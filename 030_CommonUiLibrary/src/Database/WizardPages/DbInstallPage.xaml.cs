@@ -300,7 +300,8 @@ namespace CommonUiLibrary.Database.WizardPages
                         await RestoreToLocalSystemAsync();
                         break;
                     case OperationChangeServicesAccount.OperationResult.ServicesBusy:
-                        DialogBox.Show(Application.Current.MainWindow, String.Format(CommonUiLibrary.Properties.Resources.ServiceIsBusy, result.CurrentService), CommonUiLibrary.Properties.Resources.ChangeServiceLogOnUser, DialogBox.DialogLevels.Warning, DialogBox.DialogButtons.Ok);
+                        await Dispatcher.InvokeAsync(() =>
+                            DialogBox.Show(Application.Current.MainWindow, String.Format(CommonUiLibrary.Properties.Resources.ServiceIsBusy, result.CurrentService), CommonUiLibrary.Properties.Resources.ChangeServiceLogOnUser, DialogBox.DialogLevels.Warning, DialogBox.DialogButtons.Ok));
                         break;
                     default:
                         throw new InvalidEnumArgumentException(result.Result.ToString());
@@ -369,7 +370,8 @@ namespace CommonUiLibrary.Database.WizardPages
         /// </summary>
         async Task RestoreToLocalSystemAsync()
         {
-            DialogBox.Show(Application.Current.MainWindow, CommonUiLibrary.Properties.Resources.ServicisUpdatingUserLogOnError, CommonUiLibrary.Properties.Resources.ChangeServiceLogOnUser, DialogBox.DialogLevels.Error, DialogBox.DialogButtons.Ok);
+            await Dispatcher.InvokeAsync(() =>
+                DialogBox.Show(Application.Current.MainWindow, CommonUiLibrary.Properties.Resources.ServicisUpdatingUserLogOnError, CommonUiLibrary.Properties.Resources.ChangeServiceLogOnUser, DialogBox.DialogLevels.Error, DialogBox.DialogButtons.Ok));
 
             try
             {
