@@ -10,6 +10,8 @@ namespace CommonUiLibrary.Log.Behaviors;
 
 public class ListViewHighlightBehavior : Behavior<ListView>
 {
+    private IRequestHighlight _dataContext;
+
     protected override void OnAttached()
     {
         base.OnAttached();
@@ -28,21 +30,26 @@ public class ListViewHighlightBehavior : Behavior<ListView>
     {
         if (AssociatedObject.DataContext is IRequestHighlight dataContext)
         {
+            _dataContext = dataContext;
             dataContext.RequestHighlight += DataContextOnRequestHighlight;
         }
     }
 
     private void AssociatedObjectOnUnloaded(object sender, RoutedEventArgs e)
     {
-        if (AssociatedObject.DataContext is IRequestHighlight dataContext)
+        if (_dataContext is IRequestHighlight dataContext)
         {
             dataContext.RequestHighlight -= DataContextOnRequestHighlight;
+            _dataContext = null;
         }
     }
+
+    private Regex _lastRegex;
 
     void DataContextOnRequestHighlight(object sender, Regex regex)
     {
         FindListViewItem(AssociatedObject, regex);
+        _lastRegex = regex;
     }
 
     void FindListViewItem(DependencyObject obj, Regex regex)
@@ -67,7 +74,8 @@ public class ListViewHighlightBehavior : Behavior<ListView>
         {
             //retrieve the previous value of IsHighlighted
             var oldValue = (bool?)textBlock.Tag;
-            if (oldValue == true && isHighlightingMatches)
+            if (oldValue == true && isHighlightingMatches && _lastRegex != null
+                && _lastRegex.ToString() == regex.ToString() && _lastRegex.Options == regex.Options)
                 return;
 
             textBlock.Tag = isHighlightingMatches;
