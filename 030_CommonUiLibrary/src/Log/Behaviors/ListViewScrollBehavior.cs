@@ -12,6 +12,7 @@ public class ListViewScrollBehavior : Behavior<ListView>
 
     private ScrollChangedEventHandler _scrollChangedEventHandler;
     private ScrollViewer _scrollViewer;
+    private IRequestScroll _dataContext;
 
     protected override void OnAttached()
     {
@@ -34,6 +35,7 @@ public class ListViewScrollBehavior : Behavior<ListView>
             _scrollChangedEventHandler = ScrollViewerOnScrollChanged;
             AssociatedObject.AddHandler(ScrollViewer.ScrollChangedEvent, _scrollChangedEventHandler);
 
+            _dataContext = dataContext;
             dataContext.RequestScrollToItem += DataContextOnRequestScrollToItem;
             dataContext.RequestScrollToAbsoluteOffset += DataContextOnRequestScrollToAbsoluteOffset;
             dataContext.RequestScrollToRelativeOffset += DataContextOnRequestScrollToRelativeOffset;
@@ -42,7 +44,7 @@ public class ListViewScrollBehavior : Behavior<ListView>
 
     private void AssociatedObjectOnUnloaded(object sender, RoutedEventArgs e)
     {
-        if (AssociatedObject.DataContext is IRequestScroll dataContext)
+        if (_dataContext is IRequestScroll dataContext)
         {
             if (_scrollChangedEventHandler != null)
             {
@@ -52,6 +54,7 @@ public class ListViewScrollBehavior : Behavior<ListView>
             dataContext.RequestScrollToItem -= DataContextOnRequestScrollToItem;
             dataContext.RequestScrollToAbsoluteOffset -= DataContextOnRequestScrollToAbsoluteOffset;
             dataContext.RequestScrollToRelativeOffset -= DataContextOnRequestScrollToRelativeOffset;
+            _dataContext = null;
         }
     }
 
@@ -62,12 +65,12 @@ public class ListViewScrollBehavior : Behavior<ListView>
 
     private void DataContextOnRequestScrollToAbsoluteOffset(object sender, int absoluteOffset)
     {
-        _scrollViewer.ScrollToVerticalOffset(absoluteOffset);
+        _scrollViewer?.ScrollToVerticalOffset(absoluteOffset);
     }
 
     private void DataContextOnRequestScrollToRelativeOffset(object sender, int relativeOffset)
     {
-        _scrollViewer.ScrollToVerticalOffset(_scrollViewer.VerticalOffset + relativeOffset);
+        _scrollViewer?.ScrollToVerticalOffset(_scrollViewer.VerticalOffset + relativeOffset);
     }
 
     void ScrollViewerOnScrollChanged(object sender, ScrollChangedEventArgs e)
