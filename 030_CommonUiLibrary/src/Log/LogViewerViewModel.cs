@@ -317,6 +317,7 @@ namespace CommonUiLibrary.Log
 
         protected override Task OnDeactivateAsync(bool close, CancellationToken cancellationToken) 
         {
+            _reinitializationDispatcherTimer.Stop();
             return _logRetriever.StopRefresh();
         }
 
@@ -409,7 +410,7 @@ namespace CommonUiLibrary.Log
         public void SelectOrDeselectAllSubsystems()
         {
             var state = !AllSubsystemsSelected;
-            SubSystems.ForEach(x => x.IsSelected = state);
+            SubSystems?.ForEach(x => x.IsSelected = state);
         }
 
 
