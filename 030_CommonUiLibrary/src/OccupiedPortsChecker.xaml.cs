@@ -1,8 +1,9 @@
 /*
  * Lists ports that other programs hold although stopped services need them, and restores the
- * grid's saved sort. A check runs on first load, when the database connection comes up, and when a
- * watched service stops or starts pending. Each check fetches services and their ports from the
- * API, tests the ports of stopped services and swaps Ports on the UI thread. An async lock
+ * grid's saved sort. A check runs on first load, on a later load once services are watched, and,
+ * while loaded, when the database connection comes up and when a watched service stops or starts
+ * pending. Each check fetches services and their ports from the API, tests the ports of stopped
+ * services and swaps Ports on the UI thread. An async lock
  * serializes checks, and flags from ServicesChangedMessage together with database state can skip
  * them. Sort state lives in a dictionary dependency property.
  */
@@ -43,7 +44,7 @@ namespace CommonUiLibrary;
 public partial class OccupiedPortsChecker : INotifyPropertyChanged, IHandle<ServicesChangedMessage>
 {
     private static readonly ILog log = LogManager.GetLogger(typeof(OccupiedPortsChecker));
-    private bool _subscribedToServices;
+    private List<ServicePorts>? _watchedServices;
     private bool _areServicesStopping;
 
     public bool ShowControl => Ports.Count > 0;
@@ -115,13 +116,41 @@ public partial class OccupiedPortsChecker : INotifyPropertyChanged, IHandle<Serv
 
     public OccupiedPortsChecker()
     {
+        SetCurrentValue(OccupiedPortsSortProperty, new Dictionary<string, object>());
         InitializeComponent();
         Loaded += OccupiedPortsChecker_Loaded;
+        Loaded += OccupiedPortsChecker_Attach;
+        Unloaded += OccupiedPortsChecker_Unloaded;
 
-        FennoNoDbDriverFactory.OnConnectionEstablishedChange += OnConnectionEstablishedChange_Event;
-
-        GridViewSort.OnClickBackCall += onColumnClick;
         IoC.Get<IEventAggregator>().SubscribeOnPublishedThread(this);
+    }
+
+    private async void OccupiedPortsChecker_Attach(object sender, RoutedEventArgs e)
+    {
+        FennoNoDbDriverFactory.OnConnectionEstablishedChange -= OnConnectionEstablishedChange_Event;
+        FennoNoDbDriverFactory.OnConnectionEstablishedChange += OnConnectionEstablishedChange_Event;
+        GridViewSort.OnClickBackCall -= onColumnClick;
+        GridViewSort.OnClickBackCall += onColumnClick;
+        if (_watchedServices != null)
+        {
+            // Reloaded: the watchers are attached again and the changes missed while unloaded are checked.
+            foreach (var service in _watchedServices)
+            {
+                ServiceManager.GetServiceWatcher(service.ServiceName).OnStatusChanged -= ServiceManager_ServiceStatusChanged;
+                ServiceManager.GetServiceWatcher(service.ServiceName).OnStatusChanged += ServiceManager_ServiceStatusChanged;
+            }
+            await CheckAsync();
+        }
+    }
+
+    private void OccupiedPortsChecker_Unloaded(object sender, RoutedEventArgs e)
+    {
+        FennoNoDbDriverFactory.OnConnectionEstablishedChange -= OnConnectionEstablishedChange_Event;
+        GridViewSort.OnClickBackCall -= onColumnClick;
+        foreach (var service in _watchedServices ?? new List<ServicePorts>())
+        {
+            ServiceManager.GetServiceWatcher(service.ServiceName).OnStatusChanged -= ServiceManager_ServiceStatusChanged;
+        }
     }
 
     private async void OnConnectionEstablishedChange_Event(object? sender, bool e)
@@ -172,12 +201,12 @@ public partial class OccupiedPortsChecker : INotifyPropertyChanged, IHandle<Serv
     /// </summary>
     private void Init(List<ServicePorts> services)
     {
-        if (_subscribedToServices)
+        if (_watchedServices != null)
         {
             return;
         }
 
-        _subscribedToServices = true;
+        _watchedServices = services;
         foreach (var service in services)
         {
             ServiceManager.GetServiceWatcher(service.ServiceName).OnStatusChanged += ServiceManager_ServiceStatusChanged;
