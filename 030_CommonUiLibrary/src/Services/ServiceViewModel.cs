@@ -204,7 +204,7 @@ namespace CommonUiLibrary.Services
 
                     if (e.InnerException is Win32Exception win32Exception && win32Exception.NativeErrorCode == 1060)
                     {
-                        State = ServiceState.Error;
+                        this.OnUIThread(() => State = ServiceState.Error);
                     }
 
                     _log.Error(logMessage.ToString(), e);
