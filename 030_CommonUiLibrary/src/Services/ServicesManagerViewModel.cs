@@ -98,6 +98,7 @@ namespace CommonUiLibrary.Services
             catch (Exception e)
             {
                 _log.Error("StartAllAsync failed", e);
+                AreButtonsEnabled = true;
                 _dialogService.ShowError(string.Format(Resources.ChangeStateServiceError, ""), Resources.StartAllServices);
             }
         }
@@ -119,6 +120,7 @@ namespace CommonUiLibrary.Services
             catch (Exception e)
             {
                 _log.Error("StopAllAsync failed", e);
+                AreButtonsEnabled = true;
                 _dialogService.ShowError(string.Format(Resources.ChangeStateServiceError, ""), Resources.StopAllServices);
             }
         }
@@ -143,6 +145,7 @@ namespace CommonUiLibrary.Services
             catch (Exception e)
             {
                 _log.Error("RestartAllAsync failed", e);
+                AreButtonsEnabled = true;
                 _dialogService.ShowError(string.Format(Resources.ChangeStateServiceError, ""), Resources.RestartAllServices);
             }
             finally
