@@ -139,8 +139,27 @@ namespace CommonUiLibrary.Settings
             // existed.
             AdminAccountEnabledChanged?.Invoke(_AdminAccountEnabled);
 
+            Loaded += AdminPassword_Loaded;
+            Unloaded += AdminPassword_Unloaded;
+        }
+
+        private void AdminPassword_Loaded(object sender, RoutedEventArgs e)
+        {
+            ServiceManager.GetServiceWatcher(FennoNoServiceName).OnStatusChanged -= FennoNoService_ServiceStatusChanged;
+            Constants.OnDatabaseConfigured -= Constants_OnDatabaseConfigured;
             ServiceManager.GetServiceWatcher(FennoNoServiceName).OnStatusChanged += FennoNoService_ServiceStatusChanged;
-            Constants.OnDatabaseConfigured += async () => await CheckPasswordStateAsync();
+            Constants.OnDatabaseConfigured += Constants_OnDatabaseConfigured;
+        }
+
+        private void AdminPassword_Unloaded(object sender, RoutedEventArgs e)
+        {
+            ServiceManager.GetServiceWatcher(FennoNoServiceName).OnStatusChanged -= FennoNoService_ServiceStatusChanged;
+            Constants.OnDatabaseConfigured -= Constants_OnDatabaseConfigured;
+        }
+
+        private async void Constants_OnDatabaseConfigured()
+        {
+            await CheckPasswordStateAsync();
         }
 
         private void FennoNoService_ServiceStatusChanged(object sender, StatusEventArgs e)
