@@ -45,8 +45,7 @@ namespace CommonUiLibrary.Settings
         public string PasswordLengthLimitReachedMessage => string.Format(Properties.Resources.PasswordLengthLimitReached, MaxLength);
 
         /// <summary>
-        /// Static, so raising it from any instance reaches every instance subscribed in the
-        /// constructor.
+        /// Static, so raising it from any instance reaches every loaded instance.
         /// </summary>
         public static event EventHandler PasswordStateChanged;
 
@@ -171,7 +170,12 @@ namespace CommonUiLibrary.Settings
         public PasswordControl()
         {
             this.Loaded += PasswordControl_Loaded;
-            PasswordStateChanged += PasswordControl_PasswordStateChanged;
+            this.Unloaded += PasswordControl_Unloaded;
+        }
+
+        private void PasswordControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+            PasswordStateChanged -= PasswordControl_PasswordStateChanged;
         }
 
         public PasswordControl(bool onlyAsciiCharactersWithoutWhiteSpacesAllowed) : this()
@@ -217,6 +221,9 @@ namespace CommonUiLibrary.Settings
 
         private void PasswordControl_Loaded(object sender, RoutedEventArgs e)
         {
+            PasswordStateChanged -= PasswordControl_PasswordStateChanged;
+            PasswordStateChanged += PasswordControl_PasswordStateChanged;
+            PasswordControl_PasswordStateChanged(this, EventArgs.Empty);
             // Skips a re-check on later Loaded events only when the state was already read and the
             // control is hidden.
             if (IsStateChecked && !IsDisplayed)
@@ -242,7 +249,7 @@ namespace CommonUiLibrary.Settings
 
         protected void InvokePasswordStateChanged()
         {
-            PasswordStateChanged.Invoke(this, EventArgs.Empty);
+            PasswordStateChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected void ConfirmButton_Click(object sender, RoutedEventArgs e)
