@@ -23,7 +23,13 @@ namespace CommonUiLibrary.Settings
     {
         public SettingsWebFennoNo()
         {
-            AdminPassword.AdminAccountEnabledChanged += OnAdminAccountEnabledChanged;
+            Loaded += (s, e) =>
+            {
+                AdminPassword.AdminAccountEnabledChanged -= OnAdminAccountEnabledChanged;
+                AdminPassword.AdminAccountEnabledChanged += OnAdminAccountEnabledChanged;
+                BindingHelper.Notify(PropertyChanged, this, "IsAdminAccountDisabled");
+            };
+            Unloaded += (s, e) => AdminPassword.AdminAccountEnabledChanged -= OnAdminAccountEnabledChanged;
             InitializeComponent();
         }
 
