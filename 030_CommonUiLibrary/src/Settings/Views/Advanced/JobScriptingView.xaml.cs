@@ -24,10 +24,34 @@ public partial class JobScriptingView : UserControl, System.ComponentModel.INoti
         IsLoading = !Constants.IsMaster; // we are not master so we cannot set Job Scripting, we will show progress ring while loading it from Central
         if (IsLoading)
         {
-            Task.Run(async () => { await this.LoadAsync(); });
-            Constants.OnDatabaseConfigured += async () => { await this.LoadAsync(); };
-            ServiceManager.GetServiceWatcher(Constants.FirebirdService).OnStatusChanged += async (s, e) => { await this.LoadAsync(); };
+            var firebirdWatcher = ServiceManager.GetServiceWatcher(Constants.FirebirdService);
+            Loaded += (_, _) =>
+            {
+                Constants.OnDatabaseConfigured -= this.HandleDatabaseConfigured;
+                Constants.OnDatabaseConfigured += this.HandleDatabaseConfigured;
+                firebirdWatcher.OnStatusChanged -= this.HandleFirebirdStatusChanged;
+                firebirdWatcher.OnStatusChanged += this.HandleFirebirdStatusChanged;
+                if (IsLoading)
+                {
+                    Task.Run(async () => { await this.LoadAsync(); });
+                }
+            };
+            Unloaded += (_, _) =>
+            {
+                Constants.OnDatabaseConfigured -= this.HandleDatabaseConfigured;
+                firebirdWatcher.OnStatusChanged -= this.HandleFirebirdStatusChanged;
+            };
         }
+    }
+
+    private async void HandleDatabaseConfigured()
+    {
+        await this.LoadAsync();
+    }
+
+    private async void HandleFirebirdStatusChanged(object sender, EventArgs e)
+    {
+        await this.LoadAsync();
     }
 
     public bool IsLoading { get; set; }
