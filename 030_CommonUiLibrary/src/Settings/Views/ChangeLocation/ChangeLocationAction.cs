@@ -57,6 +57,7 @@ namespace CommonUiLibrary.Settings.Views.ChangeLocation
             finally
             {
                 ChangeFolderConfiguration.StatusChanging -= ChangeFolderConfigurationOnStatusChanging;
+                _copyProgressTimer.Stop();
                 _progressService.IsBusy = false;
             }
         }
@@ -98,7 +99,7 @@ namespace CommonUiLibrary.Settings.Views.ChangeLocation
             try
             {
                 destinationFolderSize = GetFolderSize(_message.DestinationFolderPath, _message.ExceptionsFolder);
-                System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke(() =>
+                Execute.OnUIThread(() =>
                 {
                     var copyProgress = (_message.CurrentFolderSize == (long)0 ? 1.0 : (Double)destinationFolderSize / _message.CurrentFolderSize).Clamp(0, 1);
                     _progressService.BusyMessage = String.Format(Resources.CopyingFiles, (int)(copyProgress * 100)); 
