@@ -163,7 +163,7 @@ public class ChangeLocationViewModel : Screen
                 DestinationFolder = new FolderSpaceInfo(DestinationFolder.FolderPath, cancel, ExceptionsFolder);
 
                 //should not be necessary because the button Change location is disabled when not enough free space
-                if (!EnoughFreeSpace)
+                if (FolderOperation != FolderOperation.Reconfiguration && !EnoughFreeSpace)
                 {
                     return;
                 }
@@ -178,6 +178,10 @@ public class ChangeLocationViewModel : Screen
                 await _eventAggregator.PublishOnUIThreadAsync(new LocationChangedMessage(), cancel);
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex)
+            {
+                ErrorMessage = ex.Message;
+            }
         });
     }
 
