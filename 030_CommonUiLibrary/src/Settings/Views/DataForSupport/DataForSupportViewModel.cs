@@ -111,7 +111,7 @@ public class DataForSupportViewModel : Screen
     {
         var now = DateTime.Now;
         Date = now;
-        TimeFrom = now.AddHours(-1);
+        TimeFrom = now.AddHours(-1) < now.Date ? now.Date : now.AddHours(-1);
         TimeTo = now;
         PickerDateTimeFormat = DateTimeFormat.Custom;
     }
