@@ -30,7 +30,7 @@ public class ServiceAccountManagerViewModel : Screen
     private bool _isOpened;
     private bool _isChangeEnabled;
     private bool _servicesHasDesiredAccount = true;
-    private readonly object _changeServiceAccountClickSync = new object();
+    private readonly System.Threading.SemaphoreSlim _changeServiceAccountClickSemaphore = new System.Threading.SemaphoreSlim(1, 1);
     public ServiceAccountManagerViewModel(IServicesAccount servicesAccount, IOperationChangeServicesAccount changeServicesAccountService, IOperationFixServicesAccount operationFixServicesAccount, ILogger<ServiceAccountManagerViewModel> logger, IDialogService dialogService)
     {
         ServicesAccount = servicesAccount;
@@ -254,13 +254,12 @@ public class ServiceAccountManagerViewModel : Screen
         }
         return false;
     }
-    public void ChangeServiceAccountClick()
+    public async void ChangeServiceAccountClick()
     {
-        bool lockTaken = false;
-        System.Threading.Monitor.Enter(_changeServiceAccountClickSync, ref lockTaken);
-        ChangeServicesAccountAsync().ContinueWith(delegate (Task t)
+        await _changeServiceAccountClickSemaphore.WaitAsync();
+        _ = ChangeServicesAccountAsync().ContinueWith(delegate (Task t)
         {
-            System.Threading.Monitor.Exit(_changeServiceAccountClickSync);
+            _changeServiceAccountClickSemaphore.Release();
             if (t.IsCanceled || t.IsFaulted)
             {
                 LogError(t.Exception, "Operation 'Change Services Account' failed");
