@@ -30,7 +30,7 @@ public class CertificateTools
             
         foreach (var storeName in stores)
         {
-            var store = new System.Security.Cryptography.X509Certificates.X509Store(storeName, storeLocation);
+            using var store = new System.Security.Cryptography.X509Certificates.X509Store(storeName, storeLocation);
 
             try
             {
