@@ -56,6 +56,8 @@ public partial class ServiceAccountPicker : UserControl
             {
                 serviceAccountPicker.SetValue(CustomAccountProperty, selectedAccount.WindowsAccount);
                 serviceAccountPicker.SetValue(ServiceAccountTypeProperty, selectedAccount.Type);
+                serviceAccountPicker.SetValue(PasswordProperty, selectedAccount.Password);
+                serviceAccountPicker.SetValue(SelectedAccountProperty, selectedAccount);
             }
         }
     }
