@@ -49,21 +49,17 @@ namespace FennoNo.PlugIn.OfficePlugin {
 
             IsLibreOfficeInstalled = isLibreOfficeInstalled;
 
-            bool isWordSupportedExtension = false;
-            bool isExcelSupportedExtension = false;
-            bool isPowerPointSupportedExtension = false;
+            bool isWordSupportedExtension = _isWordSupportedExtension();
+            bool isExcelSupportedExtension = !isWordSupportedExtension && _isExcelSupportedExtension();
+            bool isPowerPointSupportedExtension = !isWordSupportedExtension && !isExcelSupportedExtension && _isPowerPointSupportedExtension();
             bool useMsOffice = false;
+
+            IsWordInstalled = _isMsWordInstalled();
+            IsExcelInstalled = _isMsExcelInstallled();
+            IsPowerPointInstalled = _isMsPowerPointInstalled();
 
             if (useLibreOffice == false)
             {
-                    isWordSupportedExtension = _isWordSupportedExtension();
-                    isExcelSupportedExtension = !isWordSupportedExtension && _isExcelSupportedExtension();
-                    isPowerPointSupportedExtension = !isWordSupportedExtension && !isExcelSupportedExtension && _isPowerPointSupportedExtension();
-
-                    IsWordInstalled = _isMsWordInstalled();
-                    IsExcelInstalled = _isMsExcelInstallled();
-                    IsPowerPointInstalled = _isMsPowerPointInstalled();
-
                     useMsOffice |= isWordSupportedExtension && IsWordInstalled;
                     useMsOffice |= isExcelSupportedExtension && IsExcelInstalled;
                     useMsOffice |= isPowerPointSupportedExtension && IsPowerPointInstalled;
