@@ -18,7 +18,7 @@ namespace FennoNo.PlugIn.OfficePlugin
         {
             var ext = srcFormat.IndexOf('.') > 0 ? Path.GetExtension(srcFormat) : srcFormat;
             var dstExt = dstFormat.IndexOf('.') > 0 ? Path.GetExtension(dstFormat) : dstFormat;
-            var isPrint = dstExt == "prn";
+            var isPrint = dstExt.TrimStart('.') == "prn";
 
             if (!File.Exists(srcFullPath))
             {
