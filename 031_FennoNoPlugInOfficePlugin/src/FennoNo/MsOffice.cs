@@ -66,19 +66,28 @@ namespace FennoNo
                         };
                         if (!strPaths.All(x => VerifyOrCreateDirectory(x, args))) return false;
 
-                        var rootKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\");
-                        if (rootKey is null) return false;
-                        (string Path, string Key, int Value)[] registryToSet =
+                        using (var rootKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\"))
                         {
-                            (@"11.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"12.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"13.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"14.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"15.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"16.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                            (@"17.0\Common\FixedFormat\", @"LastISO19005-1", 1),
-                        };
-                        return registryToSet.Any(x => IfRegPathWriteValue(rootKey, x.Path, x.Key, x.Value));
+                            if (rootKey is null) return false;
+                            (string Path, string Key, int Value)[] registryToSet =
+                            {
+                                (@"11.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"12.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"13.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"14.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"15.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"16.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                                (@"17.0\Common\FixedFormat\", @"LastISO19005-1", 1),
+                            };
+                            return registryToSet.Count(x => IfRegPathWriteValue(rootKey, x.Path, x.Key, x.Value)) > 0;
+                        }
+                    }
+                    private static bool HasSubKey(RegistryKey baseKey, string path)
+                    {
+                        using (var key = baseKey.OpenSubKey(path))
+                        {
+                            return key != null;
+                        }
                     }
                     private static bool IfRegPathWriteValue(RegistryKey baseKey, string regPath, string valueKeyName, int value)
                     {
@@ -112,31 +121,42 @@ namespace FennoNo
                         var msOfficeInstalled_excel = new Lazy<bool>(() => false);
                         var msOfficeInstalled_powerpoint = new Lazy<bool>(() => false);
 
-                        var msOffice = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Office");
-                        if (msOffice is null) return false;
-                        var versions = msOffice.GetSubKeyNames();
-
-                        foreach (var version in versions.Reverse())
+                        using (var msOffice = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Office"))
                         {
-                            if (_versionNumberRegex.IsMatch(version))
+                            if (msOffice is null) return false;
+                            var versions = msOffice.GetSubKeyNames();
+
+                            foreach (var version in versions.Reverse())
                             {
-                                var versionKey = msOffice.OpenSubKey(version, false);
-                                if (versionKey != null)
+                                RegistryKey versionKey = null;
+                                try
                                 {
-                                    msOfficeInstalled_word = new Lazy<bool>(() => versionKey.OpenSubKey(@"Word\InstallRoot") != null);
-                                    msOfficeInstalled_excel = new Lazy<bool>(() => versionKey.OpenSubKey(@"Excel\InstallRoot") != null);
-                                    msOfficeInstalled_powerpoint = new Lazy<bool>(() => versionKey.OpenSubKey(@"PowerPoint\InstallRoot") != null);
+                                    if (_versionNumberRegex.IsMatch(version))
+                                    {
+                                        versionKey = msOffice.OpenSubKey(version, false);
+                                        if (versionKey != null)
+                                        {
+                                            var currentKey = versionKey;
+                                            msOfficeInstalled_word = new Lazy<bool>(() => HasSubKey(currentKey, @"Word\InstallRoot"));
+                                            msOfficeInstalled_excel = new Lazy<bool>(() => HasSubKey(currentKey, @"Excel\InstallRoot"));
+                                            msOfficeInstalled_powerpoint = new Lazy<bool>(() => HasSubKey(currentKey, @"PowerPoint\InstallRoot"));
+                                        }
+                                    }
+
+                                    if ((parts.HasFlag(MsOfficeInstalledPart.msWord) ? msOfficeInstalled_word.Value :
+                                        parts.HasFlag(MsOfficeInstalledPart.msExcel) ? msOfficeInstalled_excel.Value :
+                                        parts.HasFlag(MsOfficeInstalledPart.msPowerPoint) ? msOfficeInstalled_powerpoint.Value :
+                                            true))
+                                        return true;
+                                }
+                                finally
+                                {
+                                    versionKey?.Dispose();
                                 }
                             }
 
-                            if ((parts.HasFlag(MsOfficeInstalledPart.msWord) ? msOfficeInstalled_word.Value :
-                                parts.HasFlag(MsOfficeInstalledPart.msExcel) ? msOfficeInstalled_excel.Value :
-                                parts.HasFlag(MsOfficeInstalledPart.msPowerPoint) ? msOfficeInstalled_powerpoint.Value :
-                                    true))
-                                return true;
+                            return false;
                         }
-
-                        return false;
                     }
                     #endregion
                 }
