@@ -138,31 +138,32 @@ namespace FennoNo.PlugIn.OfficePlugin
             using (new BlockNetwork(lOfficeExecute))
             {
                 if (!userPoolSemaphore.Wait(timeout))
-                    return;
+                    throw new Exception("No free LibreOffice user profile within given timeout");
 
                 userPool.TryPop(out var userPath);
                 try
                 {
                     startInfo.Arguments = $"\"-env:UserInstallation=file:///{userPath}\" -headless -nofirststartwizard {args}";
 
-                    var process = Process.Start(startInfo);
-
-                    if (timeout == 0) return;
-
-                    timeout = (int)(maxEndTime - DateTime.Now).TotalMilliseconds;
-                    if ((timeout <= 0 && !process.HasExited) || !process.WaitForExit(timeout))
+                    using (var process = Process.Start(startInfo))
                     {
-                        try
+                        if (timeout == 0) return;
+
+                        timeout = (int)(maxEndTime - DateTime.Now).TotalMilliseconds;
+                        if ((timeout <= 0 && !process.HasExited) || !process.WaitForExit(timeout))
                         {
-                            process.Kill();
-                            process.WaitForExit();
-                            process.Dispose();
+                            try
+                            {
+                                process.Kill();
+                                process.WaitForExit();
+                                process.Dispose();
+                            }
+                            catch (Exception)
+                            {
+                                Log(cfg, $"Libre office conversion exception: ", fennono.Log.ELogRecordType.Error);
+                            }
+                            throw new Exception("Conversion did not proceed in given timeout");
                         }
-                        catch (Exception)
-                        {
-                            Log(cfg, $"Libre office conversion exception: ", fennono.Log.ELogRecordType.Error);
-                        }
-                        throw new Exception("Conversion did not proceed in given timeout");
                     }
                 }
                 finally
@@ -195,7 +196,6 @@ namespace FennoNo.PlugIn.OfficePlugin
 
         private static RegistryKey RegistryKeyOpenLibreKey()
         {
-            IsInstalled = false;
             var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\LibreOffice\UNO\InstallPath", false);
             key = key ??
             RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32)
