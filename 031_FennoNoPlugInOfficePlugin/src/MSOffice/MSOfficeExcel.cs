@@ -242,6 +242,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                             processControl.ReleaseSemaphore();
                             processControl.KillByPids();
                             processControl.Dispose();
+                            processControl = null;
                         }
                     }
                 }
