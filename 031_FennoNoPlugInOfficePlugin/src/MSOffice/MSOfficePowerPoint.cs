@@ -15,7 +15,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
         public const string WinWordProcessName = "POWERPNT.EXE";
         public const int SimultaneouseProcessesLimit = 10;
 		
-		public static string[] SupportedExtensions = { "ppt", "pptx", "pptm", "xps", "potx", "potm", "pot", "ppsm", "pps", "ppsx", "ppam", "ppa", "thmx", "xml", "gif", "jpg", "png", "tif", "bmp", "rft", "odp" };
+		public static string[] SupportedExtensions = { "ppt", "pptx", "pptm", "xps", "potx", "potm", "pot", "ppsm", "pps", "ppsx", "ppam", "ppa", "thmx", "xml", "gif", "jpg", "png", "tif", "bmp", "rtf", "odp" };
         public static string[] MainOfficeExtension = { "ppt", "pptx", "pptm", "xps", "potx", "potm", "pot", "ppsm", "pps", "ppsx", "ppam", "ppa", "gif", "jpg", "png", "tif", "bmp" };
         private static readonly object _extensionsSetLocker = new object();
         private static HashSet<string> _extensionsSetCache;
