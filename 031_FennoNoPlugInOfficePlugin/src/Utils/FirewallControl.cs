@@ -14,6 +14,7 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
 
             public BlockNetwork(string applicationPath)
             {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(FirewallControl).TypeHandle);
                 rule = new FirewallWASRule(BaseRuleName + Guid.NewGuid().ToString(), FirewallAction.Block, FirewallDirection.Outbound, FirewallProfiles.Domain | FirewallProfiles.Private | FirewallProfiles.Public)
                 {
                     ApplicationName = applicationPath
