@@ -5,6 +5,7 @@
  * and runs the callback.
  */
 using System;
+using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -36,14 +37,15 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
         {
             using (var mutex = GetPrintMutex(millisecondsTimeout))
             {
-                // The callback runs even when the wait times out and the mutex is not owned.
+                // The callback runs only when the mutex is owned; a timed-out wait throws.
                 bool acquired = mutex.WaitOne(millisecondsTimeout);
+                if (!acquired) throw new TimeoutException("Timed out waiting for the printer mutex");
                 try
                 {
                     var printerSettings = new PrinterSettings();
                     // A new PrinterSettings reports the current default printer, so the system
                     // call is skipped when it already matches.
-                    if (printerSettings.PrinterName != printerName) SetDefaultPrinter(printerName);
+                    if (printerSettings.PrinterName != printerName && !SetDefaultPrinter(printerName)) throw new Win32Exception(Marshal.GetLastWin32Error());
                     callBack();
                 }
                 finally
