@@ -304,11 +304,11 @@ namespace FennoNo.PlugIn.OfficePlugin.Utils
         {
 
             // GetProcessById throws when no process has this id; KillByPids catches that.
-            Process process = Process.GetProcessById(id);
+            using (Process process = Process.GetProcessById(id))
             if (process != null)
             {
-                // Gives the process up to 5 s to exit on its own before Kill.
-                process.WaitForExit(5000);
+                // Gives the process up to millisecondsTimeOut to exit on its own before Kill.
+                process.WaitForExit(millisecondsTimeOut);
                 process.Kill();
             }
         }
