@@ -17,6 +17,9 @@ namespace RenveTo
         {
             try
             {
+                Tuple<int, string> tMapped;
+                if (FullMap.TryGetValue(statusId, out tMapped)) return tMapped;
+
                 //Lets order by probability
                 if (statusId.Substring(0, 3) == "102") return new Tuple <int,string> (1104, "Toner low.");
 
