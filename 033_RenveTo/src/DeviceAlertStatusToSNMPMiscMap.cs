@@ -17,6 +17,9 @@ namespace RenveTo
         {
             try
             {
+                Tuple<int, int, int, int> tExact;
+                if (FullMap.TryGetValue(statusId, out tExact)) return tExact;
+
                 //Lets order by probability
                 if (statusId.Substring(0, 3) == "102") return new Tuple<int, int, int, int>(5, 4, 11, -1);
 
