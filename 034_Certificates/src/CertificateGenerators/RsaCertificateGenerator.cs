@@ -5,7 +5,7 @@ namespace Certificates.CertificateGenerators;
 
 internal class RsaCertificateGenerator : CertificateGenerator
 {
-    protected override int DefaultKeyLenght => 1024;
+    protected override int DefaultKeyLenght => 2048;
 
     protected override IAsymmetricCipherKeyPairGenerator CreateKeyPairGenerator()
          => new RsaKeyPairGenerator();
