@@ -93,10 +93,10 @@ public static class BouncyCastleCertificatesExtensions
 
         generator.AddExtendedKeyUsage(bcRequest.ExtendedKeyUsages);
 
-        var asf = new Asn1SignatureFactory(bcRequest.SignatureAlgorithm, bcRequest.SubjectKeyPair.Private);
+        var asf = new Asn1SignatureFactory(bcRequest.SignatureAlgorithm, bcRequest.IssuerKeyPair.Private);
         var bouncyCert = generator.Generate(asf);
         bouncyCert.CheckValidity(request.StartDate);
-        bouncyCert.Verify(bcRequest.SubjectKeyPair.Public);
+        bouncyCert.Verify(bcRequest.IssuerKeyPair.Public);
 
         return bouncyCert;
     }
@@ -141,7 +141,12 @@ public static class BouncyCastleCertificatesExtensions
     public static Org.BouncyCastle.Math.BigInteger ConvertToBigInteger(this ulong value)
     {
         var bytes = BitConverter.GetBytes(value);
-        return new Org.BouncyCastle.Math.BigInteger(bytes);
+        if (BitConverter.IsLittleEndian)
+        {
+            Array.Reverse(bytes);
+        }
+
+        return new Org.BouncyCastle.Math.BigInteger(1, bytes);
     }
 
     #region Extension Setters (not for public usage)
