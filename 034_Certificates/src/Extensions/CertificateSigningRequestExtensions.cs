@@ -19,9 +19,9 @@ public static class CertificateSigningRequestExtensions
 
         if (removeHeaders)
         {
-            csr = csr.Replace("-----BEGIN CERTIFICATE REQUEST-----\r\n", "")
-                .Replace("-----END CERTIFICATE REQUEST-----\r\n", "")
-                .Replace("\r\n", "");
+            csr = csr.Replace("-----BEGIN CERTIFICATE REQUEST-----", "")
+                .Replace("-----END CERTIFICATE REQUEST-----", "")
+                .Replace("\r", "").Replace("\n", "");
         }
 
         return csr;
