@@ -9,7 +9,7 @@ public static class EnumExtensions
         var result = new List<string>();
         foreach (T optionFlag in Enum.GetValues(typeof(T)))
         {
-            if (flags.HasFlag(optionFlag))
+            if (flags.HasFlag(optionFlag) && (Convert.ToDecimal(optionFlag) != 0 || flags.Equals(optionFlag)))
             {
                 result.Add(optionFlag.ToString());
             }
