@@ -108,8 +108,7 @@ public static class PEMFileExtensions
             }
             else
             {
-                pemWriter.WriteObject(csr, encryptAlgorithm, password.GetPassword(),
-                    BouncyCastleCertificatesExtensions.GetSecureRandom());
+                pemWriter.WriteObject(csr);
             }
         }
     }
