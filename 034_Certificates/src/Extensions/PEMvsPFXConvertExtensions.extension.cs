@@ -32,20 +32,27 @@ namespace Certificates.Extensions
             privateKey = null;
             if (!cert.HasPrivateKey)
                 return false;
-            if (cert.GetRSAPrivateKey() is RSACng rsaCng)
+            using RSA rsaKey = cert.GetRSAPrivateKey();
+            if (rsaKey is RSACng rsaCng)
             {
                 RSAParameters info = rsaCng.ExportParameters(includePrivateParameters: true);
                 privateKey = Certificates.BouncyCastle.DotNetUtilities.GetRsaKeyPair(info);
                 return true;
             }
-            else if (cert.GetRSAPrivateKey() is RSACryptoServiceProvider rsa)
+            else if (rsaKey is RSACryptoServiceProvider rsa)
             {
                 RSAParameters info = rsa.ExportParameters(includePrivateParameters: true);
                 privateKey = Certificates.BouncyCastle.DotNetUtilities.GetRsaKeyPair(info);
                 return true;
             }
+            else if (rsaKey != null)
+            {
+                RSAParameters info = rsaKey.ExportParameters(includePrivateParameters: true);
+                privateKey = Certificates.BouncyCastle.DotNetUtilities.GetRsaKeyPair(info);
+                return true;
+            }
             else
-                throw new System.NotSupportedException(cert.GetRSAPrivateKey()?.GetType().FullName);
+                return false;
         }
 
 
