@@ -114,7 +114,7 @@ namespace Certificates.Extensions
             parameters.AddStore(X509StoreFactory.Create("Certificate/Collection", @params));
 
             var result = builder.Build(parameters);
-            var anchor = anchors.OfType<TrustAnchor>().SingleOrDefault();
+            var anchor = result.TrustAnchor;
             var retval = new List<X509Certificate>();
             retval.AddRange(result.CertPath.Certificates.Cast<X509Certificate>());
             if (anchor != null)
@@ -125,11 +125,11 @@ namespace Certificates.Extensions
 
         public static void StorePFX(this X509Certificate bCert, string file, AsymmetricKeyParameter privateKey, ICollection<X509Certificate> bChain, IPasswordFinder password)
         {
+            var bytes = GeneratePkcs12(bCert, privateKey, bChain, password);
             if (File.Exists(file))
                 File.Delete(file);
             using var fs = new FileStream(file, FileMode.CreateNew);
 
-            var bytes = GeneratePkcs12(bCert, privateKey, bChain, password);
             fs.Write(bytes, 0, bytes.Length);
         }
     }
