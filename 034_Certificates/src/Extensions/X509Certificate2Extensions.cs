@@ -23,12 +23,12 @@ namespace Certificates.Extensions
         {
             RSA csp = c.GetRSAPrivateKey();
             byte[] data = SHA1.HashData(Encoding.UTF8.GetBytes(text));
-            return csp.SignData(data, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
+            return csp.SignHash(data, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
         }
         public static bool VerifySHA1(this X509Certificate2 c, string text, byte[] signedData)
         {
-            byte[] data = c.SignSHA1(text);
-            return data.SequenceEqual(signedData);
+            RSA rsa = c.GetRSAPublicKey();
+            return rsa.VerifyData(Encoding.UTF8.GetBytes(text), signedData, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
         }
         public static string[] GetAlternativeNames(this X509Certificate2 c)
         {
