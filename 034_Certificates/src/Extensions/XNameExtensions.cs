@@ -6,7 +6,8 @@ namespace Certificates.Extensions
     {
         public static string GetCN(this X509Name xName)
         {
-            return xName.GetValueList(X509Name.CN)[0].ToString();
+            var values = xName.GetValueList(X509Name.CN);
+            return values.Count > 0 ? values[0].ToString() : string.Empty;
         }
     }
 }
