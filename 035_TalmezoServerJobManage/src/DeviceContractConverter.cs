@@ -215,8 +215,9 @@ namespace Talmezo.Server.JobManage
                     jobinfo.expiration_date.day = DateTime.Now.Day;
                     jobinfo.expiration_date.hour = DateTime.Now.Hour;
                     jobinfo.expiration_date.minute = DateTime.Now.Minute;
-                    jobinfo.expiration_date.month = DateTime.Now.Month;
+                    jobinfo.expiration_date.month = DateTime.Now.Month - 1;
                     jobinfo.expiration_date.second = DateTime.Now.Second;
+                    // a job without expiry time is shown as expiring a year from now
                     jobinfo.expiration_date.year = DateTime.Now.Year - 1899;
                     jobinfo.expiration_date.wday = Convertwday(DateTime.Now.DayOfWeek);
                     jobinfo.expiration_date.yday = DateTime.Now.DayOfYear - 1;
