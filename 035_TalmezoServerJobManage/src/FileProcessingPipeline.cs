@@ -177,27 +177,37 @@
          {
              String targetFilePath = origFilePath + ".target";
              File.Move(origFilePath, targetFilePath);
-             FileStream inStream = new FileStream(targetFilePath, FileMode.Open);
+             try
+             {
+                 using (FileStream inStream = new FileStream(targetFilePath, FileMode.Open))
+                 using (FileStream outStream = new FileStream(origFilePath, FileMode.Create))
+                 using (Stream zStream = new ZlibStream(outStream, CompressionMode.Compress))
+                 {
+                     byte[] buffer = new byte[65536];
+                     int bytesRead;
+                     while ((bytesRead = inStream.Read(buffer, 0, buffer.Length)) > 0) {
+                         Console.WriteLine(bytesRead);
+                         zStream.Write(buffer, 0, bytesRead);
+                         zStream.Flush();
+                     }
  
-             FileStream outStream = new FileStream(origFilePath, FileMode.Create);
-             Stream zStream = new ZlibStream(outStream, CompressionMode.Compress);
- 
-             byte[] buffer = new byte[65536];
-             int bytesRead;
-             while ((bytesRead = inStream.Read(buffer, 0, buffer.Length)) > 0) {
-                 Console.WriteLine(bytesRead);
-                 zStream.Write(buffer, 0, bytesRead);
-                 zStream.Flush();
+                     // The zlib stream is closed first so that its final block and checksum are written
+                     // before the files are released and the source is deleted.
+                     zStream.Close();
+                     inStream.Close();
+                     outStream.Close();
+                 }
+             }
+             catch
+             {
+                 if (File.Exists(origFilePath))
+                     File.Delete(origFilePath);
+                 File.Move(targetFilePath, origFilePath);
+                 throw;
              }
  
-             // The zlib stream is closed first so that its final block and checksum are written
-             // before the files are released and the source is deleted.
-             zStream.Close();
-             inStream.Close();
-             outStream.Close();
- 
-             // Reached only when compression completed; an exception above leaves the uncompressed
-             // source under the .target name.
+             // Reached only when compression completed; an exception above puts the uncompressed
+             // source back at the original path.
              File.Delete(targetFilePath);
          }
      }
