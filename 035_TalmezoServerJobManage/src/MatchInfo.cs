@@ -98,15 +98,15 @@
                  {
                      // Past the window the pending span is given up. For REPLACE and REMOVE,
                      // FalseMatchingBytes was cleared when the begin pattern completed, so this
-                     // returns 0. For ADD the list is swapped for AddMatchingBytes, so the caller
+                     // returns 0. For ADD the list is replaced by a copy of AddMatchingBytes, so the caller
                      // gets back the begin bytes and every byte since.
                      if (this.BYTES_COUNT > MatchInfo.BYTES_MATCH_WINDOW)
                      {
                          if (this.AddMatchingBytes.Count > this.FalseMatchingBytes.Count)
                          {
-                             // From here both fields refer to one list, so Reset clears them
-                             // together and later ADD bytes appear in both.
-                             this.FalseMatchingBytes = this.AddMatchingBytes;
+                             // FalseMatchingBytes gets its own copy, so the two lists stay
+                             // separate.
+                             this.FalseMatchingBytes = new List<byte>(this.AddMatchingBytes);
                          }
                          return this.FalseMatchingBytes.Count;
                      }
@@ -162,10 +162,15 @@
                          this.AddMatchingBytes.Add(p);
                      }
                      // A broken end pattern restarts the end search but stays inside the span, so
-                     // no held bytes are returned. The mismatching byte is not retried as a first
+                     // no held bytes are returned. The mismatching byte is retried as a first
                      // end byte.
                      this.EndMatchingPosition = 0;
                      this.EndMatchState = MatchState.NONE;
+                     if (this.EndMatchingBytes[0] == p)
+                     {
+                         this.EndMatchingPosition = 1;
+                         this.EndMatchState = MatchState.MATCHING;
+                     }
                      return -1;
                  }
              }
