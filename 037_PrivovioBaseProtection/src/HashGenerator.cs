@@ -61,7 +61,7 @@ namespace Privovio.Base.Protection
                 return false;
             }
 
-            return System.Text.RegularExpressions.Regex.IsMatch(hash, "[0-9a-fA-F]{32}");
+            return System.Text.RegularExpressions.Regex.IsMatch(hash, @"\A[0-9a-fA-F]{32}\z");
         }
     }
     
@@ -76,7 +76,7 @@ namespace Privovio.Base.Protection
                 return false;
             }
 
-            return System.Text.RegularExpressions.Regex.IsMatch(hash, "[0-9a-fA-F]{40}");
+            return System.Text.RegularExpressions.Regex.IsMatch(hash, @"\A[0-9a-fA-F]{40}\z");
         }
     }
     
