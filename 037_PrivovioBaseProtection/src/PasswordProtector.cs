@@ -35,20 +35,24 @@ namespace Privovio.Base.Protection
         {
             try
             {
-                SymmetricAlgorithm mCryptAlg = DES.Create();
-                Rfc2898DeriveBytes mPdb = new Rfc2898DeriveBytes(pwd, pwdSalt);
-                mCryptAlg.KeySize = keylen;
-                mCryptAlg.Key = mPdb.GetBytes(keylen >> 3);
+                using (SymmetricAlgorithm mCryptAlg = DES.Create())
+                using (Rfc2898DeriveBytes mPdb = new Rfc2898DeriveBytes(pwd, pwdSalt))
+                using (Rfc2898DeriveBytes mIvPdb = new Rfc2898DeriveBytes(pwd, IVsalt))
+                {
+                    mCryptAlg.KeySize = keylen;
+                    mCryptAlg.Key = mPdb.GetBytes(keylen >> 3);
 
-                mCryptAlg.Mode = System.Security.Cryptography.CipherMode.CBC;
-                mCryptAlg.BlockSize = keylen;
-                mPdb = new Rfc2898DeriveBytes(pwd, IVsalt);
-                mCryptAlg.IV = mPdb.GetBytes(keylen >> 3);
-                ICryptoTransform mEncryptor = mCryptAlg.CreateEncryptor();
-                byte[] mByteArray = mEncryptor.TransformFinalBlock(source, 0, source.Length);
-                mCryptAlg.Clear();
+                    mCryptAlg.Mode = System.Security.Cryptography.CipherMode.CBC;
+                    mCryptAlg.BlockSize = keylen;
+                    mCryptAlg.IV = mIvPdb.GetBytes(keylen >> 3);
+                    using (ICryptoTransform mEncryptor = mCryptAlg.CreateEncryptor())
+                    {
+                        byte[] mByteArray = mEncryptor.TransformFinalBlock(source, 0, source.Length);
+                        mCryptAlg.Clear();
 
-                return mByteArray;
+                        return mByteArray;
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -74,20 +78,24 @@ namespace Privovio.Base.Protection
         {
             try
             {
-                SymmetricAlgorithm mCryptAlg = DES.Create();
-                Rfc2898DeriveBytes mPdb = new Rfc2898DeriveBytes(pwd, pwdSalt);
-                mCryptAlg.KeySize = keylen;
-                mCryptAlg.BlockSize = keylen;
-                mCryptAlg.Key = mPdb.GetBytes(keylen >> 3);
+                using (SymmetricAlgorithm mCryptAlg = DES.Create())
+                using (Rfc2898DeriveBytes mPdb = new Rfc2898DeriveBytes(pwd, pwdSalt))
+                using (Rfc2898DeriveBytes mIvPdb = new Rfc2898DeriveBytes(pwd, IVsalt))
+                {
+                    mCryptAlg.KeySize = keylen;
+                    mCryptAlg.BlockSize = keylen;
+                    mCryptAlg.Key = mPdb.GetBytes(keylen >> 3);
 
-                mCryptAlg.Mode = System.Security.Cryptography.CipherMode.CBC;
-                mPdb = new Rfc2898DeriveBytes(pwd, IVsalt);
-                mCryptAlg.IV = mPdb.GetBytes(keylen >> 3);
-                ICryptoTransform mDecryptor = mCryptAlg.CreateDecryptor();
-                byte[] mByteArray = mDecryptor.TransformFinalBlock(inbuf, 0, inbuf.Length);
-                mCryptAlg.Clear();
+                    mCryptAlg.Mode = System.Security.Cryptography.CipherMode.CBC;
+                    mCryptAlg.IV = mIvPdb.GetBytes(keylen >> 3);
+                    using (ICryptoTransform mDecryptor = mCryptAlg.CreateDecryptor())
+                    {
+                        byte[] mByteArray = mDecryptor.TransformFinalBlock(inbuf, 0, inbuf.Length);
+                        mCryptAlg.Clear();
 
-                return mByteArray;
+                        return mByteArray;
+                    }
+                }
             }
             catch (Exception ex)
             {
