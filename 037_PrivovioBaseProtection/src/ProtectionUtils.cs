@@ -103,7 +103,7 @@ namespace Privovio.Base.Protection
         }
         public string GetPublicKey(X509Certificate2 certificate)
         {
-            string s = certificate.PrivateKey.ToXmlString(false);
+            string s = certificate.PublicKey.Key.ToXmlString(false);
             XDocument doc = XDocument.Parse(s);
             var config = from m in doc.Elements("RSAKeyValue").Elements("Modulus")
                 select m.Value;
