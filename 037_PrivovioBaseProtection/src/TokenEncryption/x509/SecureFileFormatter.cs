@@ -90,8 +90,8 @@ namespace Privovio.Base.Protection.TokenEncryption.x509
                     outStream.Write(BitConverter.GetBytes(inStream.Length), 0, 8);//file length
 
                     outStream.Write(IV, 0, 16);
-                    SymmetricAlgorithm provider = new AesCryptoServiceProvider();
-                    ICryptoTransform transform = provider.CreateEncryptor(key, IV);
+                    using (SymmetricAlgorithm provider = new AesCryptoServiceProvider())
+                    using (ICryptoTransform transform = provider.CreateEncryptor(key, IV))
                     using (CryptoStream cryptoStream = new CryptoStream(outStream, transform, CryptoStreamMode.Write))
                     {  
                         int read = 0;
@@ -132,21 +132,26 @@ namespace Privovio.Base.Protection.TokenEncryption.x509
 
                     outStream.SetLength(len);
 
-                    SymmetricAlgorithm algo = new AesCryptoServiceProvider();
-                    ICryptoTransform transform = algo.CreateDecryptor(key, IV);
+                    using (SymmetricAlgorithm algo = new AesCryptoServiceProvider())
+                    using (ICryptoTransform transform = algo.CreateDecryptor(key, IV))
                     using (CryptoStream cryptoStream = new CryptoStream(outStream, transform, CryptoStreamMode.Write))
                     {
                         int read = 0;
 
                         byte[] buffer = m_chunkData.Take();
-                        while ((read = inStream.Read(buffer, 0, m_chunkSize)) > 0)
+                        try
                         {
-                            cryptoStream.Write(buffer, 0, read);
+                            while ((read = inStream.Read(buffer, 0, m_chunkSize)) > 0)
+                            {
+                                cryptoStream.Write(buffer, 0, read);
+                            }
+                            cryptoStream.FlushFinalBlock();
                         }
-                        cryptoStream.FlushFinalBlock();
-
-                        var t = Task.Factory.StartNew(state => { m_chunkData.Add((byte[])state); }, buffer);
-                        t.ContinueWith(task => task.Dispose());
+                        finally
+                        {
+                            var t = Task.Factory.StartNew(state => { m_chunkData.Add((byte[])state); }, buffer);
+                            t.ContinueWith(task => task.Dispose());
+                        }
 
                     }
                     inStream.Close();
