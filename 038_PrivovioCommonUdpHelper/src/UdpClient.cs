@@ -123,6 +123,7 @@ namespace Privovio.Common.UdpHelper
             catch (Exception ex)
             {
                 if (log.IsDebugEnabled) log.Debug(ex);
+                throw;
             }
         }
     }
