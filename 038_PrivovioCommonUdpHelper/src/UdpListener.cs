@@ -137,6 +137,7 @@ namespace Privovio.Common.UdpHelper
                 catch (Exception ex)
                 {
                     if (log.IsDebugEnabled) log.Debug("UdpListener.Listen: ", ex);
+                    throw;
                 }
                 finally
                 {
