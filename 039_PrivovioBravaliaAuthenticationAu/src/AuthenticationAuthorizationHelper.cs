@@ -50,7 +50,8 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationHelper
                 service = null;
 
                 return new LoginResponse(response);
-            } catch (Exception) {
+            } catch (Exception ex) {
+                log.Error("Login failed", ex);
                 
             }
             return null;
