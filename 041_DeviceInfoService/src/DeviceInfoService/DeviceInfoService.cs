@@ -99,8 +99,9 @@ namespace DeviceInfoService
 					return device_identification_informationResponse.information.unique_information;
 				}
 			}
-			catch (Exception)
+			catch (Exception arg)
 			{
+				DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetDeviceIdentification:", arg);
 			}
 			}
 			return null;
