@@ -127,36 +127,40 @@ namespace FennoNo.PlugIn.KissConnector
                     PluginAPI.Log("Sending XML Metadata file:" + itJob.PathFile, Log.ELogRecordType.Debug);
                     foreach (string pdfFile in jobMetadataDescription.Files)
                     {
+                        if (itJob.SentFiles.Contains(pdfFile))
+                        {
+                            nPdfFilesSended++;
+                            continue;
+                        }
                         try
                         {
                             if (KissService.SendImageLog(jobMetadataDescription.DeviceJobParams, Path.GetDirectoryName(itJob.PathFile) + Path.DirectorySeparatorChar + pdfFile))
                             {
                                 PluginAPI.Log(new DirectoryInfo(itJob.PathFile).Parent.Name + Path.DirectorySeparatorChar + Path.GetFileName(itJob.PathFile) + ": the job has been sent successfully.  PDF filename: " + pdfFile);
                                 nPdfFilesSended++;
+                                itJob.SentFiles.Add(pdfFile);
                             }
                             else
                             {
-                                itJob.TimetoProcess = DateTime.Now;
-                                lock (KissConnector.LockObj)
-                                {
-                                    KissConnector.FileToProcess.Enqueue(itJob);
-                                }
                                 PluginAPI.Log(new DirectoryInfo(itJob.PathFile).Parent.Name + Path.DirectorySeparatorChar + Path.GetFileName(itJob.PathFile) + ": error while sending the job. PDF filename: " + pdfFile, Log.ELogRecordType.Error);
                             }
                         }
                         catch (Exception ex)
                         {
-                            itJob.TimetoProcess = DateTime.Now;
-                            lock (KissConnector.LockObj)
-                            {
-                                KissConnector.FileToProcess.Enqueue(itJob);
-                            }
                             PluginAPI.Log(new DirectoryInfo(itJob.PathFile).Parent.Name + Path.DirectorySeparatorChar + Path.GetFileName(itJob.PathFile) + ": error while sending the job. PDF filename: " + pdfFile + ", details: " + ex, Log.ELogRecordType.Error);
                         }
                     }
                     if (nPdfFilesSended == nPdfFiles)
                     {
                         DeleteJob(itJob.PathFile, jobMetadataDescription.Files);
+                    }
+                    else
+                    {
+                        itJob.TimetoProcess = DateTime.Now;
+                        lock (KissConnector.LockObj)
+                        {
+                            KissConnector.FileToProcess.Enqueue(itJob);
+                        }
                     }
                 }
             }
