@@ -81,7 +81,7 @@ namespace FennoNo.PlugIn.KissConnector
                     }
                     else
                     {
-                    	WaitHandle.WaitAny(SendJobsEventsHandle, (int) Math.Ceiling((DateTime.Now - itemToProcess.TimetoProcess).TotalMilliseconds));
+                    	WaitHandle.WaitAny(SendJobsEventsHandle, Math.Max(0, (int) Math.Ceiling(2000.0 - (DateTime.Now - itemToProcess.TimetoProcess).TotalMilliseconds)));
                         continue; // the peeked item is still queued
                     }
                 }
