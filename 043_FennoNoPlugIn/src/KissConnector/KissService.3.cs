@@ -155,22 +155,26 @@ namespace FennoNo.PlugIn.KissConnector
                 }
                 else
                 {
-                    receiveInformationCount = deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.Count;
+                    receiveInformationCount = deserializedJobParams.deviceJobParams.store_job_log.detail.receive_information.Count;
                 }
 
                 Destination_information[] destinationInformation = new Destination_information[receiveInformationCount];
 
                     i = 0;
 
-                if (receiveInformationCount == 1)
+                while (i < receiveInformationCount)
                 {
-                    destinationInformation[i].AddressKind = (string)deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.address_kind;
-                    destinationInformation[i].Destination = (string)deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.destination;
-                    destinationInformation[i].DestinationResult = (string)deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.destination_result;
-                    destinationInformation[i].FaxPortKind = (string)deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.fax_port_kind;
-                    destinationInformation[i].IfaxSendingMode = (string)deserializedJobParams.deviceJobParams.store_job_log.detail.destination_information.ifax_sending_mode;
+                    dynamic receiveInformationItem = deserializedJobParams.deviceJobParams.store_job_log.detail.receive_information.Count == null
+                        ? deserializedJobParams.deviceJobParams.store_job_log.detail.receive_information
+                        : deserializedJobParams.deviceJobParams.store_job_log.detail.receive_information[i];
 
-                    receiveJobLog = string.Format(receive_information, SecurityElement.Escape(destinationInformation[i].Destination), SecurityElement.Escape(destinationInformation[i].AddressKind));
+                    destinationInformation[i].AddressKind = (string)receiveInformationItem.address_kind;
+                    destinationInformation[i].Destination = (string)receiveInformationItem.destination;
+                    destinationInformation[i].DestinationResult = (string)receiveInformationItem.destination_result;
+                    destinationInformation[i].FaxPortKind = (string)receiveInformationItem.fax_port_kind;
+                    destinationInformation[i].IfaxSendingMode = (string)receiveInformationItem.ifax_sending_mode;
+
+                    receiveJobLog += string.Format(receive_information, SecurityElement.Escape(destinationInformation[i].Destination), SecurityElement.Escape(destinationInformation[i].AddressKind));
 
                     if (destinationInformation[i].DestinationResult != null)
                     {
@@ -188,6 +192,7 @@ namespace FennoNo.PlugIn.KissConnector
                     }
 
                     receiveJobLog += "</kdclog:receive_information>";
+                    i++;
                 }
             }
             else
@@ -199,7 +204,7 @@ namespace FennoNo.PlugIn.KissConnector
             string accountName = (string)deserializedJobParams.deviceJobParams.store_job_log.common.account_name;
             string accountCode = (string)deserializedJobParams.deviceJobParams.store_job_log.common.account_code;
             string unixTimestampCOMMON = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_kind;
-            string domainName = (string)deserializedJobParams.deviceJobParams.store_job_log.common.domian_name;
+            string domainName = (string)(deserializedJobParams.deviceJobParams.store_job_log.common.domain_name ?? deserializedJobParams.deviceJobParams.store_job_log.common.domian_name);
             long timesatmpEndTime = (long)deserializedJobParams.deviceJobParams.store_job_log.common.end_time;
             string unixTimestampDESTINATION = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_name;
             string jobReferenceId = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_reference_id;
