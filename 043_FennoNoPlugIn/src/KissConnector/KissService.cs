@@ -105,7 +105,7 @@ namespace FennoNo.PlugIn.KissConnector
             string JOB_NAME = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.job_name;
             string USER_NAME = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.user_name;
             string LOGIN_ID = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.login_id;
-            string DOMAIN_NAME = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.domian_name;
+            string DOMAIN_NAME = (string)(jSON_device_job_params.deviceJobParams.print_job_log.common.domain_name ?? jSON_device_job_params.deviceJobParams.print_job_log.common.domian_name);
             string JOB_REFERENCE_ID = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.job_reference_id;
             string JOB_RESULT_DETAIL = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.job_result_detail;
 
