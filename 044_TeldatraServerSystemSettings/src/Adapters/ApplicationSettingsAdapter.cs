@@ -32,7 +32,7 @@ namespace Teldatra.Server.SystemSettings.Adapters
 
         public bool SetValue(string keyName, string value)
         {
-            if (_instance.SettingsKey.Contains(keyName))
+            if (_instance.Properties[keyName] != null)
             {
                 _instance[keyName] = value;
                 return true;
