@@ -14,6 +14,11 @@ namespace Teldatra.Server.SystemSettings.Adapters
 
         private void LoadConfig()
         {
+            if (_data == null)
+            {
+                _data = Configuration.Property;
+                return;
+            }
             _data.Load(Path.Combine(Configuration.DataDirectory, _configName));
         }
 
