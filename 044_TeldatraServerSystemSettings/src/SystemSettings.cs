@@ -203,8 +203,8 @@ namespace Teldatra.Server.SystemSettings
             {
                 // Sets up a TCP client using the mail server host and port; a connected
                 // client means the mail server is reachable.
-                var tcpClient = new TcpClient(Hostname, Port);
-                ok = tcpClient.Connected ? true : false;
+                using (var tcpClient = new TcpClient(Hostname, Port))
+                    ok = tcpClient.Connected ? true : false;
             }
             catch (Exception exception)
             {
