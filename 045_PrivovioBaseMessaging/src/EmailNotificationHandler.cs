@@ -1,7 +1,7 @@
 /*
  * Sends a notification as SMTP e-mail, using the server, port, sender and optional credentials
- * from a static settings dictionary. Handle checks the settings, builds a MailMessage into an
- * instance field, then starts a new thread that runs SendMail. SendMail configures an SmtpClient,
+ * from a static settings dictionary. Handle checks the settings, builds a MailMessage, then starts
+ * a new thread that puts it into an instance field and runs SendMail. SendMail configures an SmtpClient,
  * sends the message, retries once with SSL if the send fails, and then disposes the message.
  * Because delivery runs on its own thread, send errors are only logged and never reach the caller
  * of Handle.
@@ -38,7 +38,7 @@ namespace Privovio.Base.Messaging
 
         /// <summary>
         /// Runs on the thread started by Handle and reads the message from the mail field, which
-        /// Handle sets just before starting it.
+        /// that thread sets under sendLock just before calling it.
         /// </summary>
         private void SendMail()
         {
@@ -50,9 +50,19 @@ namespace Privovio.Base.Messaging
             using (SmtpClient client = new SmtpClient())
             {
                 client.Host = settings[Const.KEY_MAIL_SERVER_ADDRESS];
-                // The port setting must be a decimal integer string such as "25", because
-                // int.Parse throws on anything else.
-                client.Port = int.Parse(settings[Const.KEY_MAIL_SERVER_PORT]);
+                // The port setting must be a decimal integer string such as "25"; anything
+                // else is logged and the message is not sent.
+                int port;
+                if (!int.TryParse(settings[Const.KEY_MAIL_SERVER_PORT], out port))
+                {
+                    logger.Error("Invalid mail server port: " + settings[Const.KEY_MAIL_SERVER_PORT]);
+                    if (mail != null)
+                    {
+                        mail.Dispose();
+                    }
+                    return;
+                }
+                client.Port = port;
                 try
                 {
                     // A non-empty user name switches to explicit credentials; an empty one uses
@@ -172,7 +182,7 @@ namespace Privovio.Base.Messaging
 
                     // The sender address and display name come from the settings, and UTF-8 is set
                     // for both the subject and the body.
-                    this.mail = new MailMessage()
+                    MailMessage mail = new MailMessage()
                     {
                         From = new MailAddress(settings[Const.KEY_MAIL_SERVER_SENDER_EMIAL], settings[Const.KEY_MAIL_SERVER_SENDER_NAME]),
                         Subject = detail.Subject,
@@ -184,11 +194,11 @@ namespace Privovio.Base.Messaging
                     if (logger.IsInfoEnabled)
                     {
                         logger.Info("MailMessage properties:");
-                        logger.Info("Address: " + this.mail.From.Address);
-                        logger.Info("DisplayName: " + this.mail.From.DisplayName);
-                        logger.Info("Subject: " + this.mail.Subject);
+                        logger.Info("Address: " + mail.From.Address);
+                        logger.Info("DisplayName: " + mail.From.DisplayName);
+                        logger.Info("Subject: " + mail.Subject);
                         logger.Info("Body:");
-                        logger.Info(this.mail.Body);
+                        logger.Info(mail.Body);
                     }
 
                     string mailTo = string.Empty;
@@ -196,18 +206,25 @@ namespace Privovio.Base.Messaging
                     // for the log line.
                     foreach (string address in detail.Target)
                     {
-                        this.mail.To.Add(address);
+                        mail.To.Add(address);
                         mailTo += address + "; ";
                     }
                     // Asks the server for a delivery status notification only when delivery fails.
-                    this.mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
+                    mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
                     if (logger.IsErrorEnabled)
                     {
                         logger.Info("To: " + mailTo);
                     }
                     // Sending on a separate thread keeps Handle from blocking for up to the client
                     // timeout, or twice that with the SSL retry.
-                    Thread sending = new Thread(new ThreadStart(SendMail));
+                    Thread sending = new Thread(() =>
+                    {
+                        lock (sendLock)
+                        {
+                            this.mail = mail;
+                            SendMail();
+                        }
+                    });
 
                     sending.Start();
                 }
@@ -230,9 +247,11 @@ namespace Privovio.Base.Messaging
         /// </summary>
         public static Dictionary<string, string> settings;
         /// <summary>
-        /// Built by Handle, then read and disposed by SendMail on the sending thread.
+        /// Set on the sending thread from the message built by Handle, then read and disposed by
+        /// SendMail on that thread.
         /// </summary>
         private MailMessage mail;
+        private readonly object sendLock = new object();
         private readonly ILog logger = LogManager.GetLogger(typeof(NotificationHandler));
     }
 }
