@@ -40,20 +40,23 @@ namespace Privovio.Base.Messaging
                 return;
             }
 
-            // Check to see if the key is existing.
-            ArrayList handlerList;
-            if (handlerMap.ContainsKey(eventType))
+            lock (handlerMap)
             {
-                handlerList = (ArrayList)handlerMap[eventType];
-            }
-            else
-            {
-                handlerList = new ArrayList();
-                handlerMap[eventType] = handlerList;
-            }
+                // Check to see if the key is existing.
+                ArrayList handlerList;
+                if (handlerMap.ContainsKey(eventType))
+                {
+                    handlerList = (ArrayList)handlerMap[eventType];
+                }
+                else
+                {
+                    handlerList = new ArrayList();
+                    handlerMap[eventType] = handlerList;
+                }
 
-            // Handlers run in the order they were added, and duplicates are not filtered.
-            handlerList.Add(handler);
+                // Handlers run in the order they were added, and duplicates are not filtered.
+                handlerList.Add(handler);
+            }
         }
 
         public void RemoveHandler(string eventType, GlobalEventHandler handler)
@@ -64,14 +67,17 @@ namespace Privovio.Base.Messaging
                 return;
             }
 
-            if (handlerMap.ContainsKey(eventType))
+            lock (handlerMap)
             {
-                ArrayList handlerList = (ArrayList)handlerMap[eventType];
-                if (handlerList.Contains(handler))
+                if (handlerMap.ContainsKey(eventType))
                 {
-                    // ArrayList.Remove drops only the first equal delegate, and a list that
-                    // becomes empty stays in the map.
-                    handlerList.Remove(handler);
+                    ArrayList handlerList = (ArrayList)handlerMap[eventType];
+                    if (handlerList.Contains(handler))
+                    {
+                        // ArrayList.Remove drops only the first equal delegate, and a list that
+                        // becomes empty stays in the map.
+                        handlerList.Remove(handler);
+                    }
                 }
             }
         }
@@ -84,9 +90,16 @@ namespace Privovio.Base.Messaging
             }
 
             // Using event notification system.
-            if (handlerMap.ContainsKey(eventType))
+            ArrayList handlerList = null;
+            lock (handlerMap)
             {
-                ArrayList handlerList = (ArrayList)handlerMap[eventType];
+                if (handlerMap.ContainsKey(eventType))
+                {
+                    handlerList = (ArrayList)((ArrayList)handlerMap[eventType]).Clone();
+                }
+            }
+            if (handlerList != null)
+            {
                 foreach (GlobalEventHandler handler in handlerList)
                 {
                     // Each handler gets its own try block, so one failure is logged and the
