@@ -41,14 +41,23 @@ namespace Teldatra.Server.Services.MobileAccess
             //perform auhentication and get the Queue names
             _log.DebugFormat("PolicyManager MobileAccessService loginPost idm {0}", idm);
             FennoNoThriftClient connection = new FennoNoThriftClient();
-            MobileAuthenticateResponse result = connection.MobileAuthenticate(QUARALORConstants.AUTHENTICATION_TYPE_USER, idm.Trim(), password);          
+            MobileAuthenticateResponse result;
+            GetActiveDevicesResponse response = null;
+            try
+            {
+                result = connection.MobileAuthenticate(QUARALORConstants.AUTHENTICATION_TYPE_USER, idm.Trim(), password);
+                if ((null != result) && (result.User_token != null))
+                {
+                    response = connection.GetActiveDevices(result.User_token);
+                }
+            }
+            finally
+            {
+                connection.Close();
+            }
 
             if ((null != result) && (result.User_token != null))
             {
-                GetActiveDevicesResponse response = connection.GetActiveDevices(result.User_token);
-
-                connection.Close();
-
                 ParseForEffectiveQuota(result);
 
                 MobileDataParameters parameters = FillMobileAccessParameter(result, response);
@@ -65,7 +74,7 @@ namespace Teldatra.Server.Services.MobileAccess
                     return josnResult;
                 }
             }
-            else
+            else if (result != null)
             {
                 if (result.Result_code == QUARALORConstants.AUTHENTICATION_RESULTCODE_INVALID_USER_NAME_OR_PASSWORD_ERROR)
                 {
@@ -98,7 +107,7 @@ namespace Teldatra.Server.Services.MobileAccess
                     return QUARALORConstants.AUTHENTICATION_RESULTCODE_INVALID_DEVICE_ERROR;
                 }
             }
-            _log.DebugFormat("PolicyManager MobileAccessService loginPost result Communication Error {0}", result.Result_code);
+            _log.DebugFormat("PolicyManager MobileAccessService loginPost result Communication Error {0}", result?.Result_code);
             throw new Exception("Communication Error");
         }
         
@@ -333,6 +342,7 @@ namespace Teldatra.Server.Services.MobileAccess
             {
                 _log.DebugFormat("Resultcode MobileAcessService.FillMobileAccessParameter.Exception: {0}", e.StackTrace);
                 _log.DebugFormat("Resultcode MobileAcessService.FillMobileAccessParameter.Exception: {0}", e.Message);
+                throw;
             }
             return parameters;
         }
