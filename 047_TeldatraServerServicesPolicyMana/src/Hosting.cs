@@ -34,9 +34,9 @@ namespace Teldatra.Server.Services.PolicyManagerDiscoveryService
                 }
                 catch (Exception ex)
                 {
-                    if (log.IsDebugEnabled)
+                    if (log.IsErrorEnabled)
                     {
-                        log.DebugFormat("DiscoveryService cannot start Thread for ipv4 : {0}", ex.ToString());
+                        log.ErrorFormat("DiscoveryService cannot start Thread for ipv4 : {0}", ex.ToString());
                     }
                 }
             });
@@ -50,9 +50,9 @@ namespace Teldatra.Server.Services.PolicyManagerDiscoveryService
                 }
                 catch (Exception ex)
                 {
-                    if (log.IsDebugEnabled)
+                    if (log.IsErrorEnabled)
                     {
-                        log.DebugFormat("DiscoveryService cannot start Thread for ipv6 : {0}", ex.ToString());
+                        log.ErrorFormat("DiscoveryService cannot start Thread for ipv6 : {0}", ex.ToString());
                     }
                 }
             });
