@@ -184,7 +184,6 @@ namespace FennoNo.EasyConfigLogic.Backup
 					log.Info("Backing-up database \"" + dbConn.DbName + "\" in the remote server in " + backupConfiguration.Destination.MssqlBackupFolder);
 					await fennoNoDbManagement.BackupFennoNoDbAsync(backupConfiguration).ConfigureAwait(continueOnCapturedContext: false);
 				}
-				await BackupFilesExceptFirebirdDatabasesAsync(dbConn, zipPath, backupConfiguration).ConfigureAwait(continueOnCapturedContext: false);
 				await AttachMetadaFileAsync(dbConn, zipPath, backupConfiguration, dbVersion).ConfigureAwait(continueOnCapturedContext: false);
 				StackFrame stackFrame = new StackFrame(0, needFileInfo: true);
 				await FennoNoNewApi.InsertLogAsync(new DatabaseLog(DatabaseLog.LoggerLevel.Info, "Database '" + dbConn.DbName + "' was backed-up", stackFrame, "Database back-up")).ConfigureAwait(continueOnCapturedContext: false);
