@@ -310,12 +310,13 @@ namespace FennoNo.EasyConfigLogic.Database
         /// <returns>byte array of certificate public key</returns>
         private static byte[] GetPrivateKeyByteArray(X509Certificate certificate)
         {
-            var cert = new X509Certificate2(certificate);
+            using var cert = new X509Certificate2(certificate);
             var hasPrivateKey = cert.HasPrivateKey;
             var modulusBase64 = string.Empty;
             if (hasPrivateKey)
             {
-                string certPrivateKeyString = GetPrivateKey(cert).ToXmlString(false);
+                using AsymmetricAlgorithm privateKey = GetPrivateKey(cert);
+                string certPrivateKeyString = privateKey.ToXmlString(false);
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(certPrivateKeyString);
                 XmlNodeList base64BinaryModulus = xmlDoc.GetElementsByTagName("Modulus");
