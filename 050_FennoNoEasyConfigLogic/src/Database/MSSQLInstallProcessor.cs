@@ -58,7 +58,8 @@ public class MSSQLInstallProcessor
     _log.LogInformation(LoggerEvents.DbConfiguration, "Verifing SQL connection");
     IFennoNoDbManagement driver = FennoNoDbDriverFactory.Get(conn);
     await VerifyServerAsync(driver);
-    await InstallHelper.CreateDbRegistryRecordAsync(conn);
+    if (!await InstallHelper.CreateDbRegistryRecordAsync(conn))
+      throw new InvalidOperationException("Unable to create database registry record");
   }
 
   // create and configure SQL database to FennoNo server
@@ -75,7 +76,8 @@ public class MSSQLInstallProcessor
     _log.LogInformation(LoggerEvents.DbPrerequisities, $"MSSQL server version : {conn.ReleaseYear}");
 
     _log.LogInformation(LoggerEvents.DbConfiguration, "Configuring windows registry");
-    await InstallHelper.CreateDbRegistryRecordAsync(conn);
+    if (!await InstallHelper.CreateDbRegistryRecordAsync(conn))
+      throw new InvalidOperationException("Unable to create database registry record");
 
     // create database
     await CreateNewDatabaseAsync(configuration, newDbName);
