@@ -160,8 +160,7 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
             {
                 await this.EventAggregator.PublishOnUIThreadAsync(new StateManagerChangingRegistryDbConfigurationEvent());
                 payload.PreviousConnFennoNo = Constants.FennonoDatabaseConnection;
-                await InstallHelper.CreateDbRegistryRecordAsync(payload.ConnFennoNo);
-                return true;
+                return await InstallHelper.CreateDbRegistryRecordAsync(payload.ConnFennoNo);
             }
             catch (Exception e)
             {
@@ -175,7 +174,7 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
             {
                 if (payload.PreviousConnFennoNo != null)
                 {
-                    await InstallHelper.CreateDbRegistryRecordAsync(payload.ConnFennoNo).ConfigureAwait(false);
+                    await InstallHelper.CreateDbRegistryRecordAsync(payload.PreviousConnFennoNo).ConfigureAwait(false);
                 }
                 else
                 {
@@ -395,7 +394,7 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
 
         private void Rollback(IEnumerable<Action<StatesPayload>> rollbacks, StatesPayload payload)
         {
-            foreach (var operation in rollbacks)
+            foreach (var operation in rollbacks.Reverse())
             {
                 operation.Invoke(payload);
             }
@@ -672,7 +671,7 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
             new SysDbConf("is_auto_close_on", false, "AUTO_CLOSE OFF"),
             new SysDbConf("is_auto_shrink_on", false, "AUTO_SHRINK OFF"),
             new SysDbConf("is_auto_update_stats_on", true, "AUTO_UPDATE_STATISTICS ON"),
-            new SysDbConf("is_local_cursor_default", false, "AUTO_UPDATE_STATISTICS GLOBAL"),
+            new SysDbConf("is_local_cursor_default", false, "CURSOR_DEFAULT GLOBAL"),
             new SysDbConf("is_concat_null_yields_null_on", false, "CONCAT_NULL_YIELDS_NULL OFF"),
             new SysDbConf("is_numeric_roundabort_on", false, "NUMERIC_ROUNDABORT OFF"),
             new SysDbConf("is_quoted_identifier_on", false, "QUOTED_IDENTIFIER OFF"),
