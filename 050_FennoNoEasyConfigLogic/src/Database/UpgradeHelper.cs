@@ -313,7 +313,7 @@ namespace FennoNo.EasyConfigLogic.Database
 
             if (!checkMain.HasFailedUpgrade && !checkLog.HasFailedUpgrade)
             {
-                await PosUpgradeAsync(startServices);
+                await PosUpgradeAsync(startServices, false);
             }
         }
 
