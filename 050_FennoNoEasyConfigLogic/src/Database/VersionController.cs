@@ -48,7 +48,7 @@ namespace FennoNo.EasyConfigLogic.Database
                 .ThenByDescending(x => x.Minor)
                 .ThenByDescending(x => x.Revision);
 
-            return orderByDescendingLastVersion.FirstOrDefault().ToString();
+            return orderByDescendingLastVersion.FirstOrDefault()?.ToString();
         }
     }
 }
