@@ -12,6 +12,8 @@ internal class NullableBoolConverter : JsonConverter
 
     public override object ReadJson(JsonReader reader, Type objectType, object? existingValue, JsonSerializer serializer)
     {
+        if (reader.TokenType == JsonToken.Null)
+            return null!;
         return reader.Value?.ToString() == "1";
     }
 
