@@ -85,9 +85,8 @@ namespace FennoNo.EasyConfigLogic.Log
                     {
                         return;
                     }
-                    catch (AggregateException x) when (x.InnerException is FennonoDatabaseException)
+                    catch (Exception x) when (x is FennonoDatabaseException || x.InnerException is FennonoDatabaseException)
                     {
-                        ExceptionThrown?.Invoke(this, EventArgs.Empty);
                         SetRefreshExceptionPresent(true);
                         try
                         {
@@ -179,7 +178,7 @@ namespace FennoNo.EasyConfigLogic.Log
             _databaseConnectionInformation = null;
             _databaseDriver = null;
             
-            Subsystems = databaseDriver.GetSubsystems().ToDictionaryAsync(x => x.ID, x => x.Title);
+            Subsystems = new ValueTask<Dictionary<int, string>>(databaseDriver.GetSubsystems().ToDictionaryAsync(x => x.ID, x => x.Title).AsTask());
         }
         
         private void SetRefreshExceptionPresent(bool n)
