@@ -13,7 +13,7 @@ public sealed class SingleInstanceApplication : Application, IComponentConnector
 {
 	private bool contentLoaded;
 
-	private static readonly Mutex SingleInstanceMutex = new Mutex(initiallyOwned: true);
+	private static readonly Mutex SingleInstanceMutex = new Mutex(initiallyOwned: true, typeof(SingleInstanceApplication).FullName);
 
 	[DllImport("user32.dll")]
 	private static extern bool SetForegroundWindow(IntPtr windowHandle);
