@@ -391,7 +391,7 @@ namespace TerminalConfigurator.Pages
                 cd.ServerName = ServerNameInput.Value;
 
                 cd.NewConfigPasswordAsString = null == ConfigPasswordCombo.Value ? null :
-                    (Config.EnableDisableCode.Enabled == ConfigPasswordCombo.Value ? Terminal.ConfigPasswd : string.Empty);
+                    (Config.SetNotSetCode.Set == ConfigPasswordCombo.Value ? Terminal.ConfigPasswd : string.Empty);
 
                 if (cd is CoreConfig)
                 {
@@ -552,7 +552,7 @@ namespace TerminalConfigurator.Pages
             if (null == a) return;
             try
             {
-                var s = String.Format(@"Logfile_{0}-{1}-{2:yyyy_MM_dd_hh_mm_ss}.log", a.SN, a.Uid, DateTime.Now);
+                var s = String.Format(@"Logfile_{0}-{1}-{2:yyyy_MM_dd_HH_mm_ss}.log", a.SN, a.Uid, DateTime.Now);
 
                 s = Path.Combine(path, s);
 
