@@ -144,7 +144,7 @@ namespace Privovio.Bravalia.AccountManagement
                     {
                         log.Error("AccountManagementService.SetJobAccountingSettings:", ex);
 
-                        return true;
+                        return false;
                     }
                 }
             }
