@@ -21,8 +21,14 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 			if (srcFormat == "tif" || srcFormat == "tiff")
 			{
 				List<string> tempFiles = ConvertTiffToJPG(srcFullPath);
-				Convert(tempFiles, dstFullPath);
-				DeleteTempImagesFiles(tempFiles);
+				try
+				{
+					Convert(tempFiles, dstFullPath);
+				}
+				finally
+				{
+					DeleteTempImagesFiles(tempFiles);
+				}
 			}
 			else
 			{
@@ -70,7 +76,7 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 				for (int i = 0; i < count; i++)
 				{
 					img.SelectActiveFrame(FrameDimension.Page, i);
-					string filename = dir + srcFileName + i.ToString() + ".jpg";
+					string filename = dir + srcFileName + "_" + Guid.NewGuid().ToString("N") + "_" + i.ToString() + ".jpg";
 					img.Save(filename, ImageFormat.Jpeg);
 					jpgfiles.Add(filename);
 				}
