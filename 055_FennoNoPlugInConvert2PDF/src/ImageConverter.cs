@@ -14,8 +14,14 @@ namespace FennoNo.PlugIn.Convert2PDF
             if (srcFormat == "tif" || srcFormat == "tiff")
             {
                 imageFilesToConvert = ConvertTiffToJPG(srcFullPath);
-                Convert(imageFilesToConvert, dstFullPath);
-                DeleteTempImagesFiles(imageFilesToConvert);
+                try
+                {
+                    Convert(imageFilesToConvert, dstFullPath);
+                }
+                finally
+                {
+                    DeleteTempImagesFiles(imageFilesToConvert);
+                }
             }
             else
             {
@@ -96,11 +102,14 @@ namespace FennoNo.PlugIn.Convert2PDF
                 else
                 {
                     // add the image in page
-                    pdfImage = new PdfImage(new RectangleF(lef, top, page.Size.Width, page.Size.Height),
+                    float scale = Math.Min((page.Size.Width - 2 * lef) / imageWidth, (page.Size.Height - 2 * top) / imageHeight);
+                    float scaledWidth = imageWidth * scale;
+                    float scaledHeight = imageHeight * scale;
+                    pdfImage = new PdfImage(new RectangleF(lef, top, scaledWidth, scaledHeight),
                         jpegImage);
 
                     // Set clip rectangle - when it is not specified will be set to the size of the element
-                    pdfImage.ClipRectangle = new RectangleF(lef, top, page.Size.Width, page.Size.Height);
+                    pdfImage.ClipRectangle = new RectangleF(lef, top, scaledWidth, scaledHeight);
 
                 }
                 // add the image - it will clipped at page boundaries
