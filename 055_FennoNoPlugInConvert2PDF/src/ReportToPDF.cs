@@ -46,7 +46,7 @@ namespace FennoNo.PlugIn.Convert2PDF
 
                 if (srcFile.Extension != ".html")
                 {
-                    filePath = srcFile.FullName.Replace(srcFile.Extension, ".html");
+                    filePath = Path.ChangeExtension(srcFile.FullName, ".html");
                     srcFile.CopyTo(filePath);
                     isTmpFile = true;
                 }
