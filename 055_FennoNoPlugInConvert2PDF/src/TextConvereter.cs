@@ -142,7 +142,7 @@ namespace FennoNo.PlugIn.Convert2PDF
             {
                 if (srcFile.Extension != ".html")
                 {
-                    filePath = srcFile.FullName.Replace(srcFile.Extension, ".html");
+                    filePath = Path.ChangeExtension(srcFile.FullName, ".html");
                     srcFile.CopyTo(filePath);
                     isTmpFile = true;
                 }
@@ -271,10 +271,10 @@ namespace FennoNo.PlugIn.Convert2PDF
 
             try
             {
-                string GUID = Path.GetTempFileName();
                 using (var stream = System.IO.File.OpenRead(mimeFile))
                 {
                     var message = MimeMessage.Load(stream, true);
+                    string GUID = Path.GetTempFileName();
 
                     subject = message.Subject != null && message.Subject != string.Empty ?
                                     message.Subject : string.Empty;
@@ -309,16 +309,18 @@ namespace FennoNo.PlugIn.Convert2PDF
                                 if (itemInline.id == null)
                                 {
                                     itemInline.id = hList["Content-ID"];
+                                    if (itemInline.id == null)
+                                        continue;
                                     itemInline.id = itemInline.id.Trim(new char[] { '<', '>' });
                                     itemInline.id = itemInline.id.Trim(new char[] { '<', '>' });
                                 }
 
 
-                                itemInline.name = MakeValidFileName(cur.ContentType.Name.ToString());
+                                itemInline.name = MakeValidFileName(cur.FileName ?? Path.GetRandomFileName());
                                 listInline.Add(itemInline);
 
                                 // create image
-                                using (var outstr = File.Create(tmpImagesDir + MakeValidFileName(cur.FileName.ToString())))
+                                using (var outstr = File.Create(tmpImagesDir + itemInline.name))
                                 {
                                     cur.Content.DecodeTo(outstr);
                                 }
@@ -389,6 +391,8 @@ namespace FennoNo.PlugIn.Convert2PDF
             {
                 if (singleUri.Contains("src=\"http://") || singleUri.Contains("src=\"https://"))
                 {
+                    width = string.Empty;
+                    height = string.Empty;
                     foreach (var match in Regex.Matches(singleUri, "width=\"(.)*?\""))
                     {
                         width = match.ToString();
