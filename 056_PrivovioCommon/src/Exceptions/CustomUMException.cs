@@ -35,7 +35,7 @@ namespace Privovio.Common.Exceptions
         }
 
 		public CustomUMException(Exception innerException, string code, string msgTemplate, params object[] args)
-			: base(string.Format(msgTemplate + "\r\nReason: " + innerException.ToString(), args), innerException)
+			: base(string.Format(msgTemplate, args) + "\r\nReason: " + innerException.ToString(), innerException)
 		{
 			this.code = code;
 			this.parameters = args;
