@@ -67,7 +67,10 @@ namespace FennoNo.PlugIn
                         };
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    $"Creating service failed | type={type.FullName} | error message={ex.Message}".LogError();
+                }
             }
         }
         private static readonly JsonSerializer s_jsonSerializer;
@@ -279,7 +282,7 @@ namespace FennoNo.PlugIn
                         // Find operation
                         var op = (service.GetType())
                                         .GetRuntimeMethods()
-                                        .Where(m => (m.Attributes & MethodAttributes.Public) != 0) // only public methods
+                                        .Where(m => m.IsPublic) // only public methods
                                         .Where(f => operation.Equals(f.Name, StringComparison.InvariantCultureIgnoreCase))
                                         .ToList()
                                         ;
@@ -424,10 +427,11 @@ namespace FennoNo.PlugIn
                     switch (castArg.Value.Type)
                     {
                         case JTokenType.String: type = typeof(string); break;
-                        case JTokenType.Integer: type = typeof(int); break;
+                        case JTokenType.Integer: type = castArg.Value.Value<long>() is >= int.MinValue and <= int.MaxValue ? typeof(int) : typeof(long); break;
                         case JTokenType.Float: type = typeof(float); break;
                         case JTokenType.Boolean: type = typeof(bool); break;
                         case JTokenType.Object: type = typeof(Dictionary<string, dynamic>); break;
+                        case JTokenType.Array: type = typeof(List<dynamic>); break;
                         case JTokenType.Null: type = null; break;
                     }
 
