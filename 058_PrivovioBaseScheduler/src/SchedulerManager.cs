@@ -67,11 +67,19 @@ namespace Privovio.Base.Scheduler
 
                 foreach (System.Xml.XmlNode schNode in schNodeList)
                 {
-                    LoadJob(schNode);
+                    try
+                    {
+                        LoadJob(schNode);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        logger.Error("Error occurred while a scheduled job was loaded...", ex);
+                    }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                logger.Error("Error occurred while scheduler settings were loaded...", ex);
             }
         }
 
