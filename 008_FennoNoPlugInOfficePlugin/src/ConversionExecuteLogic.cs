@@ -62,22 +62,18 @@ namespace FennoNo.PlugIn.OfficePlugin
             bool useLibreOffice = isLibreOfficeMainFormat && isLibreOfficeInstalled;
             IsLibreOfficeInstalled = isLibreOfficeInstalled;
 
-            bool isWordFormat = false;
-            bool isExcelFormat = false;
-            bool isPowerPointFormat = false;
+            bool isWordFormat = _isWordSupportedExtension.Invoke();
+            bool isExcelFormat = !isWordFormat && _isExcelSupportedExtension.Invoke();
+            bool isPowerPointFormat = !isWordFormat && !isExcelFormat && _isPowerPointSupportedExtension.Invoke();
 
             bool useMsOffice = false;
 
+            IsWordInstalled = _isMsWordInstalled.Invoke();
+            IsExcelInstalled = _isMsExcelInstallled.Invoke();
+            IsPowerPointInstalled = _isMsPowerPointInstalled.Invoke();
+
             if (!useLibreOffice)
             {
-                isWordFormat = _isWordSupportedExtension.Invoke();
-                isExcelFormat = !isWordFormat && _isExcelSupportedExtension.Invoke();
-                isPowerPointFormat = !isWordFormat && !isExcelFormat && _isPowerPointSupportedExtension.Invoke();
-
-                IsWordInstalled = _isMsWordInstalled.Invoke();
-                IsExcelInstalled = _isMsExcelInstallled.Invoke();
-                IsPowerPointInstalled = _isMsPowerPointInstalled.Invoke();
-
                 useMsOffice |= isWordFormat && IsWordInstalled;
                 useMsOffice |= isExcelFormat && IsExcelInstalled;
                 useMsOffice |= isPowerPointFormat && IsPowerPointInstalled;

@@ -127,14 +127,14 @@ namespace FennoNo.PlugIn.OfficePlugin
             using var firewall = new FirewallControl.BlockNetwork(new[] { exePath });
 
             if (!userPoolSemaphore.Wait(timeout))
-                return;
+                throw new Exception("No free LibreOffice user profile within given timeout");
 
             userPool.TryPop(out string? availableUserProfilePath);
             try
             {
                 psi.Arguments = "\"-env:UserInstallation=file:///" + availableUserProfilePath + "\" -headless -nofirststartwizard " + args;
 
-                var process = Process.Start(psi);
+                using var process = Process.Start(psi);
 
                 if (timeout == 0)
                     return;
@@ -193,8 +193,6 @@ namespace FennoNo.PlugIn.OfficePlugin
 
         private static RegistryKey RegistryKeyOpenLibreKey()
         {
-            IsInstalled = false;
-
             if (!OperatingSystem.IsWindows()) // no registry here: installed when soffice is on PATH, where RunOffice finds it
             {
                 IsInstalled = Environment.GetEnvironmentVariable("PATH").Split(Path.PathSeparator).Any(x => File.Exists(Path.Combine(x, "soffice")));

@@ -71,7 +71,9 @@ namespace FennoNo.PlugIn.OfficePlugin
                 if (IsSupportedFileFormat(ext))
                 {
                     var threadScheduler = new STAThreadTaskScheduler(1);
-                    return Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args, null, null), args.CancellationSource.Token, TaskCreationOptions.None, threadScheduler);
+                    var task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args, null, null), args.CancellationSource.Token, TaskCreationOptions.None, threadScheduler);
+                    task.ContinueWith(_ => threadScheduler.Dispose(), TaskScheduler.Default);
+                    return task;
                 }
                 else
                 {

@@ -77,33 +77,29 @@ namespace FennoNo.PlugIn.OfficePlugin
             //base *logic* state
             var useLibre = isLibreExt && isLibreInstalled;
 
-            // This is stored on every path. The three MS install flags below are not: when the
-            // native-Libre path skips the block, they keep their previous values, which are false
-            // on a new instance.
+            // This is stored on every path, and so are the format flags and the three MS install
+            // flags below: they are probed before the Office block, even when the native-Libre
+            // path skips it.
             IsLibreOfficeInstalled = isLibreInstalled;
 
             //define states
-            var isWordSupportedFormat = false;
-            var isExcelSupportedFormat = false;
-            var isPowerPointSupportedFormat = false;
+            //check source extension by sub extension converters
+            var isWordSupportedFormat = _isWordSupportedExtension();
+            // Short-circuiting makes the format flags exclusive, with Word before Excel before
+            // PowerPoint. Once Word matches, the Excel and PowerPoint delegates are never
+            // invoked, so at most one of the three is true.
+            var isExcelSupportedFormat = !isWordSupportedFormat && _isExcelSupportedExtension();
+            var isPowerPointSupportedFormat = !isWordSupportedFormat && !isExcelSupportedFormat && _isPowerPointSupportedExtension();
             var useMsOffice = false;
+
+            //get app installed states
+            IsWordInstalled = _isMsWordInstalled();
+            IsExcelInstalled = _isMsExcelInstallled();
+            IsPowerPointInstalled = _isMsPowerPointInstalled();
 
             //but only if not executed from libre office
             if (!useLibre)
             {
-                //check source extension by sub extension converters
-                isWordSupportedFormat = _isWordSupportedExtension();
-                // Short-circuiting makes the format flags exclusive, with Word before Excel before
-                // PowerPoint. Once Word matches, the Excel and PowerPoint delegates are never
-                // invoked, so at most one of the three is true.
-                isExcelSupportedFormat = !isWordSupportedFormat && _isExcelSupportedExtension();
-                isPowerPointSupportedFormat = !isWordSupportedFormat && !isExcelSupportedFormat && _isPowerPointSupportedExtension();
-
-                //get app installed states
-                IsWordInstalled = _isMsWordInstalled();
-                IsExcelInstalled = _isMsExcelInstallled();
-                IsPowerPointInstalled = _isMsPowerPointInstalled();
-
                 // Office is chosen only when the app for the matched format is installed. For
                 // example, an Excel format with only Word installed leaves useMsOffice false and
                 // hands the file to the LibreOffice fallback.

@@ -48,9 +48,9 @@ namespace FennoNo.PlugIn.OfficePlugin
             //process extension
             var dstExtension = dstFormat.IndexOf('.') > 0 ? Path.GetExtension(dstFormat) : dstFormat;
             // A format with a dot after its first character goes through Path.GetExtension, which
-            // keeps the dot. So "out.prn" yields ".prn", and isPrintTo is true only for a bare
-            // "prn".
-            var isPrintTo = dstExtension == "prn";
+            // keeps the dot, so "out.prn" yields ".prn". Leading dots are ignored in the check, so
+            // isPrintTo is true for "prn", ".prn" and "out.prn" alike.
+            var isPrintTo = dstExtension.TrimStart('.') == "prn";
 
             // The source follows the same rule: "report.docx" becomes ".docx", while "docx" stays
             // as it is. IsMainFileFormat strips leading dots itself.

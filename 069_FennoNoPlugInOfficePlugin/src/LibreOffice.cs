@@ -158,9 +158,9 @@ namespace FennoNo.PlugIn.OfficePlugin
                     RunOffice(cfg, switchOutputType, cfg.MillisecondsTimeout == 0 ? 60000 : cfg.MillisecondsTimeout);
                     //4. Get only file the converter is able to convert (filter empty files).
                     string file = Directory.EnumerateFiles(outputDir).First();
-                    // First throws when no file was produced, including when RunOffice returned
-                    // without starting soffice, and File.Move throws if DestPath already exists.
-                    // Both end in the catch, with the message in cfg.Error.
+                    // First throws when no file was produced, and File.Move throws if DestPath
+                    // already exists. Both end in the catch, with the message in cfg.Error, as do
+                    // the exceptions RunOffice throws.
                     File.Move(file, cfg.DestPath);
                 }
                 finally
@@ -206,8 +206,8 @@ namespace FennoNo.PlugIn.OfficePlugin
             // The semaphore has as many slots as there are profile directories, one per processor
             // under the temp folder's OfficePluginUserProfiles with slashes for the file URL. So a
             // successful Wait always leaves a profile to pop. If no slot frees within timeout, the
-            // method returns without starting anything.
-            if (!userPoolSemaphore.Wait(timeout)) return;
+            // method throws without starting anything.
+            if (!userPoolSemaphore.Wait(timeout)) throw new Exception("No free LibreOffice user profile within given timeout");
 
             string userPath;
             userPool.TryPop(out userPath);
@@ -216,7 +216,7 @@ namespace FennoNo.PlugIn.OfficePlugin
                 // -env:UserInstallation points soffice at this job's own profile directory, and
                 // -headless runs it without a user interface.
                 psi.Arguments = "\"-env:UserInstallation=file:///" + userPath + "\" -headless -nofirststartwizard " + args;
-                var p = Process.Start(psi);
+                using var p = Process.Start(psi);
                 // With no timeout, the method returns right after starting the process, without
                 // waiting for it.
                 if (timeout == 0) return;
@@ -304,9 +304,8 @@ namespace FennoNo.PlugIn.OfficePlugin
         /// <returns>Registry key entry</returns>
         static RegistryKey RegistryKeyOpenLibreKey()
         {
-            // IsInstalled is reset first and set again at the end, so it reflects the latest
-            // lookup.
-            IsInstalled = false;
+            // IsInstalled is set only at the end, so it reflects the latest lookup and never
+            // reads false in between.
             // The search tries the LibreOffice key in the process's own registry view, then in the
             // 32-bit, 64-bit and default views, then a similar sequence for the OpenOffice.org
             // key. The first key that opens wins.

@@ -97,12 +97,14 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 				// object in this job is created and used on that one thread.
 				var sta = new STAThreadTaskScheduler( numberOfThreads: 1 );
 
-				return Task<bool>.Factory.StartNew(
+				var cTask = Task<bool>.Factory.StartNew(
 					() => ConvertInternalWithOleMessageFilter(args),
 					args.CancellationSource.Token,
 					TaskCreationOptions.None,
 					sta
 				);
+				cTask.ContinueWith( _ => sta.Dispose() , TaskScheduler.Default );
+				return cTask;
 			}
 			else
 			{

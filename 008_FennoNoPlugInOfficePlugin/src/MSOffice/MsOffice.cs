@@ -3,7 +3,7 @@
  * unattended. Installation is read from HKLM Office version keys, one result per application, each
  * cached in a static nullable after its first lookup. VerifyOrSetEnvinroment creates the
  * system-profile Desktop folders for the System and SystemX86 paths, then writes a FixedFormat
- * value under the first Office version key found in HKCU. Log forwards messages to the callback
+ * value under every Office version key found in HKCU. Log forwards messages to the callback
  * carried by ConvertArgs, tagged with the caller's line and file.
  */
 using System;
@@ -83,14 +83,14 @@ public static class MsOffice
         }
 
         // Opened read-only; only the version subkeys below are reopened for writing.
-        var rootKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office\\");
+        using var rootKey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office\\");
         if (rootKey == null)
         {
             return false;
         }
 
-        // Any stops at the first version path that exists, so the value is written under that one
-        // version only; false when none of 11.0 to 17.0 is present.
+        // Count tries every version path, so the value is written under each one that exists;
+        // false when none of 11.0 to 17.0 is present.
         return
         new []
         { 
@@ -101,11 +101,17 @@ public static class MsOffice
             new {Path = "15.0\\Common\\FixedFormat\\", Key = "LastISO19005-1", Value = 1},
             new {Path = "16.0\\Common\\FixedFormat\\", Key = "LastISO19005-1", Value = 1},
             new {Path = "17.0\\Common\\FixedFormat\\", Key = "LastISO19005-1", Value = 1}
-        }.Any(x => IfRegPathWriteValue(rootKey, x.Path, x.Key, x.Value));
+        }.Count(x => IfRegPathWriteValue(rootKey, x.Path, x.Key, x.Value)) > 0;
     }
     #endregion
         
     #region Private static methods
+
+    private static bool HasSubKey(RegistryKey baseKey, string path)
+    {
+        using var key = baseKey.OpenSubKey(path);
+        return key != null;
+    }
 
     private static bool IfRegPathWriteValue(RegistryKey baseKey, string regPath, string valueKeyName, int value)
     {
@@ -150,7 +156,7 @@ public static class MsOffice
         Lazy<bool> excel = new Lazy<bool>(() => false);
         Lazy<bool> powerPoint = new Lazy<bool>(() => false);
             
-        var key = Registry.LocalMachine?.OpenSubKey(@"Software\Microsoft\Office"); // null: no registry on this system
+        using var key = Registry.LocalMachine?.OpenSubKey(@"Software\Microsoft\Office"); // null: no registry on this system
         if (key == null)
         {
             return false;
@@ -158,16 +164,15 @@ public static class MsOffice
         //newer versions first
         foreach (var version in key.GetSubKeyNames().Reverse())
         {
-            if (_versionNumberRegex.IsMatch(version))
+            // The version key is closed at the end of this pass, after the check below has read
+            // the one value it needs.
+            using var subKey = _versionNumberRegex.IsMatch(version) ? key.OpenSubKey(version, false) : null;
+            if (subKey != null)
             {
-                var subKey = key.OpenSubKey(version, false);
-                if (subKey != null)
-                {
-                    // Lazy so only the InstallRoot key needed for the requested part is opened.
-                    word = new Lazy<bool>(() => subKey.OpenSubKey(@"Word\InstallRoot") != null);
-                    excel = new Lazy<bool>(() => subKey.OpenSubKey(@"Excel\InstallRoot") != null);
-                    powerPoint = new Lazy<bool>(() => subKey.OpenSubKey(@"PowerPoint\InstallRoot") != null);
-                }
+                // Lazy so only the InstallRoot key needed for the requested part is opened.
+                word = new Lazy<bool>(() => HasSubKey(subKey, @"Word\InstallRoot"));
+                excel = new Lazy<bool>(() => HasSubKey(subKey, @"Excel\InstallRoot"));
+                powerPoint = new Lazy<bool>(() => HasSubKey(subKey, @"PowerPoint\InstallRoot"));
             }
                 
             // Word flag checks Word, else Excel flag checks Excel, else PowerPoint is checked;

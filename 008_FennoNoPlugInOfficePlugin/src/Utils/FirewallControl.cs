@@ -39,6 +39,7 @@ public static class FirewallControl
         /// <param name="applicationPaths">Paths to all applications for which the rules will be created</param>
         public BlockNetwork(params string[] applicationPaths)
         {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(FirewallControl).TypeHandle);
             // One rule per path, covering all three profiles and named with the prefix plus a
             // fresh GUID so names never clash; ToList builds the rule objects once, so Dispose
             // removes exactly the instances added here.

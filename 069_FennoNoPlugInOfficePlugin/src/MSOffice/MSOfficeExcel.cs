@@ -109,6 +109,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 // already-cancelled token cancels the task before it runs.
                 var staTaskScheduler = new STAThreadTaskScheduler(1);
                 Task<bool> task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, staTaskScheduler);
+                task.ContinueWith(_ => staTaskScheduler.Dispose(), TaskScheduler.Default);
                 return task;
             }
             // Unsupported types finish at once with false and never start Excel.
@@ -183,7 +184,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 sw.Start();
                 try
                 {
-                    procCtrl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit);
+                    procCtrl = ProcessControl.StartLimitByProcessName(WinWordProcessName, args.MillisecondsTimeout, SimultaneouseProcessesLimit) ?? throw new TimeoutException("MSOfficeExcel [" + args.SourcePath + "]");
 
                     args.ProcessControl = procCtrl;
 
@@ -384,6 +385,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                             procCtrl.ReleaseSemaphore();
                             procCtrl.KillByPids();
                             procCtrl.Dispose();
+                            procCtrl = null;
                         }
                     }
                 }

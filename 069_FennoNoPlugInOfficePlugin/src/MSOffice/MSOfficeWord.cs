@@ -106,6 +106,7 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
                 // If the token is already cancelled before the task starts, the task is cancelled
                 // without running and Convert's Result throws.
                 Task<bool> task = Task<bool>.Factory.StartNew(() => ConvertInternalWithOleMessageFilter(args), args.CancellationSource.Token, TaskCreationOptions.None, staTaskScheduler);
+                task.ContinueWith(_ => staTaskScheduler.Dispose(), TaskScheduler.Default);
                 return task;
             }
             // Unsupported types finish at once with false and never start Word.
