@@ -13,6 +13,7 @@ namespace Teldatra.Server.Services.UserAccess
     public class Hosting
     {
         static ServiceHost serviceHost = null;
+        static bool unobservedHandlerAdded = false;
         private static readonly ILog log = LogManager.GetLogger(typeof(Hosting));
         public static int Port = 0;
 
@@ -36,6 +37,9 @@ namespace Teldatra.Server.Services.UserAccess
                 serviceHost = new ServiceHost(typeof(UserAccessService), uriListener);
                 serviceHost.Open();
 
+                if (!unobservedHandlerAdded)
+                {
+                unobservedHandlerAdded = true;
                 TaskScheduler.UnobservedTaskException += (sender, args1) =>
                 {
                     foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
@@ -47,6 +51,7 @@ namespace Teldatra.Server.Services.UserAccess
                     }
                     args1.SetObserved();
                 };
+                }
             }
             catch (Exception ex)
             {

@@ -14,6 +14,7 @@ namespace Teldatra.Server.Services.UserAccess
     public class IPPSAccessHosting
     {
         static ServiceHost serviceHost = null;
+        static bool unobservedHandlerAdded = false;
         private static readonly ILog log = LogManager.GetLogger(typeof(IPPSAccessHosting));
         public static int Port = 0;
 
@@ -59,6 +60,9 @@ namespace Teldatra.Server.Services.UserAccess
 
                         serviceHost.Open();
 
+                        if (!unobservedHandlerAdded)
+                        {
+                        unobservedHandlerAdded = true;
                         TaskScheduler.UnobservedTaskException += (sender, args1) =>
                         {
                             foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
@@ -70,6 +74,7 @@ namespace Teldatra.Server.Services.UserAccess
                             }
                             args1.SetObserved();
                         };
+                        }
                         break;
                     }
                     catch (AddressAlreadyInUseException ex)
@@ -82,6 +87,10 @@ namespace Teldatra.Server.Services.UserAccess
 
                     _retryAttempt++;
                     Thread.Sleep(_waitTimeBtnRetriesMs);
+                }
+                if (_retryAttempt >= _maxRetries && log.IsErrorEnabled)
+                {
+                    log.Error("PolicyManagerServer:IPPSAccessHosting.Start: Service could not be started, address already in use");
                 }
             }
             catch (AggregateException aex)

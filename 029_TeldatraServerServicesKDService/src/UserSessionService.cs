@@ -25,6 +25,7 @@ namespace Teldatra.Server.Services.KDService
         public static int Port = 0;
 
         static ServiceHost serviceHost = null;
+        static bool unobservedHandlerAdded = false;
         private static readonly ILog log = LogManager.GetLogger(typeof(UserSessionServiceHosting));
 
         /// <summary>
@@ -75,6 +76,9 @@ namespace Teldatra.Server.Services.KDService
 
                         log.DebugFormat("PolicyManagerServer:UserSessionServiceHosting is started.{0}", string.Empty);
 
+                        if (!unobservedHandlerAdded)
+                        {
+                        unobservedHandlerAdded = true;
                         TaskScheduler.UnobservedTaskException += (sender, args1) =>
                         {
                             foreach (var exception in args1.Exception.Flatten().InnerExceptions)
@@ -86,6 +90,7 @@ namespace Teldatra.Server.Services.KDService
                             }
                             args1.SetObserved();
                         };
+                        }
                         break;
                     }
                     catch (AddressAlreadyInUseException ex1)
