@@ -50,7 +50,7 @@ namespace CertificatesTool.CmdCommand
 
         public static CommandOption CreateOption_RsaBits(CommandLineApplication cfg)
         {
-            return cfg.Option("-rb | --rsabits <bits>", "RSA key length in bits (default 1024)", CommandOptionType.SingleValue);
+            return cfg.Option("-rb | --rsabits <bits>", "RSA key length in bits (default 2048)", CommandOptionType.SingleValue);
         }
 
         public static CommandOption CreateOption_SigningAlgorithm(CommandLineApplication cfg)

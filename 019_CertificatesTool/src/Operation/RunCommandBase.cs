@@ -355,8 +355,9 @@ namespace CertificatesTool.Operation
                 {
                     var winCertificate = package.WinCertificate;
                     package.SetBChain(new BChainCollection(package.WinChain.Select(x => x.Convert()).ToList()));
+                    using var rsaKey = winCertificate.HasPrivateKey ? winCertificate.GetRSAPrivateKey() : null;
                     package.BPrivateKey = winCertificate.HasPrivateKey
-                        ? DotNetUtilities.GetKeyPair(winCertificate.GetRSAPrivateKey())
+                        ? DotNetUtilities.GetKeyPair(rsaKey)
                         : null;
                 }
             }

@@ -20,6 +20,9 @@ namespace CertificatesTool.Output
             if (formatter is JsonOutputFormatter)
                 return new NullLoggerFactory();
 
+            if (LoggerFactory != null)
+                return new HostLoggerFactory(LoggerFactory);
+
             var loggerFactory = LoggerFactory ?? Microsoft.Extensions.Logging.LoggerFactory.Create(builder =>
             {
                 builder.AddSerilog(dispose: true)
@@ -30,6 +33,22 @@ namespace CertificatesTool.Output
             });
 
             return loggerFactory;
+        }
+
+        /// <summary>
+        /// The factory a host hands in: commands dispose the factory they are given, the host's own stays open.
+        /// </summary>
+        private sealed class HostLoggerFactory : ILoggerFactory
+        {
+            private readonly ILoggerFactory _factory;
+
+            public HostLoggerFactory(ILoggerFactory factory) => _factory = factory;
+
+            public Microsoft.Extensions.Logging.ILogger CreateLogger(string categoryName) => _factory.CreateLogger(categoryName);
+
+            public void AddProvider(ILoggerProvider provider) => _factory.AddProvider(provider);
+
+            public void Dispose() { }
         }
     }
 }
