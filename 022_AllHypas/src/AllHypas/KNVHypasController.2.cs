@@ -42,7 +42,7 @@ namespace AllHypas
             {
                 log.DebugFormat("KNVHypasController.Deactivate {0}", ex.ToString());
             }
-            return null;
+            return new HyPasResult() { resultCode = "Failed", Reason = "Unknown" };
         }
     }
 }
