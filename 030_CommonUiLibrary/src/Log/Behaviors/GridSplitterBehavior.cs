@@ -8,6 +8,7 @@ public class GridSplitterBehavior : Behavior<Grid>
 {
     private double MinHeight = 120;
     private GridLength _lastGridLength = new(275);
+    private IDetailsVisibilityChanged _dataContext;
 
     protected override void OnAttached()
     {
@@ -30,15 +31,17 @@ public class GridSplitterBehavior : Behavior<Grid>
             AssociatedObject.RowDefinitions[1].Height = new GridLength(0);
             AssociatedObject.RowDefinitions[2].Height = new GridLength(0);
             AssociatedObject.RowDefinitions[2].MinHeight = 0;
+            _dataContext = dataContext;
             dataContext.DetailsVisibilityChanged += DataContextOnDetailsVisibilityChanged;
         }
     }
 
     private void AssociatedObjectOnUnloaded(object sender, RoutedEventArgs e)
     {
-        if (AssociatedObject.DataContext is IDetailsVisibilityChanged dataContext)
+        if (_dataContext is IDetailsVisibilityChanged dataContext)
         {
             dataContext.DetailsVisibilityChanged -= DataContextOnDetailsVisibilityChanged;
+            _dataContext = null;
         }
     }
 
