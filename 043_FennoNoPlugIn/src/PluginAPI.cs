@@ -97,7 +97,7 @@ public static class PluginAPI
     static PluginAPI() {
         var dataStore = new DataStore(CallNoThrow);
         var serviceTypes = Assembly.GetAssembly(typeof(PluginAPI)).GetTypes()
-            .Where(type => type.IsSubclassOf(typeof(Service))).ToArray();
+            .Where(type => type.IsSubclassOf(typeof(Service)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null).ToArray();
         foreach (var serviceType in serviceTypes)
         {
             try
@@ -118,7 +118,10 @@ public static class PluginAPI
                     }
                 }
             }
-            catch {}
+            catch (Exception ex)
+            {
+                $"Creating service failed | type={serviceType.FullName} | error message={ex.Message}".LogError();
+            }
         }        
     }
 
@@ -203,7 +206,7 @@ public static class PluginAPI
                 if (service.Name.Equals(servicesReference, StringComparison.InvariantCultureIgnoreCase))
                 {
                     var operations = service.GetType().GetRuntimeMethods()
-                        .Where(m => (m.Attributes & MethodAttributes.Public) != default(MethodAttributes))
+                        .Where(m => m.IsPublic)
                         .Where(f => operation.Equals(f.Name, StringComparison.InvariantCultureIgnoreCase)).ToList();
                     operations = operations.Count > 1 ? operations.Where(f => f.GetParameters().Length == paramsSize).ToList() : operations;
                     if (operations.Count == 0)
@@ -363,10 +366,11 @@ public static class PluginAPI
                 switch (prop.Value.Type)
                 {
                     case JTokenType.String: type = typeof(string); break;
-                    case JTokenType.Integer: type = typeof(int); break;
+                    case JTokenType.Integer: type = prop.Value.Value<long>() is >= int.MinValue and <= int.MaxValue ? typeof(int) : typeof(long); break;
                     case JTokenType.Float: type = typeof(float); break;
                     case JTokenType.Boolean: type = typeof(bool); break;
                     case JTokenType.Object: type = typeof(Dictionary<string, object>); break;
+                    case JTokenType.Array: type = typeof(List<object>); break;
                     case JTokenType.Null: type = null; break;
                 }
                 if (type != null)

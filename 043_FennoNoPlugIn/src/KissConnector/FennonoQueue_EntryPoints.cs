@@ -31,6 +31,8 @@ namespace FennoNo.PlugIn.KissConnector
         }
         public string PathFile { get; set; }
         public DateTime TimetoProcess { get; set; }
+        /// <summary>PDFs of the job already delivered, so a retry sends only the rest.</summary>
+        public HashSet<string> SentFiles { get; } = new HashSet<string>();
 
         public int CompareTo(ItemFileJob other)
         {
