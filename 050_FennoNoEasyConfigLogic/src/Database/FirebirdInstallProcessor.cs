@@ -67,7 +67,8 @@ namespace FennoNo.EasyConfigLogic.Database
             fennonoNewConn.UseConfiguration(configuration);
 
             _log.LogInformation(LoggerEvents.DbConfiguration, "Configuring registry");
-            await InstallHelper.CreateDbRegistryRecordAsync(fennonoNewConn);
+            if (!await InstallHelper.CreateDbRegistryRecordAsync(fennonoNewConn))
+                throw new InvalidOperationException("Unable to create database registry record");
         }
 
         /// <summary>
