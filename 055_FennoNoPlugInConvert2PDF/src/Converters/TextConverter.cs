@@ -113,7 +113,7 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 			{
 				if (fi.Extension != ".html")
 				{
-					htmlFile = fi.FullName.Replace(fi.Extension, ".html");
+					htmlFile = Path.ChangeExtension(fi.FullName, ".html");
 					fi.CopyTo(htmlFile);
 					isTmpHtmlFile = true;
 				}
@@ -249,11 +249,10 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 			string path = string.Empty;
 			try
 			{
-				tmpHtmlFilePath = Path.GetTempFileName();
-
 				using (FileStream fileStream = File.OpenRead(mimeFile))
 				{
 					MimeMessage message = MimeMessage.Load(fileStream, true);
+					tmpHtmlFilePath = Path.GetTempFileName();
 					subject = message.Subject != null ? message.Subject : string.Empty;
 					path = Path.GetTempPath() + Path.GetFileNameWithoutExtension(tmpHtmlFilePath) + "\\";
 					this.tmpHtmlFilePath = Path.GetTempPath() + Path.GetFileNameWithoutExtension(tmpHtmlFilePath) + ".html";
@@ -278,12 +277,14 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 								if (inlineImage.id == null)
 								{
 									inlineImage.id = headerItems["Content-ID"];
+									if (inlineImage.id == null)
+										continue;
 									inlineImage.id = inlineImage.id.Trim('<', '>');
 									inlineImage.id = inlineImage.id.Trim('<', '>');
 								}
-								inlineImage.name = MakeValidFileName(part.ContentType.Name.ToString());
+								inlineImage.name = MakeValidFileName(part.FileName ?? Path.GetRandomFileName());
 								items.Add(inlineImage);
-								using (var stream = File.Create(path + MakeValidFileName(part.FileName.ToString())))
+								using (var stream = File.Create(path + inlineImage.name))
 								{
 									part.Content.DecodeTo(stream);
 								}
@@ -350,6 +351,8 @@ namespace FennoNo.PlugIn.Convert2PDF.Converters
 
 				if (imgTag.Contains("src=\"http://") || imgTag.Contains("src=\"https://"))
 				{
+					width = string.Empty;
+					height = string.Empty;
 					// Extract width
 					foreach (Match match in Regex.Matches(imgTag, "width=\"(.)*?\""))
 					{
