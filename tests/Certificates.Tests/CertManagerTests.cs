@@ -96,6 +96,34 @@ namespace Certificates.Tests
         }
 
         [Fact]
+        public void SelfSigned_DefaultKeyIs2048Bits()
+        {
+            Assert.Equal(0, Run("self-signed", "-o", F("k.pem"), "-s", "CN=k"));
+            Assert.Equal(2048, ((Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)Load(F("k.pem")).Single().GetPublicKey()).Modulus.BitLength);
+        }
+
+        [Fact]
+        public void Csr_FromCertificateAndKeyFile_TakesItsSubjectAndAlternativeNames()
+        {
+            CreateSignedLeaf();
+            Assert.Equal(0, Run("convert", "-in", F("leaf.pem"), "-ik", F("leaf.key"), "-o", F("both.pem")));
+
+            Assert.Equal(0, Run("csr", "-in", F("both.pem"), "-o", F("renew.csr")));
+            Assert.Equal(0, Run("sign", "-in", F("renew.csr"), "-i", F("ca.pem"), "-ik", F("ca.key"), "-o", F("renew.pem"), "-d", "30"));
+            var renewed = Load(F("renew.pem"))[0];
+            Assert.Equal("CN=leaf.example.com,O=Test", renewed.SubjectDN.ToString());
+            Assert.Equal(new[] { "leaf.example.com", "127.0.0.1" }, renewed.GetAlternativeNamesAsGeneralNames().Select(x => x.ToStringByGeneralName()));
+        }
+
+        [Fact]
+        public void SubjectWithoutCommonName_InfoAndConvert()
+        {
+            Assert.Equal(0, Run("self-signed", "-o", F("org.pem"), "-k", F("org.key"), "-s", "O=Test, C=CZ"));
+            Assert.Equal(0, Run("info", "-in", F("org.pem")));
+            Assert.Equal(0, Run("convert", "-in", F("org.pem"), "-ik", F("org.key"), "-o", F("org.pfx")));
+        }
+
+        [Fact]
         public void Convert_PemAndKeyToPfxAndBack()
         {
             CreateSignedLeaf();
@@ -220,6 +248,16 @@ namespace Certificates.Tests
         public void ParseErrors_GiveExitCodes(int expected, params string[] args)
         {
             Assert.Equal(expected, Run(args.Select(x => x.EndsWith(".pem") ? F(x) : x).ToArray()));
+        }
+
+        [Fact]
+        public void HostLoggerFactory_StaysOpenAcrossRuns()
+        {
+            using var host = LoggerFactory.Create(_ => { });
+            var manager = new CertManager(host);
+            Assert.Equal(0, manager.Start(new[] { "self-signed", "-o", F("a.pem"), "-s", "CN=a" }));
+            Assert.Equal(0, manager.Start(new[] { "list", "keyusage", "--output", "json" }));
+            Assert.NotNull(host.CreateLogger("host"));
         }
 
         private sealed class CaptureLoggerFactory : ILoggerFactory, ILogger

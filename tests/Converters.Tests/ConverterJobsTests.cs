@@ -127,6 +127,46 @@ public class ConverterJobsTests(ConvertersFixture fixture)
     }
 
     [Fact]
+    public void Convert2PDF_converts_an_email_with_inline_images()
+    {
+        // one inline image named only by its disposition, one without a Content-ID
+        string image = Convert.ToBase64String(Png(2, 2));
+        string mail = $"""
+            From: Alice Archer <alice@example.com>
+            To: Bob Baker <bob@example.com>
+            Subject: Logo proof
+            MIME-Version: 1.0
+            Content-Type: multipart/related; boundary="part"
+
+            --part
+            Content-Type: text/html; charset=utf-8
+
+            <html><body><p>See the logo below</p><img src="cid:logo@example.com"></body></html>
+            --part
+            Content-Type: image/png
+            Content-Disposition: inline; filename="logo.png"
+            Content-ID: <logo@example.com>
+            Content-Transfer-Encoding: base64
+
+            {image}
+            --part
+            Content-Type: image/png
+            Content-Disposition: inline; filename="stamp.png"
+            Content-Transfer-Encoding: base64
+
+            {image}
+            --part--
+            """;
+        string src = fixture.File("inline.eml", mail), dst = fixture.File("out/inline.pdf");
+
+        Call(fixture.Convert2Pdf, "Convert2PDF", "Convert", new JsonObject { ["srcFormat"] = "mime", ["srcFullPath"] = src, ["dstFullPath"] = dst });
+
+        var (pages, words) = ConvertersFixture.ReadPdf(dst);
+        Assert.Equal(1, pages);
+        Assert.Contains("See the logo below", words);
+    }
+
+    [Fact]
     public void EmailParser_returns_the_parts_and_writes_the_attachments()
     {
         string src = fixture.File("parse.eml", Mail), attachments = Directory.CreateDirectory(fixture.File("attachments")).FullName + "/";

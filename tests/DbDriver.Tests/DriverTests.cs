@@ -1,5 +1,6 @@
 using FennoNo.CSharp.Library.DbDriver.Database;
 using FennoNo.CSharp.Library.DbDriver.Exceptions;
+using FennoNo.CSharp.Library.DbDriver.Extensions;
 using FennoNo.CSharp.Library.DbDriver.Providers;
 using FirebirdSql.Data.FirebirdClient;
 using Xunit;
@@ -96,6 +97,30 @@ public class DriverTests : IDisposable
         conn.Password = "wrong";
         Assert.False(await Driver(conn).CheckFennoNoDatabaseConnectionAsync());
         Assert.False(File.Exists(fb.PathOf("missing.fdb")));
+    }
+
+    private class NullableRow
+    {
+        public int? N { get; set; }
+    }
+
+    [Fact]
+    public async Task MapsRowIntoNullableProperty()
+    {
+        var conn = Firebird.Connection(fb.PathOf("fennono.fdb"), true);
+        Firebird.CreateDatabase(conn.DbName);
+
+        var row = await new FirebirdProvider(conn).ExecuteQueryAsync<NullableRow>("SELECT 5 AS N FROM RDB$DATABASE", true);
+
+        Assert.Equal(5, row.N);
+    }
+
+    [Fact]
+    public void SplitsMsSqlScriptOnlyAtGoLines()
+    {
+        var queries = "CREATE TABLE T (\nGOODS_ID INT\n)\nGO\nSELECT 1\nGO".SplitToSubQueries();
+
+        Assert.Equal(new[] { "CREATE TABLE T (\nGOODS_ID INT\n)", "SELECT 1" }, queries);
     }
 
     /// <summary>A log database at version 1.0.0 (DATASTORE only) and a steps schema that brings it to 1.1.0.</summary>

@@ -140,12 +140,25 @@ public class UpgradeConsoleTests : IDisposable
     {
         Assert.Equal(0, CreateMainDb().ExitCode);
         fb.WriteScript("v2.sql", "ALTER TABLE PRINTER ADD LOCATION VARCHAR(100);");
-        WriteMainSources(""",{"ScriptVersion":"2.0.0","ScriptFilename":"v2.sql"}""", minimalVersion: "1.1.0");
+        WriteMainSources(""",{"ScriptVersion":"2.0.0","ScriptFilename":"v2.sql"}""", minimalVersion: "1.2.0");
 
         var (_, output) = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
 
-        Assert.Contains("minimal supported version to upgrade from is 1.1.0", output);
+        Assert.Contains("minimal supported version to upgrade from is 1.2.0", output);
         Assert.Equal("1.1.0", MainVersion());
+    }
+
+    [Fact]
+    public void DatabaseAtMinimalSupportedVersionIsUpgraded()
+    {
+        Assert.Equal(0, CreateMainDb().ExitCode);
+        fb.WriteScript("v2.sql", "ALTER TABLE PRINTER ADD LOCATION VARCHAR(100);");
+        WriteMainSources(""",{"ScriptVersion":"2.0.0","ScriptFilename":"v2.sql"}""", minimalVersion: "1.1.0");
+
+        var (exitCode, output) = Firebird.RunConsole(fb.ConsoleArgs("fennono.fdb", "steps.json"));
+
+        Assert.True(exitCode == 0, output);
+        Assert.Equal("2.0.0", MainVersion());
     }
 
     public void Dispose() => fb.Dispose();

@@ -67,5 +67,13 @@ namespace MobileAccess.Tests
             Assert.Equal("Toner_low.", info.WelrafenAlert.Display);
             Assert.True(info.WelrafenAlert.Online);
         }
+
+        [Fact]
+        public void AlertOfACassetteKeepsItsCassetteInTheSnmpMaps()
+        {
+            // 42300 = paper jammed in cassette 2
+            Assert.Equal(Tuple.Create(3, 4, 8, 3), DeviceAlertStatusToSNMPMiscMap.FindAlertCode("42300"));
+            Assert.Equal(Tuple.Create(8, "Paper jammed in Cassette 2."), DeviceAlertStatusToSNMPMap.FindAlertCode("42300"));
+        }
     }
 }

@@ -63,6 +63,52 @@ public class PluginJobsTests(PluginsFixture fixture)
         Assert.True(LoggedSince(logs, "Stopped"));
     }
 
+    /// <summary>Puts a job with the sample PDF and the given metadata into the watched folder; the kdclog body that reached the KISS server.</summary>
+    private string DeliverJob(string jobXml)
+    {
+        string received = null;
+        fixture.KissServer.Received += pdf => received = pdf;
+        Assert.Equal(0, Result(Parse(fixture.KissPlugin.Call("KissConnector", "StartService", "{}"))));
+        string jobFolder = Path.Combine(fixture.Archive, "job-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(jobFolder);
+        Thread.Sleep(500); // the folder watcher starts watching the new sub-folder
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "sample-job", "document.pdf"), Path.Combine(jobFolder, "document.pdf"));
+        File.WriteAllText(Path.Combine(jobFolder, "job-1.xml"), jobXml);
+
+        WaitFor(() => received != null, "the PDF at the KISS server");
+        WaitFor(() => !Directory.Exists(jobFolder), "the delivered job to be removed");
+        fixture.KissPlugin.Call("KissConnector", "StopService", "{}");
+        return File.ReadAllText(Path.ChangeExtension(received, ".xml"));
+    }
+
+    private static string JobWithDeviceParams(string log) =>
+        "<job><id>7</id><timestamp>2024-05-06T10:15:30</timestamp><jobType>print</jobType><deviceJobParams>" +
+        "<unique_information><serial_number>SN0002</serial_number><mac_address>00-00-5E-00-53-02</mac_address><host_name>printer-02</host_name></unique_information>" +
+        log + "</deviceJobParams><files><file>document.pdf</file></files></job>";
+
+    [Fact]
+    public void KissConnector_sends_the_domain_of_a_device_print_job_log()
+    {
+        string body = DeliverJob(JobWithDeviceParams(
+            "<print_job_log><common><job_number>7</job_number><job_kind>printer</job_kind><login_id>jdoe</login_id><domain_name>CORP</domain_name>" +
+            "<pages>1</pages><start_time>1714990500000</start_time><end_time>1714990530000</end_time></common></print_job_log>"));
+
+        Assert.Contains("<kdclog:domain_name>CORP</kdclog:domain_name>", body);
+    }
+
+    [Fact]
+    public void KissConnector_sends_the_receive_information_of_a_device_store_job_log()
+    {
+        string body = DeliverJob(JobWithDeviceParams(
+            "<store_job_log><common><job_number>8</job_number><job_kind>BOX</job_kind><job_name>scan.pdf</job_name><job_result>OK</job_result>" +
+            "<pages>1</pages><start_time>1714990500000</start_time><end_time>1714990530000</end_time><login_id>jdoe</login_id><domain_name>CORP</domain_name></common>" +
+            "<detail><receive_information><destination>box-1</destination><address_kind>BOX</address_kind></receive_information></detail></store_job_log>"));
+
+        Assert.Contains("<kdclog:destination>box-1</kdclog:destination>", body);
+        Assert.Contains("<kdclog:address_kind>BOX</kdclog:address_kind>", body);
+        Assert.Contains("<kdclog:domain_name>CORP</kdclog:domain_name>", body);
+    }
+
     [Fact]
     public void Settings_change_event_reaches_the_service()
     {

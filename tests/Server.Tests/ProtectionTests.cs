@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Diagnostics;
+using System.Reflection;
+using System.Threading.Tasks;
 using System.Security.Cryptography.X509Certificates;
 using Privovio.Base.Protection;
 using Xunit;
@@ -94,6 +96,53 @@ namespace Server.Tests
             Assert.NotEqual("smtp-secret", stored);
             Assert.Equal("smtp-secret", protector.Unprotect(stored));
             Assert.Throws<ProtectionException>(() => protector.Unprotect("00112233"));
+        }
+
+        [Fact]
+        public void PublicKeyIsReadFromCertificateWithoutPrivateKey()
+        {
+            X509Certificate2 withKey = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx"), "test");
+            X509Certificate2 publicOnly = new X509Certificate2(withKey.Export(X509ContentType.Cert));
+            ProtectionUtils utils = new ProtectionUtils();
+
+            Assert.False(publicOnly.HasPrivateKey);
+            Assert.Equal(utils.GetPublicKey(withKey), utils.GetPublicKey(publicOnly));
+        }
+
+        // The file formatter lends each run one of its ten pooled buffers; a file that fails to decrypt must give it back.
+        [Fact]
+        public void FilesStillEncryptAfterManyFilesFailedToDecrypt()
+        {
+            X509Certificate2 certificate = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "token-cert.pfx"), "test");
+            Type type = typeof(ProtectionService).Assembly.GetType("Privovio.Base.Protection.TokenEncryption.x509.SecureFileFormatter");
+            object formatter = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { certificate }, null);
+            Action<string, string, string> run = (method, from, to) =>
+                type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(formatter, new object[] { from, to });
+            string dir = Path.Combine(Path.GetTempPath(), "Server.Tests.Files." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string plain = Path.Combine(dir, "plain.txt"), secure = Path.Combine(dir, "secure.bin"), broken = Path.Combine(dir, "broken.bin");
+                File.WriteAllText(plain, "job data");
+                File.WriteAllBytes(broken, new byte[8 + 16 + 5]);
+
+                Task work = Task.Factory.StartNew(() =>
+                {
+                    for (int i = 0; i < 11; i++)
+                    {
+                        Assert.ThrowsAny<Exception>(() => run("Decrypt", broken, Path.Combine(dir, "out.txt")));
+                    }
+                    run("Encrypt", plain, secure);
+                    run("Decrypt", secure, Path.Combine(dir, "back.txt"));
+                }, TaskCreationOptions.LongRunning);
+
+                Assert.True(work.Wait(30000));
+                Assert.Equal("job data", File.ReadAllText(Path.Combine(dir, "back.txt")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -61,6 +61,25 @@ namespace Server.Tests
             Assert.Equal("cannot separate xps file", error.Message);
         }
 
+        // A print ticket without the PrintTicket node gets no reference: the caller hears of it, and the job keeps its ticket.
+        [Fact]
+        public void TicketWithoutPrintTicketNodeIsReportedAndKept()
+        {
+            string xps = WriteXps("Metadata/Job_PT.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Ticket/>");
+            string extract = Path.Combine(m_dir, "extract");
+            XPSJobRefWriter writer = new XPSJobRefWriter { Settings = new XPSSettings(xps, extract) };
+
+            Assert.ThrowsAny<Exception>(() => writer.Process(xps, "PM-0042"));
+
+            Assert.False(Directory.Exists(extract));
+            using (ZipFile zip = new ZipFile(xps))
+            {
+                ZipEntry ticket = zip.GetEntry("metadata/job_pt.xml");
+                Assert.NotNull(ticket);
+                Assert.Contains("<Ticket", new StreamReader(zip.GetInputStream(ticket)).ReadToEnd());
+            }
+        }
+
         private string WriteXps(string ticketEntry, string ticket)
         {
             string path = Path.Combine(m_dir, "job.xps");

@@ -61,6 +61,30 @@ namespace ServerLibraries.Tests
             Assert.Equal(new[] { "failing", "next", "next" }, calls);
         }
 
+        // A handler that removes itself while the event is dispatched doesn't keep the next handler from running.
+        [Fact]
+        public void HandlerRemovingItselfDoesNotStopTheNextHandler()
+        {
+            IEventManager bus = EventManagerFactory.GetEventManager();
+            List<string> calls = new List<string>();
+            GlobalEventHandler once = null;
+            once = delegate { calls.Add("once"); bus.RemoveHandler("Test.Once", once); };
+            GlobalEventHandler next = delegate { calls.Add("next"); };
+            bus.AddHandler("Test.Once", once);
+            bus.AddHandler("Test.Once", next);
+            try
+            {
+                bus.FireEvent("Test.Once", this, new GlobalEventArgs("Test.Once"));
+                bus.FireEvent("Test.Once", this, new GlobalEventArgs("Test.Once"));
+            }
+            finally
+            {
+                bus.RemoveHandler("Test.Once", next);
+            }
+
+            Assert.Equal(new[] { "once", "next", "next" }, calls);
+        }
+
         // FireAsynchronizedEvent returns at once; the handler runs on a thread of the pool.
         [Fact]
         public void AsynchronousEventRunsHandlerOnPoolThread()

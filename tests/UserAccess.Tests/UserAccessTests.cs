@@ -137,8 +137,7 @@ namespace UserAccess.Tests
             Assert.Equal("INVALID_TOKEN_ERROR", Call(c => c.get_user_information(new get_user_informationRequest { user_token = Token("no-such-token") })).result);
             Assert.Equal("INVALID_TOKEN_ERROR", Call(c => c.release_all_jobs(new release_all_jobsRequest { user_token = Token("no-such-token") })).result);
             Assert.Equal("INVALID_TOKEN_ERROR", Call(c => c.release_all_jobs(new release_all_jobsRequest { user_token = Token("") })).result);
-            // get_user_information_set answers an unknown session with a SOAP fault, not a result code
-            Assert.ThrowsAny<FaultException>(() => Call(c => c.get_user_information_set(new get_user_information_setRequest { user_token = Token("no-such-token") })));
+            Assert.Equal("INVALID_TOKEN_ERROR", Call(c => c.get_user_information_set(new get_user_information_setRequest { user_token = Token("no-such-token") })).result);
         }
 
         [Fact]
@@ -227,12 +226,24 @@ namespace UserAccess.Tests
             Assert.True(File.Exists(file + ".copy"));
         }
 
-        /// <summary>Posts IPP print data (an IPP header, then the PJL job from the UEL on) and returns the platform's spool file
-        /// of the job it created: owner and name read from the PJL, content from the UEL on.</summary>
-        private string PostIpp(string url, string jobName)
+        [Theory]
+        [InlineData("http://localhost:48392/ipp/print", "ipp-bare-job")]
+        [InlineData("http://localhost:48393/ipps/print", "ipps-bare-job")]
+        public void PrintDataThatStartsWithTheUelIsSpooled(string url, string jobName)
+        {
+            PostIpp(url, jobName, true);
+        }
+
+        /// <summary>Posts IPP print data (an IPP header, then the PJL job from the UEL on; bare: the job alone, from the UEL's
+        /// "%" on) and returns the platform's spool file of the job it created: owner and name read from the PJL, content from the UEL on.</summary>
+        private string PostIpp(string url, string jobName, bool bare = false)
         {
             string pjl = "\u001b%-12345X@PJL JOB\r\n@PJL SET USERNAME=\"alice\"\r\n@PJL SET JOBNAME=\"" + jobName + "\"\r\n@PJL ENTER LANGUAGE=PCL\r\nDATA\u001b%-12345X";
-            byte[] body = Encoding.ASCII.GetBytes("\u0002\u0000\u0000\u0002IPP-HEADER" + pjl);
+            if (bare)
+            {
+                pjl = pjl.Substring(1);
+            }
+            byte[] body = Encoding.ASCII.GetBytes((bare ? "" : "\u0002\u0000\u0000\u0002IPP-HEADER") + pjl);
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/ipp";
@@ -318,6 +329,17 @@ namespace UserAccess.Tests
                 factory.Abort();
             }
             Assert.Equal(platformStatus, host.JobStatus(job));
+        }
+
+        [Fact]
+        public void LogSubscriptionsOfTwoDevicesKeepTheirOwnIdentifiers()
+        {
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.ForceSubscribe("127.0.0.1"));
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.ForceSubscribe("localhost"));
+            string first, second;
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.Subscribed.TryGetValue("127.0.0.1", out first));
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.Subscribed.TryGetValue("localhost", out second));
+            Assert.NotEqual(first, second);
         }
 
         [Fact]
