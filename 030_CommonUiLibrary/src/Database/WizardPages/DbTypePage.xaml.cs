@@ -233,7 +233,8 @@ namespace CommonUiLibrary.Database.WizardPages
                                     // is still the bare settings name; it becomes a file path only
                                     // afterwards.
                                     await InstallHelper.CreateDbAdminUserAsync(this.dbConn);
-                                    await InstallHelper.CreateDbRegistryRecordAsync(this.dbConn);
+                                    if (!await InstallHelper.CreateDbRegistryRecordAsync(this.dbConn))
+                                        throw new InvalidOperationException("Unable to create database registry record");
                                     // With a setting of main, DbName becomes main.fdb in the data
                                     // folder; the main database is created there before the sweep
                                     // update with true.
