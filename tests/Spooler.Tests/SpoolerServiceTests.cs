@@ -225,6 +225,21 @@ namespace Spooler.Tests
         }
 
         [Fact]
+        public void PjlJobLosesOnlyItsStaleReferenceIdLine()
+        {
+            string prn = Path.Combine(m_host.DataPath, "job.prn");
+            string body = string.Concat(Enumerable.Repeat("@page ", 200)) + "\u001b%-12345X@PJL EOJ\r\n";
+            File.WriteAllText(prn, "\u001b%-12345X@PJL\r\n@PJL SET JOBREFERENCEID=\"stale|job\"\r\r\n@PJL SET JOBNAME=\"Report\"\r\n@PJL ENTER LANGUAGE=PCL\n" + body);
+
+            new FileProcessingPipeline(PipeFileType.REGULAR, PipeCompressMethod.NONE).Process("job", prn, "moid|job");
+
+            string result = File.ReadAllText(prn);
+            Assert.DoesNotContain("stale", result);
+            Assert.Contains("@PJL SET JOBNAME=\"Report\"\r\n", result);
+            Assert.EndsWith("=PCL\n" + body, result);
+        }
+
+        [Fact]
         public void XpsJobGetsItsReferenceIdInThePrintTicket()
         {
             string xps = Path.Combine(m_host.DataPath, "job.xps");
