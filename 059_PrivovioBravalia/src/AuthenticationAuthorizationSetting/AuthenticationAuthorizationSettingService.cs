@@ -232,6 +232,10 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
             }
             finally
             {
+                if (webClient != null && webClient.State != CommunicationState.Closed)
+                {
+                    try { webClient.Close(); } catch (Exception) { webClient.Abort(); }
+                }
                 webClient = null;
             }
             return jobAccountingDictionary;
