@@ -47,7 +47,9 @@ namespace Privovio.Bravalia.DeviceControlService.Controller {
                     loginData.usertoken.token,
                     wsdlServiceClient.InnerChannel);
 
-            } catch (Exception) { }
+            } catch (Exception) {
+                throw;
+            }
         }
 
         private AuthenticationAuthorization.login_systemResponse Login(string url, string username, string password, bool isLocalAuthentication) {
@@ -75,16 +77,16 @@ namespace Privovio.Bravalia.DeviceControlService.Controller {
             try {
                 return new get_service_informationResponse1(wsdlServiceClient.get_service_information(request.get_service_informationRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public restart_deviceResponse1 restart_device(restart_deviceRequest1 request) {
             try {
                 return new restart_deviceResponse1(wsdlServiceClient.restart_device(request.restart_deviceRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         private EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1) {
