@@ -214,6 +214,9 @@ namespace ThriftDeviceSettings.Operators {
             var utf = new UTF8Encoding();
 
             var snmpData = GetSnmpAdaptor().SendGet((SnmpTarget)this.target, oid);
+            if (OperationStatus.TIMEOUT == snmpData.OpStatus) {
+                throw new Exception("pac_timeout");
+            }
             if (snmpData.ErrorStatus == SnmpData.NO_ERROR_STATUS) {
                 var snmpValue = snmpData.ToValue();
                 if (snmpValue != null) {
@@ -324,6 +327,9 @@ namespace ThriftDeviceSettings.Operators {
             var utf = new UTF8Encoding();
 
             var snmpData = GetSnmpAdaptor().SendGet((SnmpTarget)this.target, oid);
+            if (OperationStatus.TIMEOUT == snmpData.OpStatus) {
+                throw new Exception("pac_timeout");
+            }
             if (snmpData.ErrorStatus == SnmpData.NO_ERROR_STATUS) {
                 var snmpValue = snmpData.ToValue();
                 if (snmpValue != null) {
@@ -529,6 +535,8 @@ namespace ThriftDeviceSettings.Operators {
             if (snmpTarget != null && originalTimeOut != -1) {
                 snmpTarget.Timeout = this.originalTimeOut;
                 snmpTarget.Retry = this.originalRetries;
+                this.originalTimeOut = -1;
+                this.originalRetries = -1;
             }
         }
     }
