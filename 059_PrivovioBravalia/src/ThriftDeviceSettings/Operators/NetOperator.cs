@@ -74,6 +74,7 @@ namespace ThriftDeviceSettings.Operators
                 catch (Exception ex)
                 {
                     log.Error("cannot_read_auth_settings_unexpected: cant get Port Number.", ex);
+                    this.secOp.LockUsersSecurity();
                     throw new Exception("cannot_read_auth_settings_unexpected");
                 }
 
@@ -118,6 +119,7 @@ namespace ThriftDeviceSettings.Operators
                 catch (Exception ex)
                 {
                     log.Error("cannot_read_auth_settings_unexpected: cant get AuthenticationType.", ex);
+                    this.secOp.LockUsersSecurity();
                     throw new Exception("cannot_read_auth_settings_unexpected");
                 }
             }
@@ -239,6 +241,13 @@ namespace ThriftDeviceSettings.Operators
             catch (Exception ex)
             {
                 log.Debug("cannot_read_auth_settings_unexpected: can't get Authentication Error, Security Locked.");
+                try
+                {
+                    this.secOp.LockUsersSecurity();
+                }
+                catch (Exception)
+                {
+                }
                 result = OperationResult.Failed;
             }
 
@@ -282,11 +291,17 @@ namespace ThriftDeviceSettings.Operators
                     result = SendGetMessage(OID_kmHostName);
                 }
             }
-            catch (TimeoutException ex)
+            catch (Exception ex)
             {
                 while (string.IsNullOrEmpty(result))
                 {
-                    result = SendGetMessage(OID_kmHostName);
+                    try
+                    {
+                        result = SendGetMessage(OID_kmHostName);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
             return result;
