@@ -65,7 +65,7 @@ namespace ThriftDeviceSettings.Operators
 
         public bool UnLockSecurity()
         {
-           bool isLocal = credentials[2] == "true";
+           bool isLocal = credentials[2].ToUpper() == bool.TrueString.ToUpper();
 
             byte[] value = GenerateSecurityMessage(credentials, isLocal);
             bool result = SendSetMessage(SECURITY_LOCK_OID, value);
