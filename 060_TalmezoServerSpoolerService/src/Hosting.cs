@@ -128,6 +128,10 @@ namespace Talmezo.Server.SpoolerService
                           log.Debug("SpoolerServer: SpoolerService.Start: Error during starting the spooler service",
                             ex);
                         }
+                        if (retry + 1 >= maxRetries)
+                        {
+                            throw;
+                        }
                         
 
                         // strange situation where the port is in use but the server should have been closed ... however, ignore
@@ -142,11 +146,8 @@ namespace Talmezo.Server.SpoolerService
             }
             catch (Exception ex)
             {
-                if (log.IsDebugEnabled)
-                {
-                    log.Debug("SpoolerServer: SpoolerService.Start: Error during starting the spooler service",
-                    ex);
-                }
+                log.Error("SpoolerServer: SpoolerService.Start: Error during starting the spooler service",
+                ex);
             }
         }
 
@@ -224,6 +225,9 @@ namespace Talmezo.Server.SpoolerService
                 ISystemSettings objSetting = SystemSettings.GetSystemSettings();
                 objSetting.SetOption("JobSetting.ThisProperShutDown", Boolean.TrueString);
                 CleanDataDownloadFolder();
+                serviceHost.Faulted -= OnServiceFaulted;
+                try { serviceHost.Close(); }
+                catch (Exception) { serviceHost.Abort(); }
                 serviceHost = null;
             }
         }
@@ -251,14 +255,14 @@ namespace Talmezo.Server.SpoolerService
 
             public bool HandleError(Exception error)
             {
-                if (log.IsDebugEnabled)
+                if (!error.Message.Contains("EndpointDispatcher") && !error.Message.Contains("AddressFilter"))
                 {
-                    if (!error.Message.Contains("EndpointDispatcher") && !error.Message.Contains("AddressFilter"))
+                    if (error.Source.Contains("System.ServiceModel"))
                     {
-                        if (error.Source.Contains("System.ServiceModel"))
-                        {
-                            return true;
-                        }
+                        return true;
+                    }
+                    if (log.IsDebugEnabled)
+                    {
                         log.Debug("SpoolerServer: SpoolerService.ErrorHandler: Error reported.", error);
                     }
                 }
