@@ -52,6 +52,8 @@ namespace DataMigrator.Migrations
             {
                 if (MappingManager.IsExcludedValue(ace["OID"])) continue;
 
+                if (ace["PID"] != System.DBNull.Value && !aceParentIdMap.ContainsKey((int)ace["PID"])) continue;
+
                 if (_ridMap.TryGetValue((int)ace["RID"], out int newRid))
                 {
                     newMasterConnection.ExecuteCommand(transaction, "UPDATE OR INSERT INTO ACE (ID, EID, RID, OID, ALLOWED, PID, PHUPID, SOID, APPLIESTO) VALUES (@ID, @EID, @RID, @OID, @ALLOWED, @PID, @PHUPID, @SOID, @APPLIESTO)"
