@@ -65,7 +65,7 @@ namespace DataMigrator.Migrations
                 "VALUES (@ID, @CREATED, @OBJECT_ID, @ACTION, @DISPLAYNAME, @AUTHOR_ID, @CONTEXT, @SOURCE, @CLASS) " +
                 "", newMasterConnection, transaction))
             {
-                insertAuditLog.Parameters.Add(new FbParameter("ID", FbDbType.TimeStamp));
+                insertAuditLog.Parameters.Add(new FbParameter("ID", FbDbType.Integer));
                 insertAuditLog.Parameters.Add(new FbParameter("CREATED", FbDbType.TimeStamp));
                 insertAuditLog.Parameters.Add(new FbParameter("OBJECT_ID", FbDbType.Integer));
                 insertAuditLog.Parameters.Add(new FbParameter("ACTION", FbDbType.Char, 1));
@@ -79,6 +79,7 @@ namespace DataMigrator.Migrations
                 foreach (DataRow row in selectedData.Rows)
                 {
                     insertedRows++;
+                    LastSelectedId = (int)row["ID"];
                     if (MappingManager.IsExcludedValue(row["OBJECT_ID"]))
                         continue;
 
@@ -90,7 +91,6 @@ namespace DataMigrator.Migrations
                             row["DISPLAYNAME"], row["AUTHOR_ID"], row["CONTEXT"],
                             row["SOURCE"], row["CLASS"]);
                         migratedAuditLogIds.Add((int)row["ID"]);
-                        LastSelectedId = (int)row["ID"];
                     }
                 }
             }
