@@ -22,7 +22,7 @@ namespace DataMigrator.Migrations
             FbConnection oldMasterConnection, long migrationProcessedRows)
         {
             return oldMasterConnection.ExecuteCommandToDataTable(
-                $"SELECT FIRST { RowCountInBatch } SKIP { migrationProcessedRows } * FROM COUNTERHISTORY ORDER BY CREATED");
+                $"SELECT FIRST { RowCountInBatch } SKIP { migrationProcessedRows } * FROM COUNTERHISTORY ORDER BY CREATED, RDB$DB_KEY");
         }
 
         protected override int ExecuteInsertsNextBatch(FbConnection oldMasterConnection,
