@@ -100,7 +100,7 @@ namespace DataMigrator.Migrations
                         "UPDATE DATASTORE SET DATA = @DATA WHERE USER_ID IS NULL AND NAME = @NAME AND OBJECT_ID IS NULL",
                     ("NAME", newDatastore),
                     ("DATA", tblsetupRow[tcn.ColumnName])) == 1)
-                    Logger.WriteLine($"{newDatastore} updated to {tblsetupRow[tcn.ColumnName]} (from TBLSETUP)");
+                    Logger.WriteLine($"{newDatastore} updated to {(newDatastore.EndsWith(".pwd") ? "***" : tblsetupRow[tcn.ColumnName])} (from TBLSETUP)");
             }
 
             var datastoreTable = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM DATASTORE");
@@ -133,7 +133,7 @@ namespace DataMigrator.Migrations
                         ("DATA", od["DATA"]),
                         ("OBJECT_ID", objectId));
                     
-                    Logger.WriteLine($"{newName} updated to {od["DATA"]} (from DATASTORE)");
+                    Logger.WriteLine($"{newName} updated to {(newName.EndsWith(".pwd") ? "***" : od["DATA"])} (from DATASTORE)");
                 } else if (allowInsert)
                 {
                     newMasterConnection.ExecuteCommand(transaction, 
@@ -143,7 +143,7 @@ namespace DataMigrator.Migrations
                         ("DATA", od["DATA"]),
                         ("OBJECT_ID", objectId));
                     
-                    Logger.WriteLine($"created {newName} with value {od["DATA"]} (from DATASTORE)");
+                    Logger.WriteLine($"created {newName} with value {(newName.EndsWith(".pwd") ? "***" : od["DATA"])} (from DATASTORE)");
                 }
 
             }
@@ -195,7 +195,7 @@ namespace DataMigrator.Migrations
 
             var parser = new IniDataParser();
             var iniFile = parser.Parse(File.ReadAllText(_setupIniFile));
-            return iniFile["DB"]["DbId"]?.Trim('"');
+            return iniFile["DB"]?["DbId"]?.Trim('"');
         }
     }
 }
