@@ -80,7 +80,7 @@ namespace DataMigrator.Migrations
                                                    ("AMOUNT", row["AMOUNT"]), 
                                                    ("CURRENCY", row["CURRENCY"]),
                                                    ("STATE", row["STATE"]),
-                                                   ("PMTPROVIDER_ID", row["PMTPROVIDER_ID"]), 
+                                                   ("PMTPROVIDER_ID", GetNewPaymentProviderId(pmtNewProviders, row["PMTPROVIDER_ID"])), 
                                                    ("CREATED", row["CREATED"]),
                                                    ("UPDATED", row["UPDATED"]),
                                                    ("EXPIRES", row["EXPIRES"]), 
@@ -105,7 +105,7 @@ namespace DataMigrator.Migrations
                                                    ("BALANCE", row["BALANCE"]),
                                                    ("CREATEDBY_ID", row["CREATEDBY_ID"]), 
                                                    ("KIND", row["KIND"]), 
-                                                   ("PMTPROVIDER_ID", row["PMTPROVIDER_ID"]), 
+                                                   ("PMTPROVIDER_ID", GetNewPaymentProviderId(pmtNewProviders, row["PMTPROVIDER_ID"])), 
                                                    ("SESSIONNO", row["SESSIONNO"]), 
                                                    ("PAYMENT_ID", row["PAYMENT_ID"]), 
                                                    ("COMMENT", row["COMMENT"]), 
@@ -119,11 +119,17 @@ namespace DataMigrator.Migrations
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO ENTITYCREDIT (ID, ENTITY_ID, PMTPROVIDER_ID, KIND, POS, MINBALANCE) " 
                                                    + "VALUES (@ID, @ENTITY_ID, @PMTPROVIDER_ID, @KIND, @POS, @MINBALANCE) ", ("ID", row["ID"]),
                                                    ("ENTITY_ID", row["ENTITY_ID"]),
-                                                   ("PMTPROVIDER_ID", row["PMTPROVIDER_ID"]), 
+                                                   ("PMTPROVIDER_ID", GetNewPaymentProviderId(pmtNewProviders, row["PMTPROVIDER_ID"])), 
                                                    ("KIND", row["KIND"]),
                                                    ("POS", row["POS"]),
                                                    ("MINBALANCE", row["MINBALANCE"]));
             }
+        }
+
+        // the id of the matching provider in the new database; an unmatched id stays as it is
+        private static object GetNewPaymentProviderId(Dictionary<int, int> newProviderIds, object oldProviderId)
+        {
+            return oldProviderId is int id && newProviderIds.TryGetValue(id, out var newId) ? newId : oldProviderId;
         }
 
         private int? GetExistingPaymentProviderId(FbConnection newMasterConnection, FbTransaction transaction, string newReference)
