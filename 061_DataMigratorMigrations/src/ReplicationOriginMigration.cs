@@ -86,7 +86,7 @@ namespace DataMigrator.Migrations
                         continue;
                     }
 
-                    var maxId = int.Parse(((string) dataRow["UIDS"]).Split(new[] { "," }, StringSplitOptions.None).Last());
+                    var maxId = ((string) dataRow["UIDS"]).Split(new[] { "," }, StringSplitOptions.None).Select(s => int.Parse(s)).Max();
                     try
                     {
                         comm.SetParameterValuesAndExecute(objectId, maxId);
