@@ -141,7 +141,7 @@ VALUES (@ID, @CLASS, @ENABLED, @NAME, @DESCRIPTION, @PERIOD, @PERIODDAY, @PERIOD
                 int charPosAfterPrefix = oldValue.IndexOf("{") + 1;
                 int charPosBeforeSufix = oldValue.LastIndexOf("}");
 
-                bool ok = charPosAfterPrefix > 0 && charPosBeforeSufix >= -1;
+                bool ok = charPosAfterPrefix > 0 && charPosBeforeSufix >= charPosAfterPrefix;
                 string[] originalSplittedParams = (ok ? oldValue.Substring(charPosAfterPrefix, charPosBeforeSufix - charPosAfterPrefix) : oldValue).Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                 string[] parsedParams = originalSplittedParams.Select(RemovePrefix).ToArray();
 
