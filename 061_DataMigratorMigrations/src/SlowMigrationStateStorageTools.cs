@@ -99,7 +99,10 @@ namespace DataMigrator.Migrations
                 migrationState.MigratedRows = (long)r["MIGRATEDROWS"];
                 migrationState.TotalRows = (long)r["TOTALROWS"];
 
-                migrationState.RemainingTime = new System.TimeSpan(0, 0, (int)((((double)r["TOTALROWSWEIGHTED"]) - ((double)r["MIGRATEDROWSWEIGHTED"])) * ((long)r["TOTALTIMESPENT"] / (double)r["MIGRATEDROWSWEIGHTED"])));
+                if ((double)r["MIGRATEDROWSWEIGHTED"] > 0)
+                {
+                    migrationState.RemainingTime = new System.TimeSpan(0, 0, (int)((((double)r["TOTALROWSWEIGHTED"]) - ((double)r["MIGRATEDROWSWEIGHTED"])) * ((long)r["TOTALTIMESPENT"] / (double)r["MIGRATEDROWSWEIGHTED"])));
+                }
             }
 
             return migrationState;
