@@ -95,6 +95,7 @@ namespace GbakProcProgress
         {
             Task.Run(() =>
             {
+                int exitCode = 0;
                 try
                 {
                     
@@ -115,6 +116,7 @@ namespace GbakProcProgress
                 }
                 catch (Exception ex)
                 {
+                    exitCode = 1;
                     // Removes the partial target so a failed run leaves no backup file.
                     if (File.Exists(Arguments[4]))
                     {
@@ -138,7 +140,7 @@ namespace GbakProcProgress
                 {
                     aTimer.Stop();
                     // The process ends here after both success and failure.
-                    Environment.Exit(0);
+                    Environment.Exit(exitCode);
                 }
             
         });
