@@ -323,11 +323,12 @@ namespace Privovio.Base.DataConnector
                                   string IdentityON,
                                   string IdentityOFF)
         {
-            DbCommand command = this.GetCommand(string.Empty);
+            DbCommand command = this.GetCommand();
             if (null == command)
             {
                 return -1;
             }
+            this.OpenConnection();
             if (null != this.transaction)
             {
                 command.Transaction = this.transaction;
@@ -380,6 +381,7 @@ namespace Privovio.Base.DataConnector
                         log.Error(CLASS_NAME, ex);
                     }
                 }              
+                this.CloseConnection();
             }
         }
 
@@ -471,7 +473,7 @@ namespace Privovio.Base.DataConnector
                 {
                     connection.Close();
                 }
-                var str = connection.ConnectionString.Replace(connection.Database, Database);
+                var str = new SqlConnectionStringBuilder(connection.ConnectionString) { InitialCatalog = Database }.ConnectionString;
                 connection = new SqlConnection(str);
                 dbCommand = connection.CreateCommand();
                 return true;
@@ -526,7 +528,7 @@ namespace Privovio.Base.DataConnector
                     command.Connection.Close();
                 }
                 command.CommandText = string.Format(
-                                "declare @execSql varchar(1000), @databaseName varchar(100)  \r\n" +
+                                "declare @execSql varchar(max), @databaseName varchar(100)  \r\n" +
                                 @"                                    -- Set the database name for which to kill the connections  
                                     set @databaseName = '{0}'  
                   
@@ -571,7 +573,6 @@ namespace Privovio.Base.DataConnector
                     this.OpenConnection();
                     adapter.SelectCommand = command;
                     adapter.Fill(table);
-                    this.CloseConnection();
 
                     return !IsDataTableEmpty(table);
                 }
@@ -579,6 +580,10 @@ namespace Privovio.Base.DataConnector
                 {
                     log.Error(CLASS_NAME, ex);
                     return false;
+                }
+                finally
+                {
+                    this.CloseConnection();
                 }
             }
             catch (Exception ex)
