@@ -48,7 +48,7 @@ namespace Privovio.Base.DataConnector
                 throw new Exception("MS SQL server is not started");
             }
 
-            DATABASE_LOCATION = Path.Combine(Configuration.Configuration.DataDirectory, properties["service_name"]);
+            DATABASE_LOCATION = properties.ContainsKey("service_name") ? Path.Combine(Configuration.Configuration.DataDirectory, properties["service_name"]) : Configuration.Configuration.DataDirectory;
 
             bool dbFilesCorrect = CheckDbFiles(dbName);
             SqlConnection masterConnection = CreateConnection(properties, "master");
@@ -180,6 +180,8 @@ namespace Privovio.Base.DataConnector
                 log.InfoFormat("Try to take the list of the services");
                 ServiceController[] services = ServiceController.GetServices();
 
+                try
+                {
                 foreach (ServiceController controller in services)
                 {
                     if (controller.ServiceName.Equals(serviceName, StringComparison.CurrentCultureIgnoreCase))
@@ -212,6 +214,11 @@ namespace Privovio.Base.DataConnector
                             controller.WaitForStatus(ServiceControllerStatus.Running,TimeSpan.FromSeconds(5));
                         }                    
                     }
+                }
+                }
+                finally
+                {
+                    foreach (ServiceController service in services) service.Dispose();
                 }
                 log.Info(string.Format("Instance '{0}' was not found... Service is stopping...", serviceName));
             }
@@ -378,7 +385,8 @@ namespace Privovio.Base.DataConnector
                 try
                 {
                     log.InfoFormat("Try to create new database by script.");
-                    RunScript(masterConnection, teldatraConnection, catalog, new StreamReader(Path.Combine(Configuration.Configuration.ConfDirectory, scriptFileName)));
+                    using (StreamReader scriptReader = new StreamReader(Path.Combine(Configuration.Configuration.ConfDirectory, scriptFileName)))
+                        RunScript(masterConnection, teldatraConnection, catalog, scriptReader);
                 }
                 catch (Exception) { }
                 log.InfoFormat("Try to restore the database from backup file.");
@@ -452,7 +460,7 @@ namespace Privovio.Base.DataConnector
                 }
                 else
                 {
-                    if (!line.ToUpper().Contains("GO"))
+                    if (!line.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase))
                         sb.Append(line + Environment.NewLine);
                     else
                     {
