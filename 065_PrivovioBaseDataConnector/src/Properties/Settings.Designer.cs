@@ -23,7 +23,7 @@ namespace Privovio.Base.DataConnector.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("sysdba")]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string User {
             get {
@@ -32,7 +32,7 @@ namespace Privovio.Base.DataConnector.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("masterkey")]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Password {
             get {
