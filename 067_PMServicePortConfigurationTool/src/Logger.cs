@@ -85,6 +85,7 @@ namespace PMServicePortConfigurationTool
             {
                 // ・init failed...
                 // ignore the exception.
+                loggerEnable = false;
             }
         }
 
