@@ -24,18 +24,21 @@ namespace PMServicePortConfigurationTool
             }
             finally
             {
+                serviceController.Dispose();
                 Logger.Info("Start PMService - finshed");
             }
         }
 
         private static void Stop(string serviceName)
         {
-            var serviceController = new ServiceController(serviceName);
-            var timeout = TimeSpan.FromMilliseconds(CommonDefine.TIMEOUT);
-            if (serviceController.CanStop)
+            using (var serviceController = new ServiceController(serviceName))
             {
-                serviceController.Stop();
-                serviceController.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
+                var timeout = TimeSpan.FromMilliseconds(CommonDefine.TIMEOUT);
+                if (serviceController.CanStop)
+                {
+                    serviceController.Stop();
+                    serviceController.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
+                }
             }
         }
 
