@@ -291,6 +291,9 @@ namespace PMServicePortConfigurationTool
                 // the first word is. For example, "Web 80" and "80 Web" both give PortInfo("80",
                 // "Web", n).
                 string[] portInfo = array[index].Split(' '); //split service name and port number.
+                if (portInfo.Length < 2) {
+                    throw new ToolException(CommonDefine.PARAMETER_ERROR, "-port is invalid.");
+                }
                 PortInfo port;
                 int portInt;
                 if (Int32.TryParse(portInfo[1], out portInt))
