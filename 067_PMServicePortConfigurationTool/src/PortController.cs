@@ -119,7 +119,7 @@ namespace PMServicePortConfigurationTool
                 {
                     break;
                 }
-                else if (isAppSettingsArea && lines[i].Contains(port.Key))
+                else if (isAppSettingsArea && lines[i].Contains("\"" + port.Key + "\""))
                 {
                     oldvalue = GetPort(lines[i]);
                     lines[i] = ReplacePort(lines[i], port);
@@ -188,14 +188,17 @@ namespace PMServicePortConfigurationTool
         {
             // Runs "netsh http show sslcert" once and searches its output for ":" + port for each
             // supported key; e.g. a new port 8443 is recorded when the listing contains ":8443".
-            Process p = new Process();
-            p.StartInfo.FileName = "netsh.exe";
-            p.StartInfo.Arguments = "http show sslcert";
-            p.StartInfo.CreateNoWindow = true;
-            p.StartInfo.UseShellExecute = false;
-            p.StartInfo.RedirectStandardOutput = true;
-            p.Start();
-            string ret = p.StandardOutput.ReadToEnd();
+            string ret;
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = "netsh.exe";
+                p.StartInfo.Arguments = "http show sslcert";
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.Start();
+                ret = p.StandardOutput.ReadToEnd();
+            }
             foreach (PortInfo port in portList)
             {
                 if (IsSupported(port.Key))
@@ -236,16 +239,19 @@ namespace PMServicePortConfigurationTool
                 Logger.Info("DeleteException() port is invalid. ");
                 return;
             }
-            Process p = new Process();
-            p.StartInfo.FileName = "netsh.exe";
-            // The rule name contains the port number, so this removes the rule AddException
-            // created when that port was set.
-            p.StartInfo.Arguments = "advfirewall firewall delete rule name=\"PMService " + port + "\" protocol=TCP localport=" + port;
-            p.StartInfo.CreateNoWindow = true;
-            p.StartInfo.UseShellExecute = false;
-            p.StartInfo.RedirectStandardOutput = true;
-            p.Start();
-            string ret = p.StandardOutput.ReadToEnd();
+            string ret;
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = "netsh.exe";
+                // The rule name contains the port number, so this removes the rule AddException
+                // created when that port was set.
+                p.StartInfo.Arguments = "advfirewall firewall delete rule name=\"PMService " + port + "\" protocol=TCP localport=" + port;
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.Start();
+                ret = p.StandardOutput.ReadToEnd();
+            }
             Logger.Info("Delete exception from Windows Firewall(" + port + ") :\r\n" + ret);
         }
 
@@ -267,16 +273,19 @@ namespace PMServicePortConfigurationTool
                 Logger.Info("AddException() port is invalid. ");
                 return;
             }
-            Process p = new Process();
-            p.StartInfo.FileName = "netsh.exe";
-            // Adds an inbound TCP allow rule named after the port, so that DeleteException can
-            // find and remove it on a later change.
-            p.StartInfo.Arguments = "advfirewall firewall add rule name=\"PMService " + newPort + "\"  dir=in action=allow protocol=TCP localport=" + newPort;
-            p.StartInfo.CreateNoWindow = true;
-            p.StartInfo.UseShellExecute = false;
-            p.StartInfo.RedirectStandardOutput = true;
-            p.Start();
-            string ret = p.StandardOutput.ReadToEnd();
+            string ret;
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = "netsh.exe";
+                // Adds an inbound TCP allow rule named after the port, so that DeleteException can
+                // find and remove it on a later change.
+                p.StartInfo.Arguments = "advfirewall firewall add rule name=\"PMService " + newPort + "\"  dir=in action=allow protocol=TCP localport=" + newPort;
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.Start();
+                ret = p.StandardOutput.ReadToEnd();
+            }
             Logger.Info("Add exception to Windows Firewall(" + newPort + ") :\r\n" + ret);
         }
 
@@ -289,14 +298,17 @@ namespace PMServicePortConfigurationTool
             // then add a new binding on the same address and port.
             foreach (string port in usedPortList)
             {
-                Process p = new Process();
-                p.StartInfo.FileName = "netsh.exe";
-                p.StartInfo.Arguments = "http delete sslcert ipport=0.0.0.0:" + port;
-                p.StartInfo.CreateNoWindow = true;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.Start();
-                string ret = p.StandardOutput.ReadToEnd();
+                string ret;
+                using (Process p = new Process())
+                {
+                    p.StartInfo.FileName = "netsh.exe";
+                    p.StartInfo.Arguments = "http delete sslcert ipport=0.0.0.0:" + port;
+                    p.StartInfo.CreateNoWindow = true;
+                    p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.RedirectStandardOutput = true;
+                    p.Start();
+                    ret = p.StandardOutput.ReadToEnd();
+                }
                 Logger.Info("Deleted port(" + port + ") :\r\n" + ret);
             }
         }
@@ -341,7 +353,8 @@ namespace PMServicePortConfigurationTool
                             if (!(newPortList.Contains(port.Port) || !isIPPEnabled(port)))
                             {
                                 BindPort(parameter.CertificatePath, port);
-                                newPortList.Add(port.Port);
+                                if (IsSupported(port.Key))
+                                    newPortList.Add(port.Port);
                             }
 
                             //Change the configuration file values.
@@ -385,7 +398,7 @@ namespace PMServicePortConfigurationTool
                     // Saving with Modified writes only settings changed through the Configuration
                     // object; the port edits themselves were already written to the file line by
                     // line.
-                    if (needSave)
+                    if (needSave && config != null)
                         config.Save(ConfigurationSaveMode.Modified);
                 }
             }
