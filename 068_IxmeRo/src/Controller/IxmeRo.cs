@@ -82,6 +82,8 @@ namespace IxmeRo.Controller
 		/// </summary>
 		public void Dispose()
 		{
+			if (m_LoginInfo == null)
+				return;
 			logger.Info("[Device Controller] - ---Dispose() start--- address = " + m_LoginInfo.IPAddress + "  ssl = " + m_LoginInfo.SSL);
 			try
 			{
@@ -314,11 +316,14 @@ namespace IxmeRo.Controller
 			logger.Info("[Device Controller] - ---GetCounter() start--- AccountCode = " + i_AccountCode);
 			lock (m_LockObject)
 			{
+				bool succeeded = false;
 				try
 				{
 					m_DeviceOperationController.UpdateLoginToken();
 
-					return m_AccountingManagementController.GetCounter(i_AccountCode, m_LoginInfo.LoginToken);
+					List<IAccountCounter> result = m_AccountingManagementController.GetCounter(i_AccountCode, m_LoginInfo.LoginToken);
+					succeeded = true;
+					return result;
 				}
 				catch (IxmeRoException e)
 				{
@@ -339,12 +344,14 @@ namespace IxmeRo.Controller
 					catch (IxmeRoException e)
 					{
 						logger.Error("[Device Controller] - " + e);
-						throw e;
+						if (succeeded)
+							throw e;
 					}
 					catch (Exception e)
 					{
 						logger.Error("[Device Controller] - " + e);
-						throw new IxmeRoException(IxmeRoErrorCode.Error, e);
+						if (succeeded)
+							throw new IxmeRoException(IxmeRoErrorCode.Error, e);
 					}
 					logger.Info("[Device Controller] - ---GetCounter() finished---");
 				}
