@@ -39,8 +39,23 @@ namespace IxmeRo.Service
             // KMWSDLClientType自体の説明はKMWSDLClientType.csを参照のこと
             foreach (KMWSDLClientType type in Enum.GetValues(typeof(KMWSDLClientType)))
             {
-                m_ClientMapper.TryGetValue(type, out client);               
-                ((ICommunicationObject)client).Close();
+                if (!m_ClientMapper.TryGetValue(type, out client) || client == null)
+                {
+                    continue;
+                }
+                ICommunicationObject channel = (ICommunicationObject)client;
+                try
+                {
+                    channel.Close();
+                }
+                catch (CommunicationException)
+                {
+                    channel.Abort();
+                }
+                catch (TimeoutException)
+                {
+                    channel.Abort();
+                }
             }
             m_ClientMapper.Clear();
         }
