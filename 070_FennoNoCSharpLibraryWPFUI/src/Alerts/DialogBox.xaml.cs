@@ -145,6 +145,7 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
         private void Ok_Click(object sender, RoutedEventArgs e)
         {
             ButtonPressed = Buttons.Ok;
+            PositiveAction?.Invoke();
             Close();
         }
 
