@@ -44,7 +44,7 @@ namespace FennoNo.CSharp.Library.WPFUI.Behaviors
 
         public static void SetPasswordElement(DependencyObject obj, PasswordBox value)
         {
-            obj.SetValue(PasswordElementProperty, value);
+            obj.SetValue(PasswordElementPropertyKey, value);
         }
 
         /// <summary>
@@ -153,6 +153,7 @@ namespace FennoNo.CSharp.Library.WPFUI.Behaviors
             base.OnDetaching();
 
             AssociatedObject.PasswordChanged -= ConfirmationBox_PasswordChanged;
+            DetachPasswordChanged(_passwordBox);
             SetCurrentBehaviorInstance(AssociatedObject, null);
             SetCurrentBehaviorInstance(GetScopedObject(AssociatedObject), null);
         }
