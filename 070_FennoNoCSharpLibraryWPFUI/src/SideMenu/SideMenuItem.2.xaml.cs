@@ -54,7 +54,7 @@ namespace FennoNo.CSharp.Library.WPFUI.SideMenu
             set
             {
                 SetValue(LabelProperty, value);
-                BindingHelper.Notify(PropertyChanged, this, nameof(Content));
+                BindingHelper.Notify(PropertyChanged, this, nameof(Label));
             }
         }
         public string ToolTipLabel
@@ -63,7 +63,7 @@ namespace FennoNo.CSharp.Library.WPFUI.SideMenu
             set
             {
                 SetValue(ToolTipLabelProperty, value);
-                BindingHelper.Notify(PropertyChanged, this, nameof(Content));
+                BindingHelper.Notify(PropertyChanged, this, nameof(ToolTipLabel));
             }
         }
         /// <summary>
