@@ -39,13 +39,13 @@ namespace FennoNo.CSharp.Library.WPFUI.SideMenu
         public string Label
         {
             get { return (string) GetValue(LabelProperty); }
-            set { SetValue(LabelProperty, value); BindingHelper.Notify(PropertyChanged, this, nameof(Content)); }
+            set { SetValue(LabelProperty, value); BindingHelper.Notify(PropertyChanged, this, nameof(Label)); }
         }
 
         public string ToolTipLabel
         {
             get { return (string) GetValue(ToolTipLabelProperty); }
-            set { SetValue(ToolTipLabelProperty, value); BindingHelper.Notify(PropertyChanged, this, nameof(Content)); }
+            set { SetValue(ToolTipLabelProperty, value); BindingHelper.Notify(PropertyChanged, this, nameof(ToolTipLabel)); }
         }
 
         public string PageName
