@@ -9,56 +9,56 @@ namespace Privovio.Bravalia.DeviceControlService.Controller {
             try {
                 return new restart_networkResponse1(wsdlServiceClient.restart_network(request.restart_networkRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public reset_factory_defaultResponse1 reset_factory_default(reset_factory_defaultRequest1 request) {
             try {
                 return new reset_factory_defaultResponse1(wsdlServiceClient.reset_factory_default(request.reset_factory_defaultRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public get_option_kit_informationResponse1 get_option_kit_information(get_option_kit_informationRequest1 request) {
             try {
                 return new get_option_kit_informationResponse1(wsdlServiceClient.get_option_kit_information(request.get_option_kit_informationRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public activate_option_kitResponse1 activate_option_kit(activate_option_kitRequest1 request) {
             try {
                 return new activate_option_kitResponse1(wsdlServiceClient.activate_option_kit(request.activate_option_kitRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public register_to_google_cloud_printResponse1 register_to_google_cloud_print(register_to_google_cloud_printRequest1 request) {
             try {
                 return new register_to_google_cloud_printResponse1(wsdlServiceClient.register_to_google_cloud_print(request.register_to_google_cloud_printRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public unregister_from_google_cloud_printResponse1 unregister_from_google_cloud_print(unregister_from_google_cloud_printRequest1 request) {
             try {
                 return new unregister_from_google_cloud_printResponse1(wsdlServiceClient.unregister_from_google_cloud_print(request.unregister_from_google_cloud_printRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public check_google_cloud_print_registration_statusResponse1 check_google_cloud_print_registration_status(check_google_cloud_print_registration_statusRequest1 request) {
             try {
                 return new check_google_cloud_print_registration_statusResponse1(wsdlServiceClient.check_google_cloud_print_registration_status(request.check_google_cloud_print_registration_statusRequest));
             } catch (Exception) {
+                throw;
             }
-            return null;
         }
 
         public Task<get_service_informationResponse1> get_service_informationAsync(get_service_informationRequest1 request) {
