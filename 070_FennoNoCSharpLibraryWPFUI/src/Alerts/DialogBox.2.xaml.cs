@@ -169,6 +169,7 @@ namespace FennoNo.CSharp.Library.WPFUI.Alerts
         private void Ok_Click(object sender, RoutedEventArgs e)
         {
             ButtonPressed = Buttons.Ok;
+            PositiveAction?.Invoke();
             Close();
         }
 
