@@ -91,5 +91,29 @@ public class MigrationTests : IDisposable
             "SELECT LIST(R, ',') FROM (SELECT ID || ':' || EID || ':' || RID || ':' || OID || ':' || COALESCE(PID, '-') AS R FROM ACE ORDER BY ID)"));
     }
 
+    [Fact]
+    public void AuditLogGoesOnAfterABatchOfExcludedObjects()
+    {
+        const string auditLog = "CREATE TABLE AUDITLOG (ID INTEGER NOT NULL PRIMARY KEY, CREATED TIMESTAMP, OBJECT_ID INTEGER, ACTION CHAR(1), DISPLAYNAME VARCHAR(512), AUTHOR_ID INTEGER, CONTEXT VARCHAR(256), SOURCE VARCHAR(256), CLASS VARCHAR(128))";
+        const string property = "CREATE TABLE AUDITLOGPROPERTY (AUDITLOG_ID INTEGER, PROPERTY VARCHAR(256), OLDVALUE VARCHAR(2048), NEWVALUE VARCHAR(2048))";
+        Firebird.CreateDatabase(fb.PathOf("old.fdb"), auditLog, property, "CREATE SEQUENCE GENORMOBJECTID", "SET GENERATOR GENORMOBJECTID TO 1000",
+            "INSERT INTO AUDITLOG VALUES (1, '2024-02-01 08:00:00', 100, 'U', 'Floor 1', 10, 'web', '127.0.0.1', 'printer')",
+            "INSERT INTO AUDITLOG VALUES (2, '2024-02-02 08:00:00', 666, 'U', 'Floor 2', 10, 'web', '127.0.0.1', 'printer')",
+            "INSERT INTO AUDITLOG VALUES (3, '2024-02-03 08:00:00', 100, 'U', 'Floor 3', 10, 'web', '127.0.0.1', 'printer')");
+        Firebird.CreateDatabase(fb.PathOf("new.fdb"), auditLog, property, "CREATE TABLE OBJECTINFO (ID INTEGER NOT NULL PRIMARY KEY)", "INSERT INTO OBJECTINFO VALUES (100)");
+        var migration = new AuditLogMigration(logger, new MappingManager(new Dictionary<int, int>(), new[] { 666 }), 1);
+        var (oldDb, newDb) = Open();
+        using (oldDb)
+        using (newDb)
+        using (var tx = newDb.BeginTransaction())
+        {
+            for (long done = 0; done < migration.GetTotalRows(oldDb);)
+                done += migration.MigrateNextBatch(oldDb, newDb, tx, done).InsertedRows;
+            tx.Commit();
+        }
+
+        Assert.Equal("1,3", Firebird.Scalar(fb.PathOf("new.fdb"), "SELECT LIST(ID, ',') FROM (SELECT ID FROM AUDITLOG ORDER BY ID)"));
+    }
+
     public void Dispose() => fb.Dispose();
 }

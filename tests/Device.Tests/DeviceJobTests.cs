@@ -158,6 +158,16 @@ namespace Device.Tests
         }
 
         [Fact]
+        public void ReadingAnAuthenticationModeTheLibraryDoesNotKnowLocksTheUserListAgain()
+        {
+            device.State.Root.Element("snmp").Elements("oid").First(o => (string)o.Attribute("id") == "1.3.6.1.4.1.1347.42.24.3.1.0").Value = "5";
+            var security = Operator("Admin", "Admin");
+
+            Assert.ThrowsAny<Exception>(() => new NetOperator(security).GetSettingsValue());
+            Assert.False(security.IsUsersSecurityUnlocked());
+        }
+
+        [Fact]
         public void SecurityLockIsReadAndSetBySnmp()
         {
             var security = Operator("Admin", "Admin");

@@ -120,6 +120,22 @@ public class PortConfigurationToolTests : IDisposable
         Assert.Contains("Finished! ret = -11", text);
     }
 
+    [Fact]
+    public void Log_in_a_missing_folder_leaves_the_job_running()
+    {
+        AssertExit(1, Run("-configuration", Config, "-certificate", Cer, "-port", "userAccessBaseAddress", "9443", "-log", Path.Combine(dir, "none", "run.log")));
+
+        Assert.Contains("https://localhost:9443/UserAccess/", File.ReadAllText(Config));
+    }
+
+    [Fact]
+    public void Supported_key_is_bound_after_an_unsupported_key_on_the_same_port()
+    {
+        AssertExit(1, Run("-configuration", Config, "-certificate", Cer, "-port", "IPPBaseAddress", "9443,", "userAccessBaseAddress", "9443"));
+
+        Assert.Contains("sslcert 0.0.0.0:9443 " + Hash(Cer), File.ReadAllText(Netsh));
+    }
+
     // No Windows service here (Mono has no service control): stop fails with -5, start with -6.
     [Theory]
     [InlineData("-stop", -5)]

@@ -260,5 +260,20 @@ namespace Spooler.Tests
                 Assert.Contains(">moid|job</psf:Value>", reader.ReadToEnd());
             }
         }
+
+        [Fact]
+        public void StoppedSpoolerTakesNoRequestsUntilStartedAgain()
+        {
+            Talmezo.Server.SpoolerService.Hosting.Stop(null);
+            try
+            {
+                Assert.ThrowsAny<System.ServiceModel.CommunicationException>(() => m_host.Channel<IServiceInfo>("ServiceInfo").Ping());
+            }
+            finally
+            {
+                Talmezo.Server.SpoolerService.Hosting.Start(null);
+            }
+            Assert.Equal(1, m_host.Channel<IServiceInfo>("ServiceInfo").Ping());
+        }
     }
 }
