@@ -268,6 +268,7 @@ namespace Teldatra.Server.UserManagerServer
 				Teldatra.Server.Services.MobileAccess.Hosting.Stop(null);
 				Teldatra.Server.Services.PolicyManagerDiscoveryService.Hosting.Stop(null);
 				Teldatra.Server.Services.KDService.UserSessionServiceHosting.Stop(null);
+				Talmezo.Server.SpoolerService.Hosting.Stop(null);
 				Teldatra.Server.Device.JobManagement.Subscriber.Persist();
 				Teldatra.Server.Device.DeviceLogInformation.Subscriber.Persist();
 				FinalizePools();
