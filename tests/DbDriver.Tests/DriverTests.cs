@@ -54,6 +54,7 @@ public class DriverTests : IDisposable
         Firebird.CreateDatabase(conn.DbName);
         var driver = Driver(conn);
         const string newPassword = "n3wPw-1";
+        var serverLock = FirebirdServerLock.Take();
 
         await driver.ChangeAdminPasswordAsync(newPassword);
         try
@@ -66,6 +67,7 @@ public class DriverTests : IDisposable
         {
             conn.Password = newPassword;
             await Driver(conn).ChangeAdminPasswordAsync(Firebird.Password);
+            serverLock.Stop();
         }
         Assert.Equal(1, Firebird.Scalar(conn.DbName, "SELECT 1 FROM RDB$DATABASE"));
     }

@@ -26,6 +26,9 @@ public sealed class Installation : IDisposable
 
     private readonly string _oldTemp = Environment.GetEnvironmentVariable("TMPDIR");
 
+    /// <summary>Held while this test program runs: DbDriver's password test waits for it.</summary>
+    private static readonly System.Net.Sockets.TcpListener ServerLock = DbDriver.Tests.FirebirdServerLock.Take();
+
     [DllImport("libc")]
     private static extern uint umask(uint mask);
 
