@@ -149,34 +149,34 @@ public sealed class SearchPage : Page, IComponentConnector
 		{
 			ClearTerminals();
 		}
-		List<IPRange> list = new List<IPRange>();
+		List<IPRange> ranges = new List<IPRange>();
 		if (Range1Enabled.IsChecked == true)
 		{
-			list.Add(new IPRange(Range1StartBox.Text, Range1EndBox.Text));
+			ranges.Add(new IPRange(Range1StartBox.Text, Range1EndBox.Text));
 		}
 		if (Range2Enabled.IsChecked == true)
 		{
-			list.Add(new IPRange(Range2StartBox.Text, Range2EndBox.Text));
+			ranges.Add(new IPRange(Range2StartBox.Text, Range2EndBox.Text));
 		}
 		if (Range3Enabled.IsChecked == true)
 		{
-			list.Add(new IPRange(Range3StartBox.Text, Range3EndBox.Text));
+			ranges.Add(new IPRange(Range3StartBox.Text, Range3EndBox.Text));
 		}
 		if (Range4Enabled.IsChecked == true)
 		{
-			list.Add(new IPRange(Range4StartBox.Text, Range4EndBox.Text));
+			ranges.Add(new IPRange(Range4StartBox.Text, Range4EndBox.Text));
 		}
 		if (Range5Enabled.IsChecked == true)
 		{
-			list.Add(new IPRange(Range5StartBox.Text, Range5EndBox.Text));
+			ranges.Add(new IPRange(Range5StartBox.Text, Range5EndBox.Text));
 		}
-		if (list.Count == 0 && BroadcastCheck.IsChecked == false)
+		if (ranges.Count == 0 && BroadcastCheck.IsChecked == false)
 		{
 			return;
 		}
 		try
 		{
-			UdpLink.StartSearch(list, BroadcastCheck.IsChecked == true, true, false, false);
+			UdpLink.StartSearch(ranges, BroadcastCheck.IsChecked == true, true, false, false);
 			SetSearchingState();
 		}
 		catch (Exception ex)
@@ -194,12 +194,12 @@ public sealed class SearchPage : Page, IComponentConnector
 
 	private static void UpdateRange(TextBox startBox, TextBox endBox, CheckBox enabledCheck, bool checkWhenValid)
 	{
-		bool flag = string.IsNullOrEmpty(startBox.Text) && string.IsNullOrEmpty(endBox.Text);
-		bool flag2 = flag || IPRange.IsValid(startBox.Text, endBox.Text);
-		enabledCheck.IsEnabled = flag2 && !flag;
-		enabledCheck.IsChecked = flag2 && !flag && (checkWhenValid || enabledCheck.IsChecked == true);
-		UpdateBoxColors(enabledCheck.IsChecked == true, flag2, startBox);
-		UpdateBoxColors(enabledCheck.IsChecked == true, flag2, endBox);
+		bool bothEmpty = string.IsNullOrEmpty(startBox.Text) && string.IsNullOrEmpty(endBox.Text);
+		bool validOrEmpty = bothEmpty || IPRange.IsValid(startBox.Text, endBox.Text);
+		enabledCheck.IsEnabled = validOrEmpty && !bothEmpty;
+		enabledCheck.IsChecked = validOrEmpty && !bothEmpty && (checkWhenValid || enabledCheck.IsChecked == true);
+		UpdateBoxColors(enabledCheck.IsChecked == true, validOrEmpty, startBox);
+		UpdateBoxColors(enabledCheck.IsChecked == true, validOrEmpty, endBox);
 	}
 
 	private static void UpdateBoxColors(bool isChecked, bool isValid, TextBox box)
