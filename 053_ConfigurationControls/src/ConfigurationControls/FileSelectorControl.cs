@@ -76,7 +76,7 @@ public sealed class FileSelectorControl : UserControl, IComponentConnector
 
 	private void SubmitButton_Click(object sender, RoutedEventArgs e)
 	{
-		Terminal terminal = MainWindow.mv().terminalDataGrid.SelectedItem as Terminal;
+		Terminal terminal = MainWindow.GetInstance().terminalDataGrid.SelectedItem as Terminal;
 		if (terminal != null && !string.IsNullOrEmpty(PathTextBox.Text))
 		{
 			SubmitAction(terminal, PathTextBox.Text);

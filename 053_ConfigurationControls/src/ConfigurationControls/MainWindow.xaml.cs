@@ -31,8 +31,6 @@ namespace ConfigurationControls
 
         public static MainWindow GetInstance() => instance;
 
-        public static MainWindow mv() => GetInstance();
-
         private void SideMenuBar_ChangePage(object sender, PageChangedEventArgs e)
         {
             if (e.DestinationPage is SearchPage searchPage)

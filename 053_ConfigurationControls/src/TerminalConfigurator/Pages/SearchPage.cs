@@ -136,7 +136,7 @@ public sealed class SearchPage : Page, IComponentConnector
 	private static void ClearTerminals()
 	{
 		UdpLink.ReleaseAllTerminals();
-		MainWindow.mv().UdpTerminals.Clear();
+		MainWindow.GetInstance().UdpTerminals.Clear();
 	}
 
 	private void StartSearch(bool clearExisting)
