@@ -43,8 +43,7 @@ public sealed class CultureService : CultureSupportBase
 
 	public StringResources CreateStrings()
 	{
-		StringResources result = new StringResources();
-		return result;
+		return new StringResources();
 	}
 
 	public static void SetCulture2(CultureInfo culture)

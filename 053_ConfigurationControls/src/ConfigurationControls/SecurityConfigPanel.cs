@@ -84,8 +84,7 @@ public sealed class SecurityConfigPanel : UserControl, IComponentConnector
 		config.SecurityLevel[8] = SecurityLevel8.Value;
 		config.SecurityLevel[9] = SecurityLevel9.Value;
 		config.SecurityLevel[10] = SecurityLevel10.Value;
-		Config result = config;
-		return result;
+		return config;
 	}
 
 	[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
