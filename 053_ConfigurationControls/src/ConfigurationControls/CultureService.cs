@@ -46,7 +46,7 @@ public sealed class CultureService : CultureSupportBase
 		return new StringResources();
 	}
 
-	public static void SetCulture2(CultureInfo culture)
+	public static void ChangeCulture(CultureInfo culture)
 	{
 		if (CultureSupportBase.SupportedCultures.Contains(culture))
 		{

@@ -44,7 +44,7 @@ namespace ConfigurationControls
         {
             if (e.AddedItems.Count > 0 && e.AddedItems[0] is CultureInfo culture)
             {
-                CultureService.SetCulture2(culture);
+                CultureService.ChangeCulture(culture);
             }
         }
 
