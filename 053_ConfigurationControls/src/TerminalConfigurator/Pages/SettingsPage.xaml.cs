@@ -151,48 +151,48 @@ namespace TerminalConfigurator.Pages
 
         #region TerminalActions
 
-        private static void UploadTrustStore(Terminal a, String path)
+        private static void UploadTrustStore(Terminal terminal, String path)
         {
             try
             {
                 using (var fs = File.OpenRead(path))
                 {
-                    a.UploadTrustStore(fs, fs.Length);
+                    terminal.UploadTrustStore(fs, fs.Length);
                 }
             }
             catch (Exception)
             {
-                TerminalUploadFailed(a);
+                TerminalUploadFailed(terminal);
             }
         }
 
-        private static void UpdateFirmware(Terminal a, String path)
+        private static void UpdateFirmware(Terminal terminal, String path)
         {
             try
             {
                 using (var fs = File.OpenRead(path))
                 {
-                    a.UpdateFirmware(fs, fs.Length);
+                    terminal.UpdateFirmware(fs, fs.Length);
                 }
             }
             catch (Exception)
             {
-                TerminalUploadFailed(a);
+                TerminalUploadFailed(terminal);
             }
         }
 
-        private static void UploadServerCertificate(Terminal a, String path)
+        private static void UploadServerCertificate(Terminal terminal, String path)
         {
             try
             {
                 using (var fs = File.OpenRead(path))
                 {
-                    a.UploadServerCertificate(fs, fs.Length);
+                    terminal.UploadServerCertificate(fs, fs.Length);
                 }
             }
             catch (Exception)
             {
-                TerminalUploadFailed(a);
+                TerminalUploadFailed(terminal);
             }
         }
 
@@ -547,45 +547,45 @@ namespace TerminalConfigurator.Pages
             }
         }
 
-        private static void ExportLog(TcpTerminal a, String path)
+        private static void ExportLog(TcpTerminal terminal, String path)
         {
-            if (null == a) return;
+            if (null == terminal) return;
             try
             {
-                var s = String.Format(@"Logfile_{0}-{1}-{2:yyyy_MM_dd_HH_mm_ss}.log", a.SN, a.Uid, DateTime.Now);
+                var logFile = String.Format(@"Logfile_{0}-{1}-{2:yyyy_MM_dd_HH_mm_ss}.log", terminal.SN, terminal.Uid, DateTime.Now);
 
-                s = Path.Combine(path, s);
+                logFile = Path.Combine(path, logFile);
 
-                using (var fs = File.Open(s, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (var fs = File.Open(logFile, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
-                    a.ExportLog(fs);
+                    terminal.ExportLog(fs);
                 }
             }
             catch (Exception)
             {
-                TerminalUploadFailed(a);
+                TerminalUploadFailed(terminal);
             }
         }
 
-        private static void UploadSkin(TcpTerminal a, String path)
+        private static void UploadSkin(TcpTerminal terminal, String path)
         {
-            if (null == a || String.IsNullOrEmpty(path)) return;
+            if (null == terminal || String.IsNullOrEmpty(path)) return;
             try
             {
                 using (var fs = File.OpenRead(path))
                 {
-                    a.SetSkin(fs);
+                    terminal.SetSkin(fs);
                 }
             }
             catch (Exception)
             {
-                TerminalUploadFailed(a);
+                TerminalUploadFailed(terminal);
             }
         }
 
-        private static void TerminalUploadFailed(Terminal a)
+        private static void TerminalUploadFailed(Terminal terminal)
         {
-            MessageBox.Show(a.LastError, String.Format(@"Error: {0} ({1})", a.RemoteIP, a.Uid), MessageBoxButton.OK, MessageBoxImage.Hand);
+            MessageBox.Show(terminal.LastError, String.Format(@"Error: {0} ({1})", terminal.RemoteIP, terminal.Uid), MessageBoxButton.OK, MessageBoxImage.Hand);
         }
 
         private static Func<string, bool> WrapValidator(MaskableTextInput input, Func<string, bool> validator)
