@@ -411,7 +411,7 @@ namespace TerminalConfigurator.Pages
                 return;
             }
 
-            var v = c.IDCardRequired.Value.Code == 0 ||
+            var loginCombosEnabled = c.IDCardRequired.Value.Code == 0 ||
                     c.IDCardRequired.Value.Code == -1;
 
             AdminPinInput.Value =  c.AdminPin;
@@ -420,11 +420,11 @@ namespace TerminalConfigurator.Pages
             MultiLoginCombo.Value = CoreConfig.MultiLoginCode.GetValue(c.IDCardRequired.Value.Code, c.LoginByPin.Value.Code);
 
             LoginByPinCombo.Value = c.LoginByPin.Value;
-            LoginByPinCombo.IsEnabled = v;
+            LoginByPinCombo.IsEnabled = loginCombosEnabled;
             LoginByIDCardCombo.Value = c.LoginByIDCard.Value;
-            LoginByIDCardCombo.IsEnabled = v;
+            LoginByIDCardCombo.IsEnabled = loginCombosEnabled;
             LoginByNameCombo.Value = c.LoginByName.Value;
-            LoginByNameCombo.IsEnabled = v;
+            LoginByNameCombo.IsEnabled = loginCombosEnabled;
 
             IdCardReaderCombo.Value = c.IDCardReaderType.Value;
 
@@ -477,27 +477,27 @@ namespace TerminalConfigurator.Pages
         {
             var rights = c.LocalSessionRights;
 
-            var va = (8 & rights) > 0;
-            var vd = (4 & rights) > 0; //copy color
-            var vc = (2 & rights) > 0; //copy B&W
-            var vb = (1 & rights) > 0;
+            var settingsAllowed = (8 & rights) > 0;
+            var colorCopyAllowed = (4 & rights) > 0; //copy color
+            var bwCopyAllowed = (2 & rights) > 0; //copy B&W
+            var loginAllowed = (1 & rights) > 0;
 
-            LocalSessionLoginCombo.Value = vb ? Config.EnableDisableCode.Enabled : Config.EnableDisableCode.Disabled;
-            LocalSessionSettingsCombo.Value = va ? Config.EnableDisableCode.Enabled : Config.EnableDisableCode.Disabled;
-            LocalCopyCombo.Value = vd ? CoreConfig.CopyCode.CopyColor : (vc ? CoreConfig.CopyCode.BwCopy : CoreConfig.CopyCode.Disabled);
+            LocalSessionLoginCombo.Value = loginAllowed ? Config.EnableDisableCode.Enabled : Config.EnableDisableCode.Disabled;
+            LocalSessionSettingsCombo.Value = settingsAllowed ? Config.EnableDisableCode.Enabled : Config.EnableDisableCode.Disabled;
+            LocalCopyCombo.Value = colorCopyAllowed ? CoreConfig.CopyCode.CopyColor : (bwCopyAllowed ? CoreConfig.CopyCode.BwCopy : CoreConfig.CopyCode.Disabled);
         }
 
         private CoreConfig WriteLocalSessionRights(CoreConfig c)
         {
-            int lr = 0;
+            int rights = 0;
 
-            lr += LocalSessionLoginCombo.SelectedItem.Code;
-            lr += LocalCopyCombo.SelectedItem.Code * 2;
-            lr += LocalSessionSettingsCombo.SelectedItem.Code * 8;
+            rights += LocalSessionLoginCombo.SelectedItem.Code;
+            rights += LocalCopyCombo.SelectedItem.Code * 2;
+            rights += LocalSessionSettingsCombo.SelectedItem.Code * 8;
 
-            c.LocalSessionRights = lr;
+            c.LocalSessionRights = rights;
 
-            c.LocalSessionRightsLegacy = (4 & lr) > 0 ? 3 : (2 & lr) > 0 ? 2 : (1 & lr) > 0 ? 1 : 0;
+            c.LocalSessionRightsLegacy = (4 & rights) > 0 ? 3 : (2 & rights) > 0 ? 2 : (1 & rights) > 0 ? 1 : 0;
             c.Shutdown.Value = ShutdownCombo.Value;
 
             return c;
