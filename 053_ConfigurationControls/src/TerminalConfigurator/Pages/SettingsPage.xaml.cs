@@ -508,15 +508,15 @@ namespace TerminalConfigurator.Pages
         {
             ApplyButton.IsEnabled = false;
 
-            Dispatcher.Invoke(UploadSettingsBtn_Onclick_Actions);
+            Dispatcher.Invoke(WriteSettingsToSelectedTerminals);
         }
 
         private void ExportLogsBtn_OnClick(object sender, RoutedEventArgs e)
         {
-            Dispatcher.Invoke(UploadExportLogsBtn_OnClick_Action);
+            Dispatcher.Invoke(ExportLogOfSelectedTerminal);
         }
 
-        private void UploadSettingsBtn_Onclick_Actions()
+        private void WriteSettingsToSelectedTerminals()
         {
             var terminals = MainWindow.GetInstance().terminalDataGrid.SelectedItems.Cast<Terminal>();
             foreach (var t in terminals)
@@ -534,7 +534,7 @@ namespace TerminalConfigurator.Pages
             ApplyButton.IsEnabled = true;
         }
 
-        private void UploadExportLogsBtn_OnClick_Action()
+        private void ExportLogOfSelectedTerminal()
         {
             var t = MainWindow.GetInstance().terminalDataGrid.SelectedItem as TcpTerminal;
             using (var dlg = new FolderBrowserDialog())
