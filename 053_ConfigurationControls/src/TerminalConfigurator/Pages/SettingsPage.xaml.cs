@@ -468,9 +468,7 @@ namespace TerminalConfigurator.Pages
             c.ProhibitLanguageOverride.Value = ProhibitLanguageOverrideCombo.Value;
             c.DisplayNumericKeypad.Value = DisplayNumericKeypadCombo.Value;
 
-            c = WriteLocalSessionRights(c);
-
-            return c;
+            return WriteLocalSessionRights(c);
         }
 
         private void ReadLocalSessionRights(CoreConfig c)
@@ -608,9 +606,7 @@ namespace TerminalConfigurator.Pages
                 InitialDirectory = _oldSkinDir
             };
 
-            var result = dlg.ShowDialog();
-
-            if (result != true) return;
+            if (dlg.ShowDialog() != true) return;
 
             _oldSkinDir = Path.GetDirectoryName(dlg.FileName);
 
