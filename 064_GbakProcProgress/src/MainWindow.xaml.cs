@@ -44,7 +44,7 @@ namespace GbakProcProgress
 
         private EventLog appLog;
 
-        private System.Timers.Timer aTimer = new System.Timers.Timer();
+        private System.Timers.Timer fileSizeTimer = new System.Timers.Timer();
 
         #endregion
 
@@ -69,10 +69,10 @@ namespace GbakProcProgress
             appLog.Source = "Gbak notification progress app";
              // Set a two second interval.
             
-            aTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            fileSizeTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
             // The timer is only set up here; the backup task starts it, and it repeats until
             // stopped.
-            aTimer.Interval = 2000;
+            fileSizeTimer.Interval = 2000;
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace GbakProcProgress
                 {
                     
                     appLog.WriteEntry("Starting backup process: " + Arguments[3], EventLogEntryType.Information);
-                    aTimer.Start();
+                    fileSizeTimer.Start();
                    
                     // The source and target are quoted so paths with spaces stay single arguments.
                     var param = "-v -t -user " + Arguments[1] + " -pass " + Arguments[2] + " \""
@@ -138,7 +138,7 @@ namespace GbakProcProgress
                 }
                 finally
                 {
-                    aTimer.Stop();
+                    fileSizeTimer.Stop();
                     // The process ends here after both success and failure.
                     Environment.Exit(exitCode);
                 }
