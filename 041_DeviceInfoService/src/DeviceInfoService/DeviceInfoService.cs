@@ -24,18 +24,18 @@ namespace DeviceInfoService
 			{
 				return true;
 			});
-			using (device_informationClient device_informationClient =new device_informationClient("device_information"))
+			using (device_informationClient client =new device_informationClient("device_information"))
 			{
 
 
-				device_informationClient.ChannelFactory.Endpoint.Address = this.GetEndpoint(device_informationClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+				client.ChannelFactory.Endpoint.Address = this.GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress, -1);
 				try
 				{
 					get_device_constitution_informationRequest request = new get_device_constitution_informationRequest();
-					get_device_constitution_informationResponse device_constitution_informationResponse = device_informationClient.get_device_constitution_information(request);
+					get_device_constitution_informationResponse device_constitution_informationResponse = client.get_device_constitution_information(request);
 					if (device_constitution_informationResponse != null)
 					{
-						if (device_constitution_informationResponse.result == "SUCCESS")
+						if (device_constitution_informationResponse.result == DeviceInforServiceConst.RESULT_CODE_TYPE_SUCCESS)
 						{
 							return device_constitution_informationResponse.information;
 						}
@@ -45,9 +45,9 @@ namespace DeviceInfoService
 						}
 					}
 				}
-				catch (Exception arg)
+				catch (Exception ex)
 				{
-					DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetConstitution:", arg);
+					DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetConstitution:", ex);
 				}
 
 			}
@@ -62,18 +62,18 @@ namespace DeviceInfoService
 				return null;
 			}
 			UriBuilder uriBuilder = new UriBuilder(endpointAddress.Uri);
-			bool flag = false;
+			bool changed = false;
 			if (host != null)
 			{
 				uriBuilder.Host = host;
-				flag = true;
+				changed = true;
 			}
 			if (port > 0)
 			{
 				uriBuilder.Port = port;
-				flag = true;
+				changed = true;
 			}
-			if (flag)
+			if (changed)
 			{
 				return new EndpointAddress(uriBuilder.Uri, new AddressHeader[0]);
 			}
@@ -86,22 +86,22 @@ namespace DeviceInfoService
 			{
 				return true;
 			});
-			using (device_informationClient device_informationClient =new device_informationClient("device_information"))
+			using (device_informationClient client =new device_informationClient("device_information"))
 			{
 
-			device_informationClient.ChannelFactory.Endpoint.Address = this.GetEndpoint(device_informationClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+			client.ChannelFactory.Endpoint.Address = this.GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress, -1);
 			try
 			{
 				get_device_identification_informationRequest request = new get_device_identification_informationRequest();
-				get_device_identification_informationResponse device_identification_informationResponse = device_informationClient.get_device_identification_information(request);
-				if (device_identification_informationResponse != null && device_identification_informationResponse.result == "SUCCESS")
+				get_device_identification_informationResponse device_identification_informationResponse = client.get_device_identification_information(request);
+				if (device_identification_informationResponse != null && device_identification_informationResponse.result == DeviceInforServiceConst.RESULT_CODE_TYPE_SUCCESS)
 				{
 					return device_identification_informationResponse.information.unique_information;
 				}
 			}
-			catch (Exception arg)
+			catch (Exception ex)
 			{
-				DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetDeviceIdentification:", arg);
+				DeviceInfoService.log.Error("PolicyManagerServer: DeviceInfoService.GetDeviceIdentification:", ex);
 			}
 			}
 			return null;
