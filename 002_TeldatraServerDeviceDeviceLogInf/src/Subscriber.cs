@@ -64,10 +64,10 @@ namespace Teldatra.Server.Device.DeviceLogInformation
             m_manager = new SubscriptionManagerClient("LogInformationSubscriptionManager");
             m_manager.ChannelFactory.Endpoint.Address = GetEndpoint(m_manager.ChannelFactory.Endpoint.Address, deviceIP);
             mDeviceIP = deviceIP;
-            var g = Subscribed.Where(o => o.Key == deviceIP).FirstOrDefault();
+            var saved = Subscribed.Where(o => o.Key == deviceIP).FirstOrDefault();
 
-            if (!string.IsNullOrEmpty(g.Value))
-                m_strIdentifier = g.Value;
+            if (!string.IsNullOrEmpty(saved.Value))
+                m_strIdentifier = saved.Value;
         }
 
         public static bool ForceSubscribe(string deviceIP)
@@ -188,7 +188,7 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                 Identifier strResponseIdentifier =
                     SubscribeResponse.SubscriptionManager.Identifier;
                 if (((strResponseIdentifier != null)
-                    && (strResponseIdentifier.Value != (UniqueId)null))
+                    && (strResponseIdentifier.Value != null))
                     && !strResponseIdentifier.Value.ToString().Equals(m_strIdentifier))
                 {
                     m_strIdentifier = strResponseIdentifier.Value.ToString();
@@ -338,18 +338,18 @@ namespace Teldatra.Server.Device.DeviceLogInformation
                 return null;
 
             var builder = new UriBuilder(endpointAddress.Uri);
-            var dirty = false;
+            var changed = false;
             if (host != null)
             {
                 builder.Host = host;
-                dirty = true;
+                changed = true;
             }
             if (port > 0)
             {
                 builder.Port = port;
-                dirty = true;
+                changed = true;
             }
-            return dirty ? new EndpointAddress(builder.Uri) : endpointAddress;
+            return changed ? new EndpointAddress(builder.Uri) : endpointAddress;
         }
     }
 }

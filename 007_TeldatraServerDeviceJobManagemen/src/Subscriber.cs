@@ -44,9 +44,9 @@ namespace Teldatra.Server.Device.JobManagement
                     ConcurrentDictionary<string, string> subscribed_from_file = new ConcurrentDictionary<string, string>();
                     if (jobject.Count > 0)
                     {
-                        foreach (KeyValuePair<string, JToken> foo in jobject)
+                        foreach (KeyValuePair<string, JToken> entry in jobject)
                         {
-                            Subscribed.AddOrUpdate(foo.Key, foo.Value.ToString(), (k, v) => v);
+                            Subscribed.AddOrUpdate(entry.Key, entry.Value.ToString(), (k, v) => v);
                         }
                     }
                 }
@@ -289,10 +289,10 @@ namespace Teldatra.Server.Device.JobManagement
                 Util.ShowMe(subscribeResponse);
 
                 // get subscription manager 
-                Identifier identiy = subscribeResponse.SubscriptionManager.Identifier;
-                if (identiy != null && identiy.Value != null && !identiy.Value.ToString().Equals(m_strIdentifier))
+                Identifier responseIdentifier = subscribeResponse.SubscriptionManager.Identifier;
+                if (responseIdentifier != null && responseIdentifier.Value != null && !responseIdentifier.Value.ToString().Equals(m_strIdentifier))
                 {
-                    m_strIdentifier = identiy.Value.ToString();
+                    m_strIdentifier = responseIdentifier.Value.ToString();
                 }
 
                 // store subscription on local public object for future, which won't be sent with request
@@ -440,21 +440,21 @@ namespace Teldatra.Server.Device.JobManagement
             {
                 return null;
             }
-            UriBuilder uB = new UriBuilder(endpointAddress.Uri);
-            bool fndChg = false;
+            UriBuilder uriBuilder = new UriBuilder(endpointAddress.Uri);
+            bool changed = false;
             if (host != null)
             {
-                uB.Host = host;
-                fndChg = true;
+                uriBuilder.Host = host;
+                changed = true;
             }
             if (port > 0)
             {
-                uB.Port = port;
-                fndChg = true;
+                uriBuilder.Port = port;
+                changed = true;
             }
-            if (fndChg)
+            if (changed)
             {
-                return new EndpointAddress(uB.Uri);
+                return new EndpointAddress(uriBuilder.Uri);
             }
             else
             {
