@@ -54,8 +54,7 @@ namespace AllHypas
             {
                 get_hypas_application_countRequest get_hypas_application_countRequest = new Teldatra.Server.Device.get_hypas_application_countRequest();
                 get_hypas_application_countResponse get_hypas_application_countResponse = activeClient.get_hypas_application_count(get_hypas_application_countRequest);
-                int count = get_hypas_application_countResponse.count;
-                return count;
+                return get_hypas_application_countResponse.count;
             }
             catch (ProtocolException ex)
             {
@@ -104,8 +103,7 @@ namespace AllHypas
                     activeClient = wsdlServiceClientHttps;
                     try
                     {
-                        HyPasResult hypasResult2 = InstallCommon(file);
-                        return hypasResult2;
+                        return InstallCommon(file);
                     }
                     catch (System.Exception ex)
                     {
@@ -129,10 +127,10 @@ namespace AllHypas
         {
             HyPasResult result = new HyPasResult();
             install_hypas_applicationRequest install_hypas_applicationRequest = new Teldatra.Server.Device.install_hypas_applicationRequest();
-            BINARY_DATA_TYPE bdt = new BINARY_DATA_TYPE();
+            BINARY_DATA_TYPE applicationData = new BINARY_DATA_TYPE();
             log.DebugFormat("KMWSDLHypasController.Install {0}", file);
-            bdt.Value = System.IO.File.ReadAllBytes(file);
-            install_hypas_applicationRequest.application_data = bdt;
+            applicationData.Value = System.IO.File.ReadAllBytes(file);
+            install_hypas_applicationRequest.application_data = applicationData;
             install_hypas_applicationResponse install_hypas_applicationResponse = activeClient.install_hypas_application(install_hypas_applicationRequest);
             result.ApplicationId = install_hypas_applicationResponse.id;
             result.resultCode = install_hypas_applicationResponse.result.ToString();
@@ -370,7 +368,7 @@ namespace AllHypas
                 log.DebugFormat("KMWSDLHypasController ctor {0}", sysResponse.result.ToString());
                 log.DebugFormat("KMWSDLHypasController ctor attach security header {0}", "done");
 
-                int count = GetDeviceHypasCount();
+                GetDeviceHypasCount();
 
             }
             catch (System.Exception ex)
@@ -458,20 +456,20 @@ namespace AllHypas
             }
 
             var builder = new UriBuilder(endpointAddress.Uri);
-            var build = false;
+            var changed = false;
             if (host != null)
             {
                 builder.Host = host;
-                build = true;
+                changed = true;
             }
 
             if (port > 0)
             {
                 builder.Port = port;
-                build = true;
+                changed = true;
             }
 
-            return build ? new EndpointAddress(builder.Uri) : endpointAddress;
+            return changed ? new EndpointAddress(builder.Uri) : endpointAddress;
         }
 
     }
