@@ -90,18 +90,18 @@ namespace CounterInfoService
                 return null;
             }
             var uriBuilder = new UriBuilder(endpointAddress.Uri);
-            bool isSetFlg = false;
+            bool changed = false;
             if (host != null)
             {
                 uriBuilder.Host = host;
-                isSetFlg = true;
+                changed = true;
             }
             if (port > 0)
             {
                 uriBuilder.Port = port;
-                isSetFlg = true;
+                changed = true;
             }
-            if (isSetFlg)
+            if (changed)
             {
                 return new EndpointAddress(uriBuilder.Uri);
             }
