@@ -37,7 +37,7 @@ namespace RenveTo
 
                 // Avoid certificate error from the polled printer's own certificate
                 _deviceHosts[NormalizeHost(ipAddress)] = true;
-                ServicePointManager.ServerCertificateValidationCallback = _rcvc;
+                ServicePointManager.ServerCertificateValidationCallback = _deviceCertificateValidation;
 
                 var counterService = new CounterInfoService.CounterInfoService();
                 ALL_COUNTER_ENTRY counterInfo = counterService.GetCounter("", ipAddress);
@@ -53,9 +53,7 @@ namespace RenveTo
                 var localTonerInfo = Extract(constitutionInfo);
                 var localAlertInfo = Extract(alertInfo);
 
-                var localDeviceInfo = new WELRAFEN_Device_Info(uniqueInfo.serial_number, localAlertInfo, localCounterInfo, localTonerInfo);
-
-                return localDeviceInfo;
+                return new WELRAFEN_Device_Info(uniqueInfo.serial_number, localAlertInfo, localCounterInfo, localTonerInfo);
 
             }
             catch (Exception ex)
@@ -78,15 +76,15 @@ namespace RenveTo
 
             if (blackInfo != null)
             {
-                return new WELRAFEN_TONER(true, Convert.ToInt32((object)blackInfo.status.Item), DateTime.Now.ToString());
+                return new WELRAFEN_TONER(true, Convert.ToInt32(blackInfo.status.Item), DateTime.Now.ToString());
             }
 
             return null;
         }
 
-        private static bool BlackToner(TONER_INFORMATION_ENTRY obj)
+        private static bool BlackToner(TONER_INFORMATION_ENTRY toner)
         {
-            if (obj.type == "TONER_CONTAINER_BLACK")
+            if (toner.type == "TONER_CONTAINER_BLACK")
                 return true;
 
             return false;
@@ -105,18 +103,18 @@ namespace RenveTo
             if (alertInfo.Count() > 1)
                 alertStatus2 = alertInfo[1].status_identifier;
 
-            var r1 = DeviceAlertStatusCodeMap.FindAlertCode(alertStatus1);
-            var r2 = alertStatus2 != "" ? DeviceAlertStatusCodeMap.FindAlertCode(alertStatus2) : null;
+            var firstAlert = DeviceAlertStatusCodeMap.FindAlertCode(alertStatus1);
+            var secondAlert = alertStatus2 != "" ? DeviceAlertStatusCodeMap.FindAlertCode(alertStatus2) : null;
 
-            if (r2 == null)
-                return new WELRAFEN_Alert(Convert.ToInt32(r1.Item1), r1.Item3, 0, "", true, DateTime.Now.ToString());
+            if (secondAlert == null)
+                return new WELRAFEN_Alert(Convert.ToInt32(firstAlert.Item1), firstAlert.Item3, 0, "", true, DateTime.Now.ToString());
             else
-                return new WELRAFEN_Alert(Convert.ToInt32(r1.Item1), r1.Item3, Convert.ToInt32(r2.Item1), r2.Item3, true, DateTime.Now.ToString());
+                return new WELRAFEN_Alert(Convert.ToInt32(firstAlert.Item1), firstAlert.Item3, Convert.ToInt32(secondAlert.Item1), secondAlert.Item3, true, DateTime.Now.ToString());
         }
 
         private static readonly ConcurrentDictionary<string, bool> _deviceHosts = new ConcurrentDictionary<string, bool>();
 
-        private static RemoteCertificateValidationCallback _rcvc = ValidateDeviceCertificate;
+        private static RemoteCertificateValidationCallback _deviceCertificateValidation = ValidateDeviceCertificate;
 
         private static bool ValidateDeviceCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
