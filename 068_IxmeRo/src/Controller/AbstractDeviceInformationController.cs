@@ -31,33 +31,33 @@ namespace IxmeRo.Controller
         {
             // GetClient returns a general client, so the result is cast here; a client of another
             // type would throw InvalidCastException.
-            device_informationClient m_kmwsdlClient = (device_informationClient)GetClient(KMWSDLClientType.DeviceInfromation);
-            get_device_constitution_informationResponse resource = m_kmwsdlClient.get_device_constitution_information(new get_device_constitution_informationRequest());
+            device_informationClient client = (device_informationClient)GetClient(KMWSDLClientType.DeviceInfromation);
+            get_device_constitution_informationResponse response = client.get_device_constitution_information(new get_device_constitution_informationRequest());
 
             // Equals is called on the success constant, so a null result counts as failure instead
             // of throwing.
-            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(resource.result))
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(response.result))
             {
                 // The device's result code goes into the inner exception's message so callers can
                 // see what the device reported.
-                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("get_device_constitution_information is error : " + resource.result));
+                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("get_device_constitution_information is error : " + response.result));
             }
 
-            return resource;
+            return response;
         }
 
         protected get_device_identification_informationResponse GetIdentificationInfo()
         {
-            device_informationClient m_kmwsdlClient = (device_informationClient)GetClient(KMWSDLClientType.DeviceInfromation);
-            get_device_identification_informationResponse resource = m_kmwsdlClient.get_device_identification_information(new get_device_identification_informationRequest());
+            device_informationClient client = (device_informationClient)GetClient(KMWSDLClientType.DeviceInfromation);
+            get_device_identification_informationResponse response = client.get_device_identification_information(new get_device_identification_informationRequest());
 
             // This uses the same success rule as GetConstitutionInfo.
-            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(resource.result))
+            if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(response.result))
             {
-                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("get_device_identification_information is error : " + resource.result));
+                throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("get_device_identification_information is error : " + response.result));
             }
 
-            return resource;
+            return response;
         }
 
 

@@ -22,7 +22,7 @@ namespace IxmeRo.Controller {
         #region [account_management]
 
         public List<IAccountCounter> GetCounter(String i_AccountCode, string i_LoginToken) {
-            AccountingInfo accouningInfo = new AccountingInfo();
+            AccountingInfo accountingInfo = new AccountingInfo();
 
             get_counterRequest apiRequest = new get_counterRequest();
             get_counterResponse apiResult = new get_counterResponse();
@@ -43,9 +43,9 @@ namespace IxmeRo.Controller {
             if (!WSDLDataMapper.KMWSDL_RESULT_SUCCESS.Equals(apiResult.result)) {
                 throw new IxmeRoException(IxmeRoErrorCode.ServiceError, new Exception("Failed to GetAccountingInfo() : " + apiResult.result));
             }
-            Convert(apiResult.counter, accouningInfo);
+            Convert(apiResult.counter, accountingInfo);
 
-            return accouningInfo.GetAccountCounters();
+            return accountingInfo.GetAccountCounters();
         }
 
         private AccountingInfo Convert(ACCOUNT_COUNTER_ENTRY[] i_AccountCounterEntry, AccountingInfo i_accountingInfo) {
@@ -59,10 +59,10 @@ namespace IxmeRo.Controller {
             foreach (ACCOUNT_COUNTER_ENTRY accountCounter in i_AccountCounterEntry) {
 
                 // Entries whose kind maps to no enum value come back null and are skipped.
-                object tmp = WSDLDataMapper.GetInstance().GetEnumValue(accountCounter.kind);
+                object kind = WSDLDataMapper.GetInstance().GetEnumValue(accountCounter.kind);
 
-                if (tmp != null) {
-                    AccountCounter counter = new AccountCounter((int)accountCounter.count, (CounterKindType)tmp);
+                if (kind != null) {
+                    AccountCounter counter = new AccountCounter((int)accountCounter.count, (CounterKindType)kind);
                     i_accountingInfo.GetAccountCounters().Add(counter);
                 }
             }

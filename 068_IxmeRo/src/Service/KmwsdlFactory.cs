@@ -66,7 +66,7 @@ namespace IxmeRo.Service
             m_ClientMapper.Add(KMWSDLClientType.AuthenticationAuthorization, GetAuthorizationClient(i_IPAddress, i_SSL));
             m_ClientMapper.Add(KMWSDLClientType.AuthenticationAuthorizationSetting, GetAuthenticationAuthorizationSetting(i_IPAddress, i_SSL));
             m_ClientMapper.Add(KMWSDLClientType.CounterInformation, GetCounterInformationClient(i_IPAddress, i_SSL));
-            m_ClientMapper.Add(KMWSDLClientType.DeviceInfromation, GetDeviceInfromationClient(i_IPAddress, i_SSL));
+            m_ClientMapper.Add(KMWSDLClientType.DeviceInfromation, GetDeviceInformationClient(i_IPAddress, i_SSL));
             m_ClientMapper.Add(KMWSDLClientType.DeviceSetting, GetDeviceSettingClient(i_IPAddress, i_SSL));
             m_ClientMapper.Add(KMWSDLClientType.DeviceStatus, GetDeviceStatusClient(i_IPAddress, i_SSL));
 
@@ -97,7 +97,7 @@ namespace IxmeRo.Service
                 HttpsTransportBindingElement httpsTransport = new HttpsTransportBindingElement();
                 httpsTransport.TransferMode = TransferMode.Buffered;
                 httpsTransport.UseDefaultWebProxy = false;               
-                httpsTransport.MaxReceivedMessageSize = 2147483647;
+                httpsTransport.MaxReceivedMessageSize = int.MaxValue;
                 httpsTransport.MaxBufferSize = int.MaxValue;
 
                 binding = new CustomBinding(new BindingElement[] { encodingElement, httpsTransport });
@@ -107,7 +107,7 @@ namespace IxmeRo.Service
                 HttpTransportBindingElement httpTransport = new HttpTransportBindingElement();
                 httpTransport.TransferMode = TransferMode.Buffered;
                 httpTransport.UseDefaultWebProxy = false;
-                httpTransport.MaxReceivedMessageSize = 2147483647;
+                httpTransport.MaxReceivedMessageSize = int.MaxValue;
                 httpTransport.MaxBufferSize = int.MaxValue;
 
                 binding = new CustomBinding(new BindingElement[] { encodingElement, httpTransport });
@@ -173,7 +173,7 @@ namespace IxmeRo.Service
             return client;
         }
 
-        private DeviceInformation.device_informationClient GetDeviceInfromationClient(string i_IPAddress, bool i_SSL)
+        private DeviceInformation.device_informationClient GetDeviceInformationClient(string i_IPAddress, bool i_SSL)
         {
             DeviceInformation.device_informationClient client;
 
