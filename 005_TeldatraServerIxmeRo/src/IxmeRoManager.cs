@@ -12,7 +12,6 @@ namespace Teldatra.Server.IxmeRo {
             dictionary.ItemExpired +=
                 (s, e) =>
                 {
-                    var key = e.Key;
                     var value = e.Value;
                     if (value != null) { value.Logout(); }
                 };
@@ -24,14 +23,14 @@ namespace Teldatra.Server.IxmeRo {
 
         public static IxmeRoItem GetDeviceController(string ipAddress) {
 
-            IxmeRoItem newController;
+            IxmeRoItem controller;
             lock (m_s_Lock) {
-                if (!dictionary.TryGetValue(ipAddress, out newController)) {
-                    newController = new IxmeRoItem(ipAddress, m_s_IsSSL);
-                    dictionary.Add(ipAddress, newController);
+                if (!dictionary.TryGetValue(ipAddress, out controller)) {
+                    controller = new IxmeRoItem(ipAddress, m_s_IsSSL);
+                    dictionary.Add(ipAddress, controller);
                 }
             }
-            return newController;
+            return controller;
         }
         public static void CleanUp() {
             if (dictionary != null) {
