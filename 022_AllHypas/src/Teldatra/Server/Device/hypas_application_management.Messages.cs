@@ -1,4 +1,4 @@
-// Message and data classes of the hypas_application_management contract that JalrovikHypasDBContext.cs declares and
+// Message and data classes of the hypas_application_management contract that hypas_application_management.cs declares and
 // hypas_application_managementClient.cs calls (svcutil form; members as the HyPAS controllers read and write them).
 namespace Teldatra.Server.Device
 {
