@@ -70,7 +70,7 @@ namespace Privovio.Common.UdpHelper
             }
 
             IPEndPoint localEP = new IPEndPoint(m_ipAddressAny, 0);
-            m_remoteEP = (EndPoint)localEP;
+            m_remoteEP = localEP;
         }
 
         public void Listen(int duration)
@@ -104,7 +104,7 @@ namespace Privovio.Common.UdpHelper
                     while (true)
                     {
                         IPEndPoint remoteEP = new IPEndPoint(m_ipAddressAny, 0);
-                        EndPoint ep = (EndPoint)remoteEP;
+                        EndPoint ep = remoteEP;
 
                         //Create the state object
                         StateObject state = new StateObject();
