@@ -49,10 +49,10 @@
          public PipeFileType FileType { get => fileType; set => fileType = value; }
          public PipeCompressMethod CompressMethod { get => compressMethod; set => compressMethod = value; }
  
-         public FileProcessingPipeline(PipeFileType f, PipeCompressMethod c)
+         public FileProcessingPipeline(PipeFileType fileType, PipeCompressMethod compressMethod)
          {
-             this.fileType = f;
-             this.compressMethod = c;
+             this.fileType = fileType;
+             this.compressMethod = compressMethod;
          }
  
          /// <summary>
