@@ -39,7 +39,7 @@ namespace PMServicePortConfigurationTool
         public static string PARAMETER_START = "-start";
         public static string PARAMETER_STOP = "-stop";
         public static string PARAMETER_SETTING_FILE = "-settingfile";
-        public static string PARAMTER_VALUE = "-value";
+        public static string PARAMETER_VALUE = "-value";
         public static string PARAMETER_PFX_PATH = "-pfx";
         public static string PARAMETER_PFX_PASSWORD = "-pfxpassword";
         public static string PARAMETER_FIREWALL_EXCEPTION = "-exception";
@@ -51,7 +51,7 @@ namespace PMServicePortConfigurationTool
         /// </summary>
         public static string LOCAL_HOST_STRING = "localhost:";
         public static string START_CLIENT_SERVICE_MODEL = "<client>";
-        public static string EMB_CLIENT_SERVICE_MODEL = "</client>";
+        public static string END_CLIENT_SERVICE_MODEL = "</client>";
         /// <summary>
         /// Matched by a plain substring test, so the spacing in the file must be exactly as written
         /// here.

@@ -126,7 +126,7 @@ namespace PMServicePortConfigurationTool
                         parameter.SettingFilePath = RemoveAdditionalInfo(args[i + 1]);
                         bSettingFile = true;
                     }
-                } else if (CommonDefine.PARAMTER_VALUE.Equals(args[i])) {
+                } else if (CommonDefine.PARAMETER_VALUE.Equals(args[i])) {
 
                     bPortControl = false;
                     // Needs both a key and a value after the option. Giving the same key twice
@@ -283,14 +283,14 @@ namespace PMServicePortConfigurationTool
                 strPortInfo = strPortInfo.Substring(0, strPortInfo.Length - 1);
             }
 
-            string[] array = strPortInfo.Split(','); //split port infos.
+            string[] portEntries = strPortInfo.Split(','); //split port infos.
 
-            for (int index = 0; index < array.Length; index++) {
+            for (int index = 0; index < portEntries.Length; index++) {
                 // Each entry must hold two words separated by a single space. Either order is
                 // accepted: if the second word parses as an integer it is passed first, otherwise
                 // the first word is. For example, "Web 80" and "80 Web" both give PortInfo("80",
                 // "Web", n).
-                string[] portInfo = array[index].Split(' '); //split service name and port number.
+                string[] portInfo = portEntries[index].Split(' '); //split service name and port number.
                 if (portInfo.Length < 2) {
                     throw new ToolException(CommonDefine.PARAMETER_ERROR, "-port is invalid.");
                 }

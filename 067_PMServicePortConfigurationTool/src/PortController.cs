@@ -134,7 +134,7 @@ namespace PMServicePortConfigurationTool
                 {
                     isClientServiceModelArea = true;
                 }
-                else if (lines[i].Contains(CommonDefine.EMB_CLIENT_SERVICE_MODEL))
+                else if (lines[i].Contains(CommonDefine.END_CLIENT_SERVICE_MODEL))
                 {
                     break;
                 }
@@ -361,14 +361,14 @@ namespace PMServicePortConfigurationTool
                             ReadConfigFile();
                             // Holds the port the file had before this change, which is used below
                             // to remove the firewall rule for the old port.
-                            string vaule = ChangePort(port);
+                            string oldPort = ChangePort(port);
                             SaveConfigFile();
 
                             // Firewall rules are replaced only when requested, once per new port
                             // number, and never for IPP or IPPS keys.
                             if (parameter.NeedAddException && !(newPortListForFirewall.Contains(port.Port)) && DoNeedToAddException(port.Key))
                             {
-                                DeleteException(vaule);
+                                DeleteException(oldPort);
                                 AddException(port.Port);
                                 newPortListForFirewall.Add(port.Port);
                             }
