@@ -177,8 +177,7 @@ namespace Talmezo.Server.SpoolerBase
         public static string RetrieveDefautUsername()
         {
             string[] usernames = RetrieveUsernames();
-            string username = (usernames != null && usernames.Length > 0) ? usernames[0] : string.Empty;
-            return username;
+            return (usernames != null && usernames.Length > 0) ? usernames[0] : string.Empty;
         }
 
         private static void ExtractDomainName(ref String login, ref String domain)
@@ -226,8 +225,7 @@ namespace Talmezo.Server.SpoolerBase
             try
             {
                 DirectoryContext context = new DirectoryContext(DirectoryContextType.Domain, DomainName);
-                Domain domain = null;
-                domain = Domain.GetDomain(context);
+                Domain domain = Domain.GetDomain(context);
                 string s_Name = domain.Name.ToLower();
                 lock (m_domainAlias)
                 {
@@ -258,13 +256,11 @@ namespace Talmezo.Server.SpoolerBase
                 return true;
             }
 
-            bool isAdmin = OperationContext.Current.ServiceSecurityContext.AuthorizationContext.ClaimSets.Any(
+            return OperationContext.Current.ServiceSecurityContext.AuthorizationContext.ClaimSets.Any(
                 set =>
                 {
                     return set.ContainsClaim(m_adminClaim);
                 });
-
-            return isAdmin;
         }
 
         public static string RetrieveClientIP()
@@ -339,15 +335,13 @@ namespace Talmezo.Server.SpoolerBase
                     {
                         if (unicast.Address.ToString().Split('%')[0].Equals(ipAddress))
                         {
-                            String dnsSuffix = iPInterfaceProperties.DnsSuffix;
-                            return dnsSuffix;
+                            return iPInterfaceProperties.DnsSuffix;
                         }
                     }
                 }
             }
 
-            String dnsSuffixGlobal = IPGlobalProperties.GetIPGlobalProperties().DomainName;
-            return dnsSuffixGlobal;
+            return IPGlobalProperties.GetIPGlobalProperties().DomainName;
         }
 
     }
