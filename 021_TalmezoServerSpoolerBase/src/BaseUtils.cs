@@ -83,18 +83,18 @@ namespace Talmezo.Server.SpoolerBase
         private static string GetUsername(Claim claim)
         {
             string sUserName = claim.Resource as string;
-            String m_username = string.Empty;
+            String username = string.Empty;
             if (!IsWindowsAuthentication(claim))
             {
                 Data data = new Data();
                 data.LoadStr(sUserName);
-                m_username = (string)data.Get("username");
+                username = (string)data.Get("username");
             }
             else
             {
-                m_username = sUserName;
+                username = sUserName;
             }
-            return m_username;
+            return username;
         }
 
         /// <summary>
