@@ -42,9 +42,7 @@ namespace Privovio.Base.Protection
         /// <returns>byte[]</returns>
         public byte[] GenerateHash(byte[] data)
         {
-            byte[] mByteArray = _alg.ComputeHash(data);
-
-            return mByteArray;
+            return _alg.ComputeHash(data);
         }
 
         public abstract bool IsHash(string hash);

@@ -80,8 +80,7 @@ namespace Privovio.Base.Protection
 
             try
             {
-                byte newByte = byte.Parse(hex, System.Globalization.NumberStyles.HexNumber);
-                return newByte;
+                return byte.Parse(hex, System.Globalization.NumberStyles.HexNumber);
             }
             catch (Exception ex)
             {
@@ -97,9 +96,7 @@ namespace Privovio.Base.Protection
             XDocument doc = XDocument.Parse(s);
             var config = from m in doc.Elements("RSAKeyValue").Elements("D")
                 select m.Value;
-            string key = config.FirstOrDefault();
-
-            return key;
+            return config.FirstOrDefault();
         }
         public string GetPublicKey(X509Certificate2 certificate)
         {
@@ -107,9 +104,7 @@ namespace Privovio.Base.Protection
             XDocument doc = XDocument.Parse(s);
             var config = from m in doc.Elements("RSAKeyValue").Elements("Modulus")
                 select m.Value;
-            string key = config.FirstOrDefault();
-
-            return key;
+            return config.FirstOrDefault();
         }
         public string ByteToString(byte[] bytes)
         {
