@@ -124,8 +124,7 @@ namespace Talmezo.Server.SpoolerService
 
         public get_job_information_countResponse1 get_job_information_count(get_job_information_countRequest1 request)
         {
-            get_job_information_countResponse1 response = mJobDeviceService.get_job_information_count(request);
-            return response;
+            return mJobDeviceService.get_job_information_count(request);
         }
 
         public lock_job_listResponse1 lock_job_list(lock_job_listRequest1 request)
@@ -196,8 +195,7 @@ namespace Talmezo.Server.SpoolerService
         {
             try
             {
-                DeviceJobDataContract.get_job_data_chunkResponse1 info = mJobDataDeviceService.get_job_data_chunk(request);
-                return info;
+                return mJobDataDeviceService.get_job_data_chunk(request);
             }
             catch (Exception ex)
             {
@@ -217,8 +215,7 @@ namespace Talmezo.Server.SpoolerService
         {
             try
             {
-                DeviceJobDataContract.get_job_data_chunk_by_offsetResponse1 info = mJobDataDeviceService.get_job_data_chunk_by_offset(request);
-                return info;
+                return mJobDataDeviceService.get_job_data_chunk_by_offset(request);
             }
             catch (Exception ex)
             {
