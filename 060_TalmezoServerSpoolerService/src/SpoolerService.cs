@@ -206,7 +206,7 @@ namespace Talmezo.Server.SpoolerService
 
                 DeviceJobDataContract.get_job_data_chunkResponse1 response = new DeviceJobDataContract.get_job_data_chunkResponse1();
                 response.get_job_data_chunkResponse = new DeviceJobDataContract.get_job_data_chunkResponse();
-                response.get_job_data_chunkResponse.result = "INTERNAL_ERROR";
+                response.get_job_data_chunkResponse.result = SpoolerConst.RESULT_CODE_TYPE_INTERNAL_ERROR;
                 return response;
             }
         }
@@ -226,7 +226,7 @@ namespace Talmezo.Server.SpoolerService
 
                 DeviceJobDataContract.get_job_data_chunk_by_offsetResponse1 response = new DeviceJobDataContract.get_job_data_chunk_by_offsetResponse1();
                 response.get_job_data_chunk_by_offsetResponse = new DeviceJobDataContract.get_job_data_chunk_by_offsetResponse();
-                response.get_job_data_chunk_by_offsetResponse.result = "INTERNAL_ERROR";
+                response.get_job_data_chunk_by_offsetResponse.result = SpoolerConst.RESULT_CODE_TYPE_INTERNAL_ERROR;
                 return response;
             }
         }
