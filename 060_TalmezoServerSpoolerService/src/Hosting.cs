@@ -92,16 +92,16 @@ namespace Talmezo.Server.SpoolerService
 
                         if (_initialized == false)
                         {
-                            TaskScheduler.UnobservedTaskException += (sender, args1) =>
+                            TaskScheduler.UnobservedTaskException += (sender, eventArgs) =>
                             {
-                                foreach (var exception in args1.Exception.Flatten().InnerExceptions)
+                                foreach (var exception in eventArgs.Exception.Flatten().InnerExceptions)
                                 {
                                     if (log.IsDebugEnabled)
                                     {
                                         log.Debug("SpoolerServer: Observed exception", exception);
                                     }
                                 }
-                                args1.SetObserved();
+                                eventArgs.SetObserved();
                             };
 
                             ThreadStart job = () =>
