@@ -45,10 +45,10 @@ namespace Talmezo.Server.SpoolerBase
             if (ipAddress.AddressFamily == AddressFamily.InterNetworkV6)
             {
                 IPHostEntry address = Dns.GetHostEntry(ipAddress);
-                foreach (IPAddress ip1 in address.AddressList)
+                foreach (IPAddress hostAddress in address.AddressList)
                 {
-                    if (ip1.AddressFamily == AddressFamily.InterNetwork)
-                        return ip1.ToString();
+                    if (hostAddress.AddressFamily == AddressFamily.InterNetwork)
+                        return hostAddress.ToString();
                 }
                 return string.Empty;
             }
