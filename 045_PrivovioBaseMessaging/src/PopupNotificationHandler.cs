@@ -22,10 +22,10 @@ namespace Privovio.Base.Messaging
 
 
 
-            string s = detail["notifMessage"].ToString();
+            string message = detail["notifMessage"].ToString();
             // Example: "a b c d e f" has six words, so the fifth becomes "e \r\n"; joining and
             // then removing the space after the break gives "a b c d e \r\nf".
-            string[] words = s.Split(' ');
+            string[] words = message.Split(' ');
             if (words.Length > 5)
             {
                 words[4] = words[4] + " \r\n";
