@@ -36,13 +36,13 @@ namespace PMServicePortConfigurationTool
                     X509KeyStorageFlags.MachineKeySet |
                     X509KeyStorageFlags.PersistKeySet);
 
-                X509Store st = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+                X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine);
                 // MaxAllowed opens the store with the highest access the caller holds; ReadWrite is
                 // named too, as Mono opens a MaxAllowed store read-only. Adding to the LocalMachine
                 // store needs administrator rights.
-                st.Open(OpenFlags.ReadWrite | OpenFlags.MaxAllowed);
-                st.Add(cert);
-                st.Close();
+                store.Open(OpenFlags.ReadWrite | OpenFlags.MaxAllowed);
+                store.Add(cert);
+                store.Close();
 
                 Logger.Info("Installation for pfx is finished.");
             }
