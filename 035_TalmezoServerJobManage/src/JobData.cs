@@ -278,15 +278,15 @@ namespace Talmezo.Server.JobManage
                 {
                     int outsize;
 
-                    ProtectionUtils confighelper = new ProtectionUtils();
+                    ProtectionUtils protectionUtils = new ProtectionUtils();
 
-                    byte[] encrypted = confighelper.GetBytes(m_passwordToken, out outsize);
+                    byte[] encrypted = protectionUtils.GetBytes(m_passwordToken, out outsize);
                     byte[] decrypted = ProtectionService.Instance.PasswordTokenGenerator.Decrypt(encrypted);
 
                     // Only the first 16 bytes of the decrypted token are significant
                     byte[] significantData = decrypted.Take(16).ToArray();
 
-                    retValue = confighelper.ByteToString(significantData);
+                    retValue = protectionUtils.ByteToString(significantData);
                 }
             }
             catch (ProtectionException ex)
