@@ -109,25 +109,25 @@ namespace FennoNo.EasyConfigLogic.Backup
 				DbDriver = dbConn.DbDriver,
 				OemId = Constants.OemId
 			};
-			await System.IO.File.WriteAllTextAsync(filename, JsonConvert.SerializeObject(metadaDataFile)).ConfigureAwait(continueOnCapturedContext: false);
-			await FileTools.ZipAsync(Path.GetTempPath(), zipPath, new List<string> { "*.backup" }, new FileTools.ZipOptions(backupConfiguration.Destination.CompressionLevel, recurse: false, string.Empty, backupConfiguration.BackupPassword)).ConfigureAwait(continueOnCapturedContext: false);
+			await System.IO.File.WriteAllTextAsync(filename, JsonConvert.SerializeObject(metadaDataFile)).ConfigureAwait(false);
+			await FileTools.ZipAsync(Path.GetTempPath(), zipPath, new List<string> { "*.backup" }, new FileTools.ZipOptions(backupConfiguration.Destination.CompressionLevel, recurse: false, string.Empty, backupConfiguration.BackupPassword)).ConfigureAwait(false);
 			System.IO.File.Delete(filename);
 		}
 
 		public static async Task BackupAsync(string path, string domain = null, string user = null, string password = null)
 		{
-			var text = await BackupAsync().ConfigureAwait(continueOnCapturedContext: false);
+			var localZipPath = await BackupAsync().ConfigureAwait(false);
 			var pathIsFile = Path.GetFileName(path).Contains(".");
 			var directoryPath = pathIsFile ? Path.GetDirectoryName(path) : path;
 			var filename = pathIsFile ? Path.GetFileName(path) : null;
 			if (string.IsNullOrEmpty(filename))
 			{
-				filename = Path.GetFileName(text);
+				filename = Path.GetFileName(localZipPath);
 			}
-			string path2 = Path.Combine(directoryPath, filename);
+			string destinationPath = Path.Combine(directoryPath, filename);
 			if (domain != null && user != null && password != null)
 			{
-				await FileTools.NetworkCopyAsync(text, path2, overwrite: true, ignoreError: true, domain, user, password);
+				await FileTools.NetworkCopyAsync(localZipPath, destinationPath, overwrite: true, ignoreError: true, domain, user, password);
 			}
 			else
 			{
@@ -135,11 +135,11 @@ namespace FennoNo.EasyConfigLogic.Backup
 				{
 					Directory.CreateDirectory(directoryPath);
 				}
-				if (System.IO.File.Exists(path2))
+				if (System.IO.File.Exists(destinationPath))
 				{
-					System.IO.File.Delete(path2);
+					System.IO.File.Delete(destinationPath);
 				}
-				await Sellerex.IO.Utils.CopyFileAsync(text, path2, overwrite: false).ConfigureAwait(continueOnCapturedContext: false);
+				await Sellerex.IO.Utils.CopyFileAsync(localZipPath, destinationPath, overwrite: false).ConfigureAwait(false);
 			}
 		}
 
@@ -151,23 +151,23 @@ namespace FennoNo.EasyConfigLogic.Backup
 			{
 				mainDbNameInServer = (dbConn.IsMainDatabase ? "fennono" : "myqlog");
 			}
-			BackUp backupConfiguration = await FennoNoNewApi.GetSourcesBackUpAsync(mainDbNameInServer).ConfigureAwait(continueOnCapturedContext: false);
+			BackUp backupConfiguration = await FennoNoNewApi.GetSourcesBackUpAsync(mainDbNameInServer).ConfigureAwait(false);
 			if (userInteraction)
 			{
 				backupConfiguration.BackupPassword = backUpPassword;
 				backupConfiguration.Destination.MssqlBackupFolder = mssqlDbBackupFolder;
 			}
-			return await BackupAsync(logDb, dbConn, backupConfiguration).ConfigureAwait(continueOnCapturedContext: false);
+			return await BackupAsync(logDb, dbConn, backupConfiguration).ConfigureAwait(false);
 		}
 
 		private static async Task<string> BackupAsync(bool logDb, FennonoDatabaseConnection dbConn, BackUp backupConfiguration)
 		{
-			DatabaseVersion dbVersion = await UpgradeHelper.GetVersionAsync(dbConn.IsMainDatabase).ConfigureAwait(continueOnCapturedContext: false);
+			DatabaseVersion dbVersion = await UpgradeHelper.GetVersionAsync(dbConn.IsMainDatabase).ConfigureAwait(false);
 			string zipPath = Path.Combine(Constants.FennoNoDataFolder, backupConfiguration.Destination.Filename);
 			Directory.CreateDirectory(Path.GetDirectoryName(zipPath));
 			try
 			{
-				await BackupFilesExceptFirebirdDatabasesAsync(dbConn, zipPath, backupConfiguration).ConfigureAwait(continueOnCapturedContext: false);
+				await BackupFilesExceptFirebirdDatabasesAsync(dbConn, zipPath, backupConfiguration).ConfigureAwait(false);
 				log.Info($"Executing back-up of database \"{dbConn.DbName}\" to \"{backupConfiguration.Destination.Filename}\"");
 				IFennoNoDbManagement fennoNoDbManagement = FennoNoDbDriverFactory.Get(dbConn);
 				if (dbConn.DbSetupType == FennonoDatabaseConnection.DbSetupTypes.Firebird)
@@ -182,11 +182,11 @@ namespace FennoNo.EasyConfigLogic.Backup
 				{
 					OperationNotifier.Invoke(null, new BackupProcessNotificationEventArgs(NotificationType.Info, BackupStep.BackingUpDatabase));
 					log.Info("Backing-up database \"" + dbConn.DbName + "\" in the remote server in " + backupConfiguration.Destination.MssqlBackupFolder);
-					await fennoNoDbManagement.BackupFennoNoDbAsync(backupConfiguration).ConfigureAwait(continueOnCapturedContext: false);
+					await fennoNoDbManagement.BackupFennoNoDbAsync(backupConfiguration).ConfigureAwait(false);
 				}
-				await AttachMetadaFileAsync(dbConn, zipPath, backupConfiguration, dbVersion).ConfigureAwait(continueOnCapturedContext: false);
+				await AttachMetadaFileAsync(dbConn, zipPath, backupConfiguration, dbVersion).ConfigureAwait(false);
 				StackFrame stackFrame = new StackFrame(0, needFileInfo: true);
-				await FennoNoNewApi.InsertLogAsync(new DatabaseLog(DatabaseLog.LoggerLevel.Info, "Database '" + dbConn.DbName + "' was backed-up", stackFrame, "Database back-up")).ConfigureAwait(continueOnCapturedContext: false);
+				await FennoNoNewApi.InsertLogAsync(new DatabaseLog(DatabaseLog.LoggerLevel.Info, "Database '" + dbConn.DbName + "' was backed-up", stackFrame, "Database back-up")).ConfigureAwait(false);
 				OperationNotifier.Invoke(null, new BackupProcessNotificationEventArgs(NotificationType.Info, BackupStep.BackupFinished));
 				return zipPath;
 			}
@@ -199,12 +199,12 @@ namespace FennoNo.EasyConfigLogic.Backup
 
 		public static async Task<string> GetBackupFolderDestinationAsync()
 		{
-			return Path.GetDirectoryName((await FennoNoNewApi.GetSourcesBackUpAsync("fennono").ConfigureAwait(continueOnCapturedContext: false)).Destination.Filename);
+			return Path.GetDirectoryName((await FennoNoNewApi.GetSourcesBackUpAsync("fennono").ConfigureAwait(false)).Destination.Filename);
 		}
 
 		private static Task BackupFilesExceptFirebirdDatabasesAsync(FennonoDatabaseConnection dbConn, string zipPath, BackUp backupConfiguration)
 		{
-			return BackupFilesAsync(dbConn, zipPath, backupConfiguration, delegate (FileInfo file, Action<FileInfo> add)
+			return BackupFilesAsync(dbConn, zipPath, backupConfiguration, (FileInfo file, Action<FileInfo> add) =>
 			{
 				if (file.Extension.ToLower() != ".fdb")
 				{
@@ -220,35 +220,28 @@ namespace FennoNo.EasyConfigLogic.Backup
 			try
 			{
 				int dbIndex = 0;
-				await BackupFilesAsync(dbConn, zipPath, backupConfiguration, async delegate (FileInfo file, Action<FileInfo> add)
+				await BackupFilesAsync(dbConn, zipPath, backupConfiguration, async (FileInfo file, Action<FileInfo> add) =>
 				{
 					if (file.Extension.ToLower() == ".fdb")
 					{
 						OperationNotifier.Invoke(null, new BackupProcessNotificationEventArgs(NotificationType.Info, BackupStep.BackingUpDatabase, file));
-						string gbakpath = backupConfiguration.Gbakpath;
-						FennonoDatabaseConnection dbConn2 = dbConn;
-						FileInfo fdb = file;
-						Action<FileInfo> storeBackup = add;
-						string temporaryFolder = ((TemporaryFileSystemEntry)tempFolder).FullName;
-						int num = dbIndex + 1;
-						dbIndex = num;
-						await BackupFirebirdDatabase(gbakpath, dbConn2, fdb, storeBackup, temporaryFolder, num);
+						await BackupFirebirdDatabase(backupConfiguration.Gbakpath, dbConn, file, add, tempFolder.FullName, ++dbIndex);
 					}
 				});
 			}
 			finally
 			{
-				((IDisposable)tempFolder)?.Dispose();
+				tempFolder?.Dispose();
 			}
 		}
 
 		private static async Task BackupFilesAsync(FennonoDatabaseConnection dbConn, string zipPath, BackUp backupConfiguration, Func<FileInfo, Action<FileInfo>, Task> addTransformedFile = null)
 		{
 			log.Info("Backing-up files");
-			foreach (File file in backupConfiguration.Source.Files.Where((File x) => Directory.Exists(x.Path)))
+			foreach (File file in backupConfiguration.Source.Files.Where(x => Directory.Exists(x.Path)))
 			{
 				OperationNotifier.Invoke(null, new BackupProcessNotificationEventArgs(NotificationType.Info, BackupStep.BackingUpFiles, file.Reference));
-				await FileTools.ZipAsync(file.Path, zipPath, file.Include, new FileTools.ZipOptions(backupConfiguration.Destination.CompressionLevel, file.Recursive, file.Reference, backupConfiguration.BackupPassword), addTransformedFile).ConfigureAwait(continueOnCapturedContext: false);
+				await FileTools.ZipAsync(file.Path, zipPath, file.Include, new FileTools.ZipOptions(backupConfiguration.Destination.CompressionLevel, file.Recursive, file.Reference, backupConfiguration.BackupPassword), addTransformedFile).ConfigureAwait(false);
 			}
 		}
 
@@ -282,12 +275,12 @@ namespace FennoNo.EasyConfigLogic.Backup
 			log.Debug("Reading metadata.backup file");
 			if (!System.IO.File.Exists(backupMetadataFilePath))
 			{
-				log.DebugFormat("Metadata file doesn't exist", Array.Empty<object>());
+				log.DebugFormat("Metadata file doesn't exist");
 				OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.MetadataFileMissed));
 				metadaDataInfo.CheckStatus = MetadaDataCheckStatus.MissingMetadafile;
 				return metadaDataInfo;
 			}
-			MetadaDataBackup metadataObj = JsonConvert.DeserializeObject<MetadaDataBackup>(await System.IO.File.ReadAllTextAsync(backupMetadataFilePath).ConfigureAwait(continueOnCapturedContext: false));
+			MetadaDataBackup metadataObj = JsonConvert.DeserializeObject<MetadaDataBackup>(await System.IO.File.ReadAllTextAsync(backupMetadataFilePath).ConfigureAwait(false));
 			metadaDataInfo.Data = metadataObj;
 			if (metadataObj.OemId != -1 && metadataObj.OemId != Constants.OemId)
 			{
@@ -308,7 +301,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 			}
 			if (metadataObj.OemId == -1)
 			{
-				log.DebugFormat("Database metadata does not contain OEM Id", Array.Empty<object>());
+				log.DebugFormat("Database metadata does not contain OEM Id");
 			}
 			metadaDataInfo.CheckStatus = MetadaDataCheckStatus.Correct;
 			return metadaDataInfo;
@@ -334,7 +327,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 				OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.ExecuteManualDbRestore));
 				return RestoreResult.Stop;
 			}
-			log.DebugFormat("Restoring the database", Array.Empty<object>());
+			log.DebugFormat("Restoring the database");
 			OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.RestoringDbFile));
 			RestoreState dbState = await driver.RestoreFennoNoDbAsync(backupConfiguration, Path.Combine(tempFolder, "db_backup"));
 			if (dbState == RestoreState.PrintServerInMasterMode)
@@ -366,9 +359,9 @@ namespace FennoNo.EasyConfigLogic.Backup
 			try
 			{
 				OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.RestoringDatabase));
-				string tempFolder = Path.Combine(new string[1] { Path.GetTempPath() + Guid.NewGuid().ToString() });
+				string tempFolder = Path.Combine(new[] { Path.GetTempPath() + Guid.NewGuid().ToString() });
 				log.DebugFormat("Unzip file: {0} to folder: {1}", fileSource, tempFolder);
-				await Task.Run(delegate
+				await Task.Run(() =>
 				{
 					FileTools.UnZip(fileSource, tempFolder, zipPassword);
 				});
@@ -386,10 +379,10 @@ namespace FennoNo.EasyConfigLogic.Backup
 			try
 			{
 				BackUp backupConfiguration = await FennoNoNewApi.GetSourcesBackUpAsync(Constants.IsMaster ? "fennono" : Constants.FennonoDatabaseConnection.DbName);
-				string[] ServicesRunning = FennoNoServicesManager.RunningServices.ToArray();
+				string[] runningServices = FennoNoServicesManager.RunningServices.ToArray();
 				bool dbIsEncrypted = await EncryptDecryptHelper.IsDbEncryptedAsync();
 				OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.UpgradeStoppingServices));
-				await FennoNoServicesManager.StopAllServicesAsync().ConfigureAwait(continueOnCapturedContext: false);
+				await FennoNoServicesManager.StopAllServicesAsync().ConfigureAwait(false);
 				RestoreResult result = await RestoreHelperAsync(Constants.FennonoDatabaseConnection, backupConfiguration, tempFolder);
 				if (result == RestoreResult.Stop)
 				{
@@ -401,7 +394,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 					log.Info("Restore can continue with upgrade");
 					if (upgradeDatabase)
 					{
-						await FennoNoServicesManager.StartServicesAsync(new string[1] { Constants.FirebirdService });
+						await FennoNoServicesManager.StartServicesAsync(new[] { Constants.FirebirdService });
 						await UpgradeHelper.UpgradeAsync();
 					}
 				}
@@ -431,7 +424,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 				}
 				else
 				{
-					await FennoNoServicesManager.StartServicesAsync(ServicesRunning);
+					await FennoNoServicesManager.StartServicesAsync(runningServices);
 				}
 				OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.RestoreFinished));
 				await UpgradeHelper.UpdateDbSweepAsync();
@@ -509,9 +502,9 @@ namespace FennoNo.EasyConfigLogic.Backup
 					return;
 				}
 				string databaseFile = Path.ChangeExtension(backupFile, "fdb");
-				string text = Path.Combine(Constants.LogFolderPath, Directory.GetParent(backupFile).Name + "_" + Path.GetFileNameWithoutExtension(backupFile) + "_restore_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss", CultureInfo.InvariantCulture) + ".log");
-				log.Info("Gbak process log to file: " + Path.GetFileNameWithoutExtension(text));
-				string cmdLine = $" -c -v -REP \"{backupFile}\" \"{databaseFile}\" " + $"-y \"{text}\"";
+				string gbakProcessLog = Path.Combine(Constants.LogFolderPath, Directory.GetParent(backupFile).Name + "_" + Path.GetFileNameWithoutExtension(backupFile) + "_restore_" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss", CultureInfo.InvariantCulture) + ".log");
+				log.Info("Gbak process log to file: " + Path.GetFileNameWithoutExtension(gbakProcessLog));
+				string cmdLine = $" -c -v -REP \"{backupFile}\" \"{databaseFile}\" " + $"-y \"{gbakProcessLog}\"";
 				log.Debug("Restoring " + backupFile + " database backup file");
 				await FirebirdUtils.RunGbakAsync(backupConfiguration.Gbakpath, cmdLine, dbConn.Username, dbConn.Password);
 				await FirebirdUtils.RunGfixAsync("-h 0 \"" + databaseFile + "\"", dbConn.Username, dbConn.Password);
@@ -529,7 +522,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 
 		private static async Task RestoreFilesAsync(FennonoDatabaseConnection dbConn, BackUp backupConfiguration, string tempFolder)
 		{
-			log.DebugFormat("Restoring the files", Array.Empty<object>());
+			log.DebugFormat("Restoring the files");
 			foreach (File item in from x in backupConfiguration.Source.Files
 										 where x.Reference != "db_backup"
 										 select x)
@@ -547,8 +540,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 						System.IO.File.Delete(iniFile);
 					}
 				}
-				string[] array = Directory.GetFiles(srcFolder, "*.fbk", SearchOption.AllDirectories);
-				foreach (string fbkFile in array)
+				foreach (string fbkFile in Directory.GetFiles(srcFolder, "*.fbk", SearchOption.AllDirectories))
 				{
 					OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Info, RestoreStep.RestoringDbFile, item.Reference));
 					await RestoreFdbDbAsync(dbConn, backupConfiguration, fbkFile);
@@ -575,10 +567,9 @@ namespace FennoNo.EasyConfigLogic.Backup
 					}
 					continue;
 				}
-				array = Directory.GetFiles(srcFolder, "*.*", SearchOption.AllDirectories);
-				foreach (string text in array)
+				foreach (string srcFile in Directory.GetFiles(srcFolder, "*.*", SearchOption.AllDirectories))
 				{
-					string dstPath = Path.Combine(item.Path, Path.GetRelativePath(srcFolder, text));
+					string dstPath = Path.Combine(item.Path, Path.GetRelativePath(srcFolder, srcFile));
 					try
 					{
 						if (System.IO.File.Exists(dstPath))
@@ -589,12 +580,12 @@ namespace FennoNo.EasyConfigLogic.Backup
 						{
 							Directory.CreateDirectory(Path.GetDirectoryName(dstPath));
 						}
-						System.IO.File.Move(text, dstPath);
+						System.IO.File.Move(srcFile, dstPath);
 					}
 					catch (IOException exc)
 					{
-						log.Warn($"Failed to move file {text} to {dstPath}. Copying instead.", exc);
-						System.IO.File.Copy(text, dstPath, overwrite: true);
+						log.Warn($"Failed to move file {srcFile} to {dstPath}. Copying instead.", exc);
+						System.IO.File.Copy(srcFile, dstPath, overwrite: true);
 					}
 				}
 			}
