@@ -31,13 +31,13 @@ namespace FennoNo.EasyConfigLogic.Database
         public static string GetAvailableUpdate(bool log)
         {
             var logStr = log ? "log" : string.Empty;
-            var array = Directory.GetFiles($@"{Constants.FennoNoRootFolder}\Upgrade\fennono{logStr}", $"fennono{logStr}*.sql");
+            var scriptFiles = Directory.GetFiles($@"{Constants.FennoNoRootFolder}\Upgrade\fennono{logStr}", $"fennono{logStr}*.sql");
 
             var fennonoVersions = new List<VersionNumber>();
 
-            foreach (var arr in array)
+            foreach (var scriptFile in scriptFiles)
             {
-                var fileName = arr.Replace(".sql", string.Empty);
+                var fileName = scriptFile.Replace(".sql", string.Empty);
                 var index = fileName.IndexOf("_", StringComparison.InvariantCulture) + 1;
                 var versionNumbers = fileName.Substring(index).Split('-');
                 fennonoVersions.Add(new VersionNumber(versionNumbers));
