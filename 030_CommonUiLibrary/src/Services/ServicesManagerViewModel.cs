@@ -209,8 +209,8 @@ namespace CommonUiLibrary.Services
 
         private void ServiceControllerOnStateChanged(object sender, ServiceState serviceState)
         {
-            var s = (ServiceViewModel)sender;
-            _serviceStates[s.ServiceName] = serviceState;
+            var service = (ServiceViewModel)sender;
+            _serviceStates[service.ServiceName] = serviceState;
 
             AreButtonsEnabled = !_serviceStates.Values.Any(x => x == ServiceState.StartPending || x == ServiceState.StopPending);
         }

@@ -85,14 +85,14 @@ namespace CommonUiLibrary.Database.Behaviors
 
             if (setEvent)
             {
-                var e2 = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta)
+                var parentWheelEvent = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta)
                 {
                     RoutedEvent = UIElement.MouseWheelEvent
                 };
 
-                if (sender is Control obj && obj.Parent is UIElement parent)
+                if (sender is Control control && control.Parent is UIElement parent)
                 {
-                    parent.RaiseEvent(e2);
+                    parent.RaiseEvent(parentWheelEvent);
                 }
             }
         }

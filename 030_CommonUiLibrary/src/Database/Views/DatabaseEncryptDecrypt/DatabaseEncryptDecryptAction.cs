@@ -171,10 +171,10 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
                     _progressService.ProgressValue = null;
 
                     await EncryptDecryptHelper.EndProcessAsync();
-                    var step2 = action == EncryptDecryptAction.Encrypt
+                    var finishedStep = action == EncryptDecryptAction.Encrypt
                         ? EncryptDecryptHelper.StepProcess.EncryptingFinished
                         : EncryptDecryptHelper.StepProcess.DecryptingFinished;
-                    _progressService.BusyMessage = ResourcesMessages.GetMessage(step2) ?? step2.ToString();
+                    _progressService.BusyMessage = ResourcesMessages.GetMessage(finishedStep) ?? finishedStep.ToString();
 
                     return;
                 }
