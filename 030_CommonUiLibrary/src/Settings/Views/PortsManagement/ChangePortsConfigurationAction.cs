@@ -96,7 +96,7 @@ public class ChangePortsConfigurationAction : IHandleWithTask<ChangePortsConfigu
         }
         else if (portsManagementNotificationEventArgs.Type == NotificationType.Warning)
         {
-            Dispatcher.CurrentDispatcher.Invoke(delegate
+            Dispatcher.CurrentDispatcher.Invoke(() =>
             {
                 _dialogService.ShowWarning(textToDisplay, Resources.PortConfiguration, tryUseDispatcher: false, showLogHyperlink: false);
             });

@@ -188,7 +188,7 @@ public class ServiceAccountManagerViewModel : Screen
             switch (operationChangeServicesAccountResult.Result)
             {
                 case OperationChangeServicesAccount.OperationResult.Changed:
-                    await UpdateCurrentAccountAndStateAsync().ContinueWith(delegate (Task t)
+                    await UpdateCurrentAccountAndStateAsync().ContinueWith(t =>
                     {
                         if (t.IsFaulted || t.IsCanceled)
                         {
@@ -233,21 +233,19 @@ public class ServiceAccountManagerViewModel : Screen
         catch (Win32Exception ex)
         {
             Impersonation.Failure nativeErrorCode = (Impersonation.Failure)ex.NativeErrorCode;
-            string text;
             switch (nativeErrorCode)
             {
                 case Impersonation.Failure.LogonFailed:
-                    text = Properties.Resources.WrongUserNameOrPawword;
+                    message = Properties.Resources.WrongUserNameOrPawword;
                     break;
                 case Impersonation.Failure.LogOnTypeNotGranted:
-                    text = Properties.Resources.UserNotGrantedServiceLogon;
+                    message = Properties.Resources.UserNotGrantedServiceLogon;
                     break;
                 default:
-                    text = ex.Message;
+                    message = ex.Message;
                     break;
             }
-            message = text;
-            this.OnUIThread(delegate
+            this.OnUIThread(() =>
             {
                 DialogBox.Show(System.Windows.Window.GetWindow(base.Views.Values.FirstOrDefault() as System.Windows.DependencyObject), message, Properties.Resources.LogonFailed, DialogBox.DialogLevels.Error);
             });
@@ -257,7 +255,7 @@ public class ServiceAccountManagerViewModel : Screen
     public async void ChangeServiceAccountClick()
     {
         await _changeServiceAccountClickSemaphore.WaitAsync();
-        _ = ChangeServicesAccountAsync().ContinueWith(delegate (Task t)
+        _ = ChangeServicesAccountAsync().ContinueWith(t =>
         {
             _changeServiceAccountClickSemaphore.Release();
             if (t.IsCanceled || t.IsFaulted)
@@ -284,7 +282,7 @@ public class ServiceAccountManagerViewModel : Screen
         Log.LogError(LoggerEvents.ServicesAccount, ex, message);
         if (showMessageBox)
         {
-            this.OnUIThread(delegate
+            this.OnUIThread(() =>
             {
                 DialogBox.Show(System.Windows.Window.GetWindow(base.Views.Values.FirstOrDefault() as System.Windows.DependencyObject), message, Properties.Resources.GenericErrorTitle, DialogBox.DialogLevels.Error);
             });
