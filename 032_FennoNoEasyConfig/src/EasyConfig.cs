@@ -63,7 +63,7 @@ namespace FennoNo.EasyConfig
         {
             if (Container != null)
             {
-                return -4;
+                return WellKnownExitCodes.EasyConfigAllreadyInitialised;
             }
 
             FennoNo.EasyConfigLogic.Constants.IsConsoleApp = isConsole;
@@ -171,7 +171,7 @@ namespace FennoNo.EasyConfig
 
                     if (args == null)
                     {
-                        return 0;
+                        return WellKnownExitCodes.Success;
                     }
 
                     using (Container)
@@ -201,7 +201,7 @@ namespace FennoNo.EasyConfig
                 }
             }
 
-            return -2;
+            return WellKnownExitCodes.CommandLineExecutionFailed;
         }
     }
 }
