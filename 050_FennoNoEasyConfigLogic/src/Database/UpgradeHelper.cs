@@ -435,7 +435,7 @@ namespace FennoNo.EasyConfigLogic.Database
                 if (dbPageSize != default(int))
                 {
                     log.Info($"The database page Size property is loaded from the cache.");
-                    return dbPageSize == 16384;
+                    return dbPageSize == FirebirdFennoNoDbDriver.DbPageSize;
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace FennoNo.EasyConfigLogic.Database
                     int intPageSizeValue = string.IsNullOrEmpty(pageSizeValue.Value) ? 1 : Convert.ToInt32(pageSizeValue.Value);
                     log.Info($"Page size property value is {intPageSizeValue}");
                     DbPageSizeCache.CacheData(intPageSizeValue);
-                    return intPageSizeValue == 16384;
+                    return intPageSizeValue == FirebirdFennoNoDbDriver.DbPageSize;
                 }
             }
             catch (Exception e)
