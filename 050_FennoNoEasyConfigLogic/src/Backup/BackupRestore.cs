@@ -284,7 +284,7 @@ namespace FennoNo.EasyConfigLogic.Backup
 			metadaDataInfo.Data = metadataObj;
 			if (metadataObj.OemId != -1 && metadataObj.OemId != Constants.OemId)
 			{
-				if (Constants.OemId != 1)
+				if (!Constants.IsFennoNoBrand)
 				{
 					OperationNotifier.Invoke(null, new RestoreProcessNotificationEventArgs(NotificationType.Warning, RestoreStep.WrongOemBackupFile, Constants.OemIdToString(metadataObj.OemId)));
 					metadaDataInfo.CheckStatus = MetadaDataCheckStatus.WrongOemId;
