@@ -81,22 +81,22 @@ public class ListViewHighlightBehavior : Behavior<ListView>
             textBlock.Tag = isHighlightingMatches;
 
             //split the string on the search term
-            var arr = regex.Split(textBlock.Text);
+            var segments = regex.Split(textBlock.Text);
 
             textBlock.Inlines.Clear();
-            foreach (var s in arr)
+            foreach (var segment in segments)
             {
                 //check it for match
-                if (regex.Match(s).Success && isHighlightingMatches)
+                if (regex.Match(segment).Success && isHighlightingMatches)
                 {
                     //add a highlighted Run
-                    var run = new Run(s) { Background = Brushes.Yellow };
+                    var run = new Run(segment) { Background = Brushes.Yellow };
                     textBlock.Inlines.Add(run);
                 }
                 else
                 {
                     //else just add the normal text
-                    textBlock.Inlines.Add(s);
+                    textBlock.Inlines.Add(segment);
                 }
             }
         }

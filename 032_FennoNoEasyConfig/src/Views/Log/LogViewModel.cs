@@ -37,34 +37,34 @@ namespace FennoNo.EasyConfig.Views.Log
         protected override async Task OnActivateAsync(System.Threading.CancellationToken ct)
         {
             this.LogViewerViewModel.LogFiltersOpen = Boolean.Parse(Settings.Default.LogFiltersOpen);
-            var nl = new Dictionary<string, Double>();
-            nl.Add(
+            var columnWidths = new Dictionary<string, Double>();
+            columnWidths.Add(
                 "LogDateWidth",
                 Double.Parse(Settings.Default.LogDateWidth, CultureInfo.InvariantCulture));
-            nl.Add(
+            columnWidths.Add(
                 "LogSubSystemWidth",
                 Double.Parse(Settings.Default.LogSubSystemWidth, CultureInfo.InvariantCulture));
-            nl.Add(
+            columnWidths.Add(
                 "LogContextWidth",
                 Double.Parse(Settings.Default.LogContextWidth, CultureInfo.InvariantCulture));
-            nl.Add(
+            columnWidths.Add(
                 "LogTextWidth",
                 Double.Parse(Settings.Default.LogTextWidth, CultureInfo.InvariantCulture));
-            nl.Add(
+            columnWidths.Add(
                 "LogFileWidth",
                 Double.Parse(Settings.Default.LogFileWidth, CultureInfo.InvariantCulture));
-            nl.Add(
+            columnWidths.Add(
                 "LogLineWidth",
                 Double.Parse(Settings.Default.LogLineWidth, CultureInfo.InvariantCulture));
-            this.LogViewerViewModel.LogColumnsWidth = nl;
+            this.LogViewerViewModel.LogColumnsWidth = columnWidths;
         }
 
         protected override async Task OnDeactivateAsync(bool close, System.Threading.CancellationToken ct)
         {
             Settings.Default.LogFiltersOpen = this.LogViewerViewModel.LogFiltersOpen.ToString();
-            foreach (var nl in this.LogViewerViewModel.LogColumnsWidth)
+            foreach (var columnWidth in this.LogViewerViewModel.LogColumnsWidth)
             {
-                (Settings.Default as System.Configuration.SettingsBase)[nl.Key] = nl.Value.ToString(CultureInfo.InvariantCulture);
+                (Settings.Default as System.Configuration.SettingsBase)[columnWidth.Key] = columnWidth.Value.ToString(CultureInfo.InvariantCulture);
             }
             Settings.Default.Save();
         }
