@@ -21,15 +21,15 @@ internal static class FirebirdUtils
 
   public static async Task<ProcessResult> RunGstatAsync(FennonoDatabaseConnection dbConn, string analyzeSwitch)
   {
-    var gsatPath = Path.Combine(Constants.FirebirdBinPath, "gstat");
+    var gstatPath = Path.Combine(Constants.FirebirdBinPath, "gstat");
 
     using TemporarySensitiveFile tempFile = CreateFileWithPassword(dbConn.Password);
-    var gsatArg =
+    var gstatArguments =
       $"-u {dbConn.Username} -fetch \"{tempFile.Name}\" {analyzeSwitch} \"{dbConn.DbName}\"";
 
-    var idleResult = await ProcessRunner.RunAsync(gsatPath, gsatArg);
-    idleResult.EnsureSuccessResult();
-    return idleResult;
+    var gstatResult = await ProcessRunner.RunAsync(gstatPath, gstatArguments);
+    gstatResult.EnsureSuccessResult();
+    return gstatResult;
   }
 
   public static async Task RunGfixAsync(string arguments, string username, string password)
