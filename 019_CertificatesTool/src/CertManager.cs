@@ -59,7 +59,7 @@ namespace CertificatesTool
             }
             catch(CommandParsingException ex)
             {
-                exitCode = -105;
+                exitCode = WellKnownExitCodes.InputParametersMismatch;
                 exception = ex;
                 alreadyDisplayed = true;
             }

@@ -65,7 +65,7 @@ namespace CertificatesTool.CmdCommand
             else
             {
                 cmdApp.ShowHelp(CommandName);
-                return -105;
+                return WellKnownExitCodes.InputParametersMismatch;
             }
                 return exitCode;
             });

@@ -32,7 +32,7 @@ namespace CertificatesTool.CmdCommand
             {
                 CommonCommandsExecute();
                 cmdApp.ShowHelp(CommandName);
-                return 0;
+                return WellKnownExitCodes.Success;
             });
 
             _location = new CmdCommand_WindowsCertificateStore_Location_List(CommandLineContext)

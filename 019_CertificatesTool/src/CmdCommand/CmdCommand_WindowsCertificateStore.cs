@@ -30,7 +30,7 @@ namespace CertificatesTool.CmdCommand
             _cmdWinStore.OnExecute(() =>
             {
                 cmdApp.ShowHelp(CommandName);
-                return 0;
+                return WellKnownExitCodes.Success;
             });
 
             _cmdInstall = new CmdCommand_WindowsCertificateStore_Install(CommandLineContext).Configure(_cmdWinStore);

@@ -114,13 +114,13 @@ namespace CertificatesTool.CmdCommand
                     else
                     {
                         cmdApp.ShowHelp(CommandName);
-                        return -105;
+                        return WellKnownExitCodes.InputParametersMismatch;
                     }
                 }
                 else
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return -105;
+                    return WellKnownExitCodes.InputParametersMismatch;
                 }
                 return exitCode;
             });

@@ -47,7 +47,7 @@ namespace CertificatesTool.CmdCommand
                 else
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return -105;
+                    return WellKnownExitCodes.InputParametersMismatch;
                 }
                 return exitCode;
             });

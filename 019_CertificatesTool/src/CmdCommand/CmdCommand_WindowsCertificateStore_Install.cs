@@ -44,13 +44,13 @@ namespace CertificatesTool.CmdCommand
                 if (!_inCrt.HasValue() && !_location.HasValue() && !_store.HasValue())
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return -105;
+                    return WellKnownExitCodes.InputParametersMismatch;
                 }
 
                 if (Help.HasValue())
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return 0;
+                    return WellKnownExitCodes.Success;
                 }
 
                 CommonCommandsExecute();

@@ -22,7 +22,7 @@ namespace CertificatesTool.CmdCommand
                 if(Help.HasValue())
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return 0;
+                    return WellKnownExitCodes.Success;
                 }
 
                 CommonCommandsExecute();
@@ -54,7 +54,7 @@ namespace CertificatesTool.CmdCommand
                 if(Help.HasValue())
                 {
                     cmdApp.ShowHelp(CommandName);
-                    return 0;
+                    return WellKnownExitCodes.Success;
                 }
 
                 CommonCommandsExecute();

@@ -84,7 +84,7 @@ namespace CertificatesTool.Operation
                 if (!inFile.TryGetAnyCert(pwdFinder, out var bChainCollection, out var psCsr, out keypair))
                 {
                     Log.LogError(EventId, "Input file doesn't contains primary key [file='{file}']", inFile);
-                    return -100;
+                    return WellKnownExitCodes.FileNotFoundOrMismatch;
                 }
 
                 signingCertBouncy = bChainCollection?.OfType<X509Certificate>().FirstOrDefault();
@@ -97,7 +97,7 @@ namespace CertificatesTool.Operation
                 if (!signingCertWin.HasPrivateKey)
                 {
                     Log.LogError(EventId, "Certificate doesn't contains primary key [file='{file}]']", inFile);
-                    return -104;
+                    return WellKnownExitCodes.InvalidCertificateKind;
                 }
 
                 keypair = DotNetUtilities.GetKeyPair(signingCertWin.PrivateKey);
@@ -106,7 +106,7 @@ namespace CertificatesTool.Operation
             if (keypair == null)
             {
                 Log.LogError(EventId, "Input file doesn't contains primary key [file='{file}']", inFile);
-                return -100;
+                return WellKnownExitCodes.FileNotFoundOrMismatch;
             }
 
             var request = new CertificateOperationRequest();
@@ -122,7 +122,7 @@ namespace CertificatesTool.Operation
             // subject parsing
             if (string.IsNullOrEmpty(subject) && !TryGetSubject(signingCertWin, signingCertBouncy, inputCsr, out subject))
             {
-                exitCode = -102;
+                exitCode = WellKnownExitCodes.MissingRequiredParameter;
                 ValidateRequiredParameter(subject, nameof(subject), out exitCode);
                 return exitCode;
             }
@@ -179,7 +179,7 @@ namespace CertificatesTool.Operation
                 if (!keyUsagesStr.TryParseEnumInt32FlagsList(out CertificateKeyUsage keyUsagesFlag))
                 {
                     Log.LogError(EventId, "Parsing key usages failed [usages={usages}]", keyUsagesStr);
-                    return -105;
+                    return WellKnownExitCodes.InputParametersMismatch;
                 }
 
                 request.KeyUsage = keyUsagesFlag;
@@ -192,7 +192,7 @@ namespace CertificatesTool.Operation
                 if (!eKeyUsagesStr.TryParseEnumInt32FlagsList(out CertificateExtendedKeyUsage eKeyUsageFlag))
                 {
                     Log.LogError(EventId, "Parsing extended key usages failed [eusages={eusages}]", eKeyUsagesStr);
-                    return -105;
+                    return WellKnownExitCodes.InputParametersMismatch;
                 }
 
                 request.ExtendedKeyUsage = eKeyUsageFlag;
@@ -219,7 +219,7 @@ namespace CertificatesTool.Operation
             if (csr == null)
             {
                 Log.LogError(EventId, "Generating CSR failed.");
-                return -107;
+                return WellKnownExitCodes.CertificateGenerationFailed;
             }
 
             Log.LogDebug(EventId, "Saving csr to PEM [file='{file}']", outFile);
@@ -289,7 +289,7 @@ namespace CertificatesTool.Operation
 
             if (!suc | invokeFail)
             {
-                exitCode = -105;
+                exitCode = WellKnownExitCodes.InputParametersMismatch;
                 Log.LogError(EventId, "Alter names prefixes doesn't match [allowedPrefixValues={prefixes},values={alterNames}]", PrefixesUnion.ToUpperInvariant(), alterNames);
             }
 

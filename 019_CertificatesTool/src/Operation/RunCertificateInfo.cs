@@ -102,7 +102,7 @@ namespace CertificatesTool.Operation
                         if (certWin == null)
                         {
                             Log.LogError(EventId, "Error converting certifiacate to X509Certificate2");
-                            return -110;
+                            return WellKnownExitCodes.CertificateConvertingError;
                         }
 
                         DisplayOurOwnCertificateInfoLog(certWin);
@@ -129,14 +129,14 @@ namespace CertificatesTool.Operation
 
             if (!Enum.TryParse(storeNameStr, true, out StoreName storeName))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreName failed [sn={storename}, code={exitCode}]", storeNameStr, exitCode);
                 return exitCode;
             }
 
             if (!Enum.TryParse(storeLocationStr, true, out StoreLocation storeLocation))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreLocation failed [sl={storelocation}, code={exitCode}]", storeLocationStr, exitCode);
                 return exitCode;
             }

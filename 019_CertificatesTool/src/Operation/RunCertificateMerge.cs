@@ -25,7 +25,7 @@ namespace CertificatesTool.Operation
                 Log.LogError(
                     "Some of input files don't exist. | MissingFiles={MissingFiles}", missingFiles);
 
-                return -100;
+                return WellKnownExitCodes.FileNotFoundOrMismatch;
             }
 
             // For whatever reason, instead of returning certificate collection, they've implemented it
@@ -33,7 +33,7 @@ namespace CertificatesTool.Operation
             // Returning collection would allow for better data-flow declarations, less bug-prone code, etc.
             if (!TryLoadCertificates(args.InputFiles, out var certificates))
             {
-                return -110;
+                return WellKnownExitCodes.CertificateConvertingError;
             }
 
             try
@@ -42,7 +42,7 @@ namespace CertificatesTool.Operation
                     args.OutFile,
                     certificates.DistinctBy(cert => cert.Thumbprint));
 
-                return 0;
+                return WellKnownExitCodes.Success;
             }
             catch (Exception e)
             {

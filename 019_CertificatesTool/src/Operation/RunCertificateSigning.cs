@@ -89,7 +89,7 @@ public class RunCertificateSigning : RunCommandBase
 
         UpdateContextInfo(commandLineContext, args.OutCertificate);
 
-        return 0;
+        return WellKnownExitCodes.Success;
     }
 
     private bool ValidateInput(SignCertificateArgs args, out int exitCode)
@@ -109,7 +109,7 @@ public class RunCertificateSigning : RunCommandBase
             return false;
         }
 
-        exitCode = 0;
+        exitCode = WellKnownExitCodes.Success;
         return true;
     }
 }

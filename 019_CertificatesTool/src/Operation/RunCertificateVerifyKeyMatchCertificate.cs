@@ -42,6 +42,6 @@ public class RunCertificateVerifyKeyMatchCertificate : RunCommandBase
             Log.LogWarning(EventId, "{result}. The key doesn't match the certificate!", "Fail!");
         }
 
-        return 0;
+        return WellKnownExitCodes.Success;
     }
 }

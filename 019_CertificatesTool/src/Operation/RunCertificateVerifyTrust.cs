@@ -96,6 +96,6 @@ public class RunCertificateVerifyTrust : RunCommandBase
                 }
             }
         }
-        return 0;
+        return WellKnownExitCodes.Success;
     }
 }

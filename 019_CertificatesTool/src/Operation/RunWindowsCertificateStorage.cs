@@ -38,14 +38,14 @@ namespace CertificatesTool.Operation
 
             if (!Enum.TryParse(storeNameStr, true, out StoreName storeName))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreName failed [sn={storename}; code={exitCode}]", storeNameStr, exitCode);
                 return exitCode;
             }
 
             if (!Enum.TryParse(storeLocationStr, true, out StoreLocation storeLocation))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreLocation failed [sl={storelocation}; code={exitCode}]", storeLocationStr, exitCode);
                 return exitCode;
             }
@@ -60,7 +60,7 @@ namespace CertificatesTool.Operation
                 "The certificate installed to the 'Windows Certificate Storage' [subject={subject}, store={store}, location={location}]",
                 package.WinCertificate.Subject, storeName, storeLocation);
 
-            return 0;
+            return WellKnownExitCodes.Success;
         }
 
         #endregion
@@ -81,7 +81,7 @@ namespace CertificatesTool.Operation
 
             Log.LogInformation(EventId, text);
 
-            return 0;
+            return WellKnownExitCodes.Success;
         }
 
         public int RunListWindowsStoreNames(Output.CommandLineContext commandLineContext)
@@ -98,7 +98,7 @@ namespace CertificatesTool.Operation
 
             Log.LogInformation(EventId, text);
 
-            return 0;
+            return WellKnownExitCodes.Success;
         }
 
         private static string[] GetWindowsCertificatesStoreLocation()

@@ -62,14 +62,14 @@ namespace CertificatesTool.Operation
 
             if (!Enum.TryParse(storeNameStr, true, out StoreName storeName))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreName failed [sn={storename}, code={exitCode}]", storeNameStr, exitCode);
                 return exitCode;
             }
 
             if (!Enum.TryParse(storeLocationStr, true, out StoreLocation storeLocation))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreLocation failed [sl={storelocation}, code={exitCode}]", storeLocationStr, exitCode);
                 return exitCode;
             }
@@ -80,7 +80,7 @@ namespace CertificatesTool.Operation
 
             var certs = WindowsCertificateStorage.GetAllStorageCertificates(storeName, storeLocation);
 
-            exitCode = 0;
+            exitCode = WellKnownExitCodes.Success;
 
             var max = 0;
 
@@ -130,12 +130,12 @@ namespace CertificatesTool.Operation
                     }
                     else
                     {
-                        exitCode = -105;
+                        exitCode = WellKnownExitCodes.InputParametersMismatch;
                     }
                 }
                 catch (Exception ex)
                 {
-                    if (!skip) exitCode = -108;
+                    if (!skip) exitCode = WellKnownExitCodes.FileOperationError;
                     Log.LogError(EventId, ex, "Certificate export failed [cert='{name}']", cert.GetFriendlyNameOrCommonName());
                 }
 
@@ -148,7 +148,7 @@ namespace CertificatesTool.Operation
 
             if (skip)
             {
-                exitCode = 0;
+                exitCode = WellKnownExitCodes.Success;
             }
 
             if (commandLineContext.FormatManager.IsJson)
@@ -173,7 +173,7 @@ namespace CertificatesTool.Operation
                 if (!di.Exists)
                 {
                     Log.LogError(EventId, "Creating directory failed [dir='{dir}']", dir);
-                    return -108;
+                    return WellKnownExitCodes.FileOperationError;
                 }
             }
 
@@ -237,7 +237,7 @@ namespace CertificatesTool.Operation
                 package.MainFileName = oldFile;
             }
 
-            return 0;
+            return WellKnownExitCodes.Success;
         }
 
         #endregion

@@ -32,13 +32,13 @@ namespace CertificatesTool.Operation
             Log.LogDebug(EventId, "Parsing windows StoreName & StoreLocation [sn={storename}, sl={storelocation}]", storeNameStr, storeLocationStr);
             if (!Enum.TryParse(storeNameStr, true, out StoreName storeName))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreName failed [sn={storename}, code={exitCode}]", storeNameStr, exitCode);
                 return exitCode;
             }
             if (!Enum.TryParse(storeLocationStr, true, out StoreLocation storeLocation))
             {
-                exitCode = -101;
+                exitCode = WellKnownExitCodes.ParseError;
                 Log.LogError(EventId, "Parsing windows StoreLocation failed [sl={storelocation}, code={exitCode}]", storeLocationStr, exitCode);
                 return exitCode;
             }
@@ -60,7 +60,7 @@ namespace CertificatesTool.Operation
                     DisplayCertificateInfo(cert);
                 }
             }
-            return 0;
+            return WellKnownExitCodes.Success;
         }
 
         private void DisplayCertificateInfo(X509Certificate2 cert)
