@@ -14,8 +14,8 @@ namespace DataMigrator.Migrations
         
         public override void Migrate(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction)
         {
-            var dataSite = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM FAVORITE");
-            foreach (DataRow row in dataSite.Rows)
+            var favorites = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM FAVORITE");
+            foreach (DataRow row in favorites.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO FAVORITE (USER_ID, OBJECT_ID) " +
                                                                         "VALUES (@USER_ID, @OBJECT_ID) ",

@@ -34,7 +34,7 @@ namespace DataMigrator.Migrations
         protected override int ExecuteInsertsNextBatch(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction, DataTable selectedData)
         {
             var migratedRows = 0;
-            using (var fbNewInsertSiteCommand = new FbCommand("INSERT INTO JOB (ID, STATE, CREATIONDATE, PRINTEDDATE, NAME, COMPUTER, SIZEINBYTES, " +
+            using (var fbNewInsertJobCommand = new FbCommand("INSERT INTO JOB (ID, STATE, CREATIONDATE, PRINTEDDATE, NAME, COMPUTER, SIZEINBYTES, " +
                                                               "OWNER_ID, PRINTER_ID, MONOCOUNT, COLORCOUNT, PAPER, DUPLEX, USERSESSION_ID, LANG, PROJECT_ID, SITE_ID, " +
                                                               "COPIES, SRCFMT, EXTERNALID, UUID, LASTUPDATE, STAPLING, PUNCHING, TONERSAVING) " +
                                                               "VALUES (@ID, @STATE, @CREATIONDATE, @PRINTEDDATE, @NAME, @COMPUTER, @SIZEINBYTES, @OWNER_ID, " +
@@ -42,32 +42,32 @@ namespace DataMigrator.Migrations
                                                               "@COPIES, @SRCFMT, @EXTERNALID, @UUID, @LASTUPDATE, @STAPLING, @PUNCHING, @TONERSAVING) ",
                        newMasterConnection, transaction))
             {
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("STATE", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("CREATIONDATE", FbDbType.TimeStamp));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PRINTEDDATE", FbDbType.TimeStamp));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("NAME", FbDbType.VarChar, 128));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("COMPUTER", FbDbType.VarChar, 128));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("SIZEINBYTES", FbDbType.BigInt));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("OWNER_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PRINTER_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("MONOCOUNT", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("COLORCOUNT", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PAPER", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("DUPLEX", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("USERSESSION_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("LANG", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PROJECT_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("SITE_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("COPIES", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("SRCFMT", FbDbType.VarChar, 8));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("EXTERNALID", FbDbType.VarChar, 64));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("UUID", FbDbType.Char, 36));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("LASTUPDATE", FbDbType.TimeStamp));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("STAPLING", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PUNCHING", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("TONERSAVING", FbDbType.Integer));
-                fbNewInsertSiteCommand.Prepare();
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("STATE", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("CREATIONDATE", FbDbType.TimeStamp));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("PRINTEDDATE", FbDbType.TimeStamp));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("NAME", FbDbType.VarChar, 128));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("COMPUTER", FbDbType.VarChar, 128));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("SIZEINBYTES", FbDbType.BigInt));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("OWNER_ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("PRINTER_ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("MONOCOUNT", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("COLORCOUNT", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("PAPER", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("DUPLEX", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("USERSESSION_ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("LANG", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("PROJECT_ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("SITE_ID", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("COPIES", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("SRCFMT", FbDbType.VarChar, 8));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("EXTERNALID", FbDbType.VarChar, 64));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("UUID", FbDbType.Char, 36));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("LASTUPDATE", FbDbType.TimeStamp));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("STAPLING", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("PUNCHING", FbDbType.Integer));
+                fbNewInsertJobCommand.Parameters.Add(new FbParameter("TONERSAVING", FbDbType.Integer));
+                fbNewInsertJobCommand.Prepare();
 
                 foreach (DataRow dataRow in selectedData.Rows)
                 {
@@ -99,7 +99,7 @@ namespace DataMigrator.Migrations
                         dataRow["PUNCHING"],
                         dataRow["TONERSAVING"],
                     };
-                    fbNewInsertSiteCommand.SetParameterValuesAndExecute(parameters);
+                    fbNewInsertJobCommand.SetParameterValuesAndExecute(parameters);
                     migratedRows += 1;
                     LastSelectedId = (int)dataRow["ID"];
                 }

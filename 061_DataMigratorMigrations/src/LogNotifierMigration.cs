@@ -31,8 +31,8 @@ namespace DataMigrator.Migrations
         public override void Migrate(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction)
         {
             //LogNotifierRule
-            var selectExisting = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM LOGNOTIFIERRULE");
-            foreach (System.Data.DataRow row in selectExisting.Rows)
+            var selectExistingRules = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM LOGNOTIFIERRULE");
+            foreach (System.Data.DataRow row in selectExistingRules.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO LOGNOTIFIERRULE (ID, NAME, KIND, SUBSYSTEM, CONTEXT, TEXT, ENABLED) " 
                                                    + "VALUES (@ID, @NAME, @KIND, @SUBSYSTEM, @CONTEXT, @TEXT, @ENABLED) ", ("ID", row["ID"]),
@@ -45,8 +45,8 @@ namespace DataMigrator.Migrations
             }
 
             // LogNotifierDestination
-            var selectExistingMeasurementTemplates = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM LOGNOTIFIERDESTINATION");
-            foreach (System.Data.DataRow row in selectExistingMeasurementTemplates.Rows)
+            var selectExistingDestinations = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM LOGNOTIFIERDESTINATION");
+            foreach (System.Data.DataRow row in selectExistingDestinations.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO LOGNOTIFIERDESTINATION (ID, RULE_ID, CLASS, SETTINGS) " 
                                                    + "VALUES (@ID, @RULE_ID, @CLASS, @SETTINGS) ", ("ID", row["ID"]),

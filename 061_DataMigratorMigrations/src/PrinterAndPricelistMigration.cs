@@ -156,35 +156,35 @@ namespace DataMigrator.Migrations
         private void GroupedDuplicatedPrinters(FbConnection oldMasterConnection)
         {
             var dataTable = oldMasterConnection.ExecuteCommandToDataTable(@"SELECT ID, TRIM(SERIAL_NUMBER) AS SERIAL_NUMBER FROM TBLPRINTERS printers1 WHERE EXISTS( SELECT 1 FROM TBLPRINTERS printers2 WHERE printers1.serial_number = printers2.serial_number AND printers2.serial_number IS NOT NULL AND printers2.serial_number!='N/A'GROUP BY printers2.serial_number HAVING COUNT(printers2.serial_number) > 1) ORDER BY printers1.id");
-            Dictionary<string, KeyValuePair<int, List<int>>> _serialMap = new Dictionary<string, KeyValuePair<int, List<int>>>();
+            Dictionary<string, KeyValuePair<int, List<int>>> serialMap = new Dictionary<string, KeyValuePair<int, List<int>>>();
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                string key = (string)dataRow["SERIAL_NUMBER"];
-                int num = (int)dataRow["ID"];
-                if (_serialMap.ContainsKey(key))
+                string serialNumber = (string)dataRow["SERIAL_NUMBER"];
+                int printerId = (int)dataRow["ID"];
+                if (serialMap.ContainsKey(serialNumber))
                 {
-                    _serialMap[key].Value.Add(num);
+                    serialMap[serialNumber].Value.Add(printerId);
                 }
                 else
                 {
-                    _serialMap.Add(key, new KeyValuePair<int, List<int>>(num, new List<int>()));
+                    serialMap.Add(serialNumber, new KeyValuePair<int, List<int>>(printerId, new List<int>()));
                 }
             }
-            if (_serialMap.Count == 0)
+            if (serialMap.Count == 0)
                 return;
             using (FbTransaction transaction = oldMasterConnection.BeginTransaction())
             {
-                foreach (KeyValuePair<string, KeyValuePair<int, List<int>>> keyValuePair in _serialMap)
+                foreach (KeyValuePair<string, KeyValuePair<int, List<int>>> keyValuePair in serialMap)
                 {
-                    int key1 = keyValuePair.Value.Key;
-                    string str1 = string.Join(",", keyValuePair.Value.Value);
-                    foreach (string str2 in this._tablesContainsPrinterId)
+                    int keptPrinterId = keyValuePair.Value.Key;
+                    string duplicatePrinterIds = string.Join(",", keyValuePair.Value.Value);
+                    foreach (string tableName in this._tablesContainsPrinterId)
                     {
-                        string str3 = str2 == "ALERT" ? "PRINTERID" : "PRINTER_ID";
-                        string command = string.Format("UPDATE {0} SET {1}={2} WHERE {3} IN ({4})", str2, str3, key1, str3, str1);
+                        string printerIdColumn = tableName == "ALERT" ? "PRINTERID" : "PRINTER_ID";
+                        string command = string.Format("UPDATE {0} SET {1}={2} WHERE {3} IN ({4})", tableName, printerIdColumn, keptPrinterId, printerIdColumn, duplicatePrinterIds);
                         oldMasterConnection.ExecuteCommand(transaction, command);
                     }
-                    oldMasterConnection.ExecuteCommand(transaction, "DELETE FROM TBLPRINTERS WHERE ID IN(" + str1 + ")");
+                    oldMasterConnection.ExecuteCommand(transaction, "DELETE FROM TBLPRINTERS WHERE ID IN(" + duplicatePrinterIds + ")");
                 }
                 transaction.Commit();
             }

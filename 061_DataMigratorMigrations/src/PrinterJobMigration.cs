@@ -25,21 +25,21 @@ namespace DataMigrator.Migrations
         protected override int ExecuteInsertsNextBatch(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction, DataTable selectedData)
         {
             var migratedRows = 0;
-            using (var fbNewInsertSiteCommand = new FbCommand("INSERT INTO PRINTERJOB (ID, STARTDATE, FINISHDATE, TYPE, USER_ID, " +
+            using (var fbNewInsertPrinterJobCommand = new FbCommand("INSERT INTO PRINTERJOB (ID, STARTDATE, FINISHDATE, TYPE, USER_ID, " +
                                                               "ROLE_ID, PRINTER_ID, PROJECT_ID, JOB_ID) " +
                                                               "VALUES (@ID, @STARTDATE, @FINISHDATE, @TYPE, @USER_ID, @ROLE_ID, @PRINTER_ID, @PROJECT_ID, @JOB_ID) ",
                        newMasterConnection, transaction))
             {
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("STARTDATE", FbDbType.TimeStamp));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("FINISHDATE", FbDbType.TimeStamp));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("TYPE", FbDbType.VarChar, 32));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("USER_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("ROLE_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PRINTER_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("PROJECT_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Parameters.Add(new FbParameter("JOB_ID", FbDbType.Integer));
-                fbNewInsertSiteCommand.Prepare();
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("STARTDATE", FbDbType.TimeStamp));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("FINISHDATE", FbDbType.TimeStamp));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("TYPE", FbDbType.VarChar, 32));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("USER_ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("ROLE_ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("PRINTER_ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("PROJECT_ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Parameters.Add(new FbParameter("JOB_ID", FbDbType.Integer));
+                fbNewInsertPrinterJobCommand.Prepare();
 
                 foreach (DataRow dataRow in selectedData.Rows)
                 {
@@ -55,7 +55,7 @@ namespace DataMigrator.Migrations
                         dataRow["PROJECT_ID"],
                         dataRow["JOB_ID"],
                     };
-                    fbNewInsertSiteCommand.SetParameterValuesAndExecute(parameters);
+                    fbNewInsertPrinterJobCommand.SetParameterValuesAndExecute(parameters);
                     migratedRows += 1;
                 }
             }

@@ -31,8 +31,8 @@ namespace DataMigrator.Migrations
         public override void Migrate(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction)
         {
             //SearchEngine
-            var selectExistingMeasurementDescriptor = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCHENGINE");
-            foreach (System.Data.DataRow row in selectExistingMeasurementDescriptor.Rows)
+            var selectExistingSearchEngines = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCHENGINE");
+            foreach (System.Data.DataRow row in selectExistingSearchEngines.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO SEARCHENGINE (ID, RELATEDTO_ID, REFERENCE) " 
                                                    + "VALUES (@ID, @RELATEDTO_ID, @REFERENCE) ", ("ID", row["ID"]),
@@ -41,8 +41,8 @@ namespace DataMigrator.Migrations
             }
 
             // SearchFolder
-            var selectExistingMeasurementTemplates = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCHFOLDER");
-            foreach (System.Data.DataRow row in selectExistingMeasurementTemplates.Rows)
+            var selectExistingSearchFolders = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCHFOLDER");
+            foreach (System.Data.DataRow row in selectExistingSearchFolders.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO SEARCHFOLDER (ID, SEARCHENGINE_ID, NAME) " 
                                                    + "VALUES (@ID, @SEARCHENGINE_ID, @NAME) ", ("ID", row["ID"]),
@@ -51,8 +51,8 @@ namespace DataMigrator.Migrations
             }
 
             // Search
-            var selectExistingMeasurementTemplateItems = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCH");
-            foreach (System.Data.DataRow row in selectExistingMeasurementTemplateItems.Rows)
+            var selectExistingSearches = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM SEARCH");
+            foreach (System.Data.DataRow row in selectExistingSearches.Rows)
             {
                 newMasterConnection.ExecuteCommand(transaction, "INSERT INTO SEARCH (SEARCHENGINE_ID, FOLDER_ID, NAME, FILTERDATA, POS, IMGURL, ISALLITEMS, LAYOUT, ROWCOUNT, ROWMORE, REFERENCE) " 
                                                    + "VALUES (@SEARCHENGINE_ID, @FOLDER_ID, @NAME, @FILTERDATA, @POS, @IMGURL, @ISALLITEMS, @LAYOUT, @ROWCOUNT, @ROWMORE, @REFERENCE)", ("SEARCHENGINE_ID", (int)row["SEARCHENGINE_ID"]),

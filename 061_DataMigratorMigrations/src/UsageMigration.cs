@@ -14,8 +14,8 @@ namespace DataMigrator.Migrations
         
         public override void Migrate(FbConnection oldMasterConnection, FbConnection newMasterConnection, FbTransaction transaction)
         {
-            var dataSite = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM USAGE");
-            foreach (DataRow row in dataSite.Rows)
+            var usages = oldMasterConnection.ExecuteCommandToDataTable("SELECT * FROM USAGE");
+            foreach (DataRow row in usages.Rows)
             {
                 var masterId = row["MASTER_ID"];
                 var slaveId = row["SLAVE_ID"];
