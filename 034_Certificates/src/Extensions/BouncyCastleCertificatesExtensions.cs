@@ -17,14 +17,14 @@ public static class BouncyCastleCertificatesExtensions
 {
     public static bool IsCA(this X509Certificate cert)
     {
-        Asn1OctetString? ext = cert.GetExtensionValue(new DerObjectIdentifier("2.5.29.19"));
+        Asn1OctetString? ext = cert.GetExtensionValue(X509Extensions.BasicConstraints);
         if (ext == null)
         {
             return false;
         }
 
-        var ass = X509ExtensionUtilities.FromExtensionValue(ext);
-        var bc = BasicConstraints.GetInstance(ass);
+        var basicConstraintsValue = X509ExtensionUtilities.FromExtensionValue(ext);
+        var bc = BasicConstraints.GetInstance(basicConstraintsValue);
 
         if (bc == null)
         {
