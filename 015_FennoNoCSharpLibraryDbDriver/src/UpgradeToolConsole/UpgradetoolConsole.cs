@@ -37,7 +37,7 @@ internal static class UpgradetoolConsole
 
     private static FennonoDatabaseConnection ValidateDatabasePramas(this Dictionary<string, string> args)
     {
-        FennonoDatabaseConnection dbconn = new FennonoDatabaseConnection
+        return new FennonoDatabaseConnection
         {
             Address = args["-address"],
             DbDriver = (FennonoDatabaseConnection.DbDriverTypes)Enum.Parse(typeof(FennonoDatabaseConnection.DbDriverTypes), args["-driver"]),
@@ -47,12 +47,11 @@ internal static class UpgradetoolConsole
             Username = args["-username"],
             IsMainDatabase = args["-dbname"].ToLowerInvariant().Contains("log") ? false : true
         };
-        return dbconn;
     }
 
     private static UpgradeSourcePath ValidateDataSourcePramas(this Dictionary<string, string> args)
     {
-        UpgradeSourcePath upgradeSource = new UpgradeSourcePath
+        return new UpgradeSourcePath
         {
             StepsSchema = args["-stepsschema"],
             SqlSourceFolder = args["-sqlsourcefolder"],
@@ -61,7 +60,6 @@ internal static class UpgradetoolConsole
             LogPath = args.TryGetValue("-logpath", out var logPath) ? logPath : string.Empty,
             DatabaseFolder = args.TryGetValue("-dbfolder", out var databaseFolder) ? databaseFolder : string.Empty
         };
-        return upgradeSource;
     }
 
     private static Dictionary<string, string> parseParameters(string[] args)
