@@ -26,8 +26,7 @@ namespace CertificatesTool
             }
 
             var mng = new CertManager();
-            var exitCode = mng.Start(args);
-            return exitCode;
+            return mng.Start(args);
         }
     }
 }
