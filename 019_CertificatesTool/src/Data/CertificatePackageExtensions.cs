@@ -79,9 +79,9 @@ namespace CertificatesTool.Data
             }
 
             // we are starting from the leaf = client to the root, so the IsReferencedFromIndex == -1
-            var startNode = dict.FirstOrDefault(x => x.Value.IsReferencedFromIndex == -1);
+            var startNode = dict.FirstOrDefault(x => x.Value.IsReferencedFromIndex == NestedCertificateOrderNode.NonIndex);
 
-            if (!dict.Where(x => x.Value.IsReferencedFromIndex == -1).Any())
+            if (!dict.Where(x => x.Value.IsReferencedFromIndex == NestedCertificateOrderNode.NonIndex).Any())
                 startNode = dict.Single(x => x.Value.IsReferencedFromIndex == x.Value.IsReferencingToIndex);
 
             var resultList = new List<X509Certificate>
@@ -92,7 +92,7 @@ namespace CertificatesTool.Data
             var currentNode = startNode.Value;
 
             // we need to traverse until next cert will ref to itself, recognize by index
-            while (currentNode.IsReferencingToIndex != -1 && currentNode.IsReferencingToIndex != currentNode.Index && resultList.Count < chain.Count)
+            while (currentNode.IsReferencingToIndex != NestedCertificateOrderNode.NonIndex && currentNode.IsReferencingToIndex != currentNode.Index && resultList.Count < chain.Count)
             {
                 if (dict.TryGetValue(currentNode.Certificate.IssuerDN, out var nextRef))
                 {
