@@ -68,7 +68,7 @@ public sealed class Firebird : IDisposable
     public void WriteScript(string name, string sql) =>
         File.WriteAllText(PathOf(name), CreateDbHelper.FennoNoScriptFileSignature + "\n" + sql + "\nCOMMIT;\n");
 
-    /// <summary>Runs the upgrade console (015 UpgradeToolConsole) with the given arguments.</summary>
+    /// <summary>Runs the upgrade console (the DbDriver's UpgradeToolConsole) with the given arguments.</summary>
     public static (int ExitCode, string Output) RunConsole(params string[] args)
     {
         var startInfo = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")

@@ -26,7 +26,7 @@ public class MigrationTests : IDisposable
 
     private string Db(string file) => Firebird.ConnectionString(fb.PathOf(file));
 
-    /// <summary>Creates a database from one of the DataMigrator's scripts (061's sql folder, copied beside the tests).</summary>
+    /// <summary>Creates a database from one of the DataMigrator's scripts (its sql folder, copied beside the tests).</summary>
     private void CreateFromScript(string file, string script)
     {
         FbConnection.CreateDatabase(Db(file));
