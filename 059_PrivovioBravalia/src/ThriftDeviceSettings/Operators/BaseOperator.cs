@@ -324,7 +324,6 @@ namespace ThriftDeviceSettings.Operators {
         /// <returns>The value</returns>
         protected byte[] SendGetBytesMessage(string oid) {
             byte[] value = null;
-            var utf = new UTF8Encoding();
 
             var snmpData = GetSnmpAdaptor().SendGet((SnmpTarget)this.target, oid);
             if (OperationStatus.TIMEOUT == snmpData.OpStatus) {
@@ -437,7 +436,7 @@ namespace ThriftDeviceSettings.Operators {
                 var snmpValue = snmpData.ToValue();
                 if (snmpValue != null) {
                     if (snmpValue.Num < 0) {
-                        value = 4294967295L + snmpValue.Num + 1;
+                        value = UInt32.MaxValue + snmpValue.Num + 1;
                     } else {
                         value = snmpValue.Num;
                     }
@@ -467,7 +466,7 @@ namespace ThriftDeviceSettings.Operators {
                 var snmpValue = snmpData.ToValue();
                 if (snmpValue != null) {
                     if (snmpValue.Num < 0) {
-                        value = 4294967295L + snmpValue.Num + 1;
+                        value = UInt32.MaxValue + snmpValue.Num + 1;
                     } else {
                         value = snmpValue.Num;
                     }
@@ -502,8 +501,7 @@ namespace ThriftDeviceSettings.Operators {
         /// </summary>
         /// <returns>ISnmpAdaptor</returns>
         protected static ISnmpAdaptor GetSnmpAdaptor() {
-            var af = AdaptorFactory.Instance;
-            return af.GetSnmpAdaptor();
+            return AdaptorFactory.Instance.GetSnmpAdaptor();
         }
 
         /// <summary>

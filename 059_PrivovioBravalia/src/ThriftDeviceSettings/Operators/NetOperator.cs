@@ -273,7 +273,7 @@ namespace ThriftDeviceSettings.Operators
             string result = string.Empty;
             var getDeviceNameThread = new Thread(() =>
             {
-                result = PoolingDevice();
+                result = PollDevice();
             });
             getDeviceNameThread.Start();
             getDeviceNameThread.Join(TIMEOUT);
@@ -281,7 +281,7 @@ namespace ThriftDeviceSettings.Operators
             return !string.IsNullOrEmpty(result);
         }
 
-        private string PoolingDevice()
+        private string PollDevice()
         {
             var result = string.Empty;
             try
@@ -329,7 +329,7 @@ namespace ThriftDeviceSettings.Operators
         {
             Int32 result = 0;
 
-            if (value <= 0x7FFFFFFF)
+            if (value <= Int32.MaxValue)
             {
                 result = (Int32) value;
             }

@@ -44,11 +44,7 @@ namespace ThriftDeviceSettings.Operators
 
         public int GetMaxJobCount()
         {
-            int amount = 0;
-
-            amount = SendGetIntMessage(OID_kmPirntJobLogCounterMax);
-
-            return amount;
+            return SendGetIntMessage(OID_kmPirntJobLogCounterMax);
         }
 
         public string GetHostName()
@@ -68,9 +64,7 @@ namespace ThriftDeviceSettings.Operators
            bool isLocal = credentials[2].ToUpper() == bool.TrueString.ToUpper();
 
             byte[] value = GenerateSecurityMessage(credentials, isLocal);
-            bool result = SendSetMessage(SECURITY_LOCK_OID, value);
-            
-            return result;
+            return SendSetMessage(SECURITY_LOCK_OID, value);
         }
 
         public bool LockSecurity()
@@ -98,8 +92,7 @@ namespace ThriftDeviceSettings.Operators
         {
             bool isLocal = credentials[2].ToUpper() == bool.TrueString.ToUpper();
             byte[] value = GenerateSecurityMessage(credentials, isLocal);
-            bool result = SendSetMessage(OID_kmUserListSecurtyLock, value);
-            return result;
+            return SendSetMessage(OID_kmUserListSecurtyLock, value);
         }
 
         public bool LockUsersSecurity()

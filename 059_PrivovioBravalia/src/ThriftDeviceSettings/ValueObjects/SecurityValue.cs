@@ -92,9 +92,7 @@ namespace ThriftDeviceSettings.ValueObjects
 
         public Object Clone()
         {
-            SecurityValue shallowCopy = (SecurityValue)this.MemberwiseClone();
-
-            return shallowCopy;
+            return this.MemberwiseClone();
             
         }
     }
