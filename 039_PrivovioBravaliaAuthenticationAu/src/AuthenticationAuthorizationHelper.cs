@@ -25,7 +25,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationHelper
                 // サービスのインスタンスを初期化
                 var service = new AuthenticationAuthorizationService();
                 // Serviceの参照先URLを変更する
-                service.Url = service.Url.Replace("http://127.0.0.1:9090", $"{url}");
+                service.Url = service.Url.Replace("http://127.0.0.1:9090", url);
 
                 // リクエスト作成
                 var request = new login_systemRequest();

@@ -103,10 +103,10 @@ namespace Privovio.Bravalia.DeviceInformation
                         {
                             if (response.result == "SUCCESS") 
                             {
-                                POLICY_MANAGER_FUNCTION_TYPE[] pmit = response.information != null ? response.information.policy_manager_information : null;
-                                if (pmit != null && pmit.Count() >= 1)
+                                POLICY_MANAGER_FUNCTION_TYPE[] policyManagerInformation = response.information != null ? response.information.policy_manager_information : null;
+                                if (policyManagerInformation != null && policyManagerInformation.Count() >= 1)
                                 {
-                                    return String.Concat(pmit);
+                                    return String.Concat(policyManagerInformation);
                                 }
                             }
                             else

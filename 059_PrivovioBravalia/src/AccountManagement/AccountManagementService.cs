@@ -59,11 +59,11 @@ namespace Privovio.Bravalia.AccountManagement
         public AM.ACCOUNT_MANAGEMENT_ENTRY GetJobAccountingSettings(string ipAddress, string username, string password, bool isLocalAuthentication)
         {
 			string url = "http://" + ipAddress + ":9090";
-			IPAddress add;
+			IPAddress address;
 			// add [] for url if the ip address is ipv6
-			if (IPAddress.TryParse(ipAddress, out add) && add.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+			if (IPAddress.TryParse(ipAddress, out address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
 			{
-				url = "http://[" + add + "]:9090";
+				url = "http://[" + address + "]:9090";
 			}
 
 			ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) { return true; };
@@ -246,11 +246,11 @@ namespace Privovio.Bravalia.AccountManagement
         public AM.get_counterResponse GetCounter(string ipAddress, string username, string password, bool isLocalAuthentication, string code)
         {
 			string url = "http://" + ipAddress + ":9090";
-			IPAddress add;
+			IPAddress address;
 			// add [] for url if the ip address is ipv6
-			if (IPAddress.TryParse(ipAddress, out add) && add.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+			if (IPAddress.TryParse(ipAddress, out address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
 			{
-				url = "http://[" + add + "]:9090";
+				url = "http://[" + address + "]:9090";
 			}
 
 			ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) { return true; };

@@ -59,7 +59,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
 
         public Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract.AUTHENTICATION_AUTHORIZATION_SETTING_ENTRY GetAuthenticationAuthorizationSettings(string ipAddress, string username, string password, bool isLocalAuthentication)
         {
-            Dictionary<string, string> jobAccountingDictionary = new Dictionary<string, string>();
+            Dictionary<string, string> authenticationSettings = new Dictionary<string, string>();
             string url = "http://" + ipAddress + ":9090";
             IPAddress addr;
             if (IPAddress.TryParse(ipAddress, out addr))
@@ -117,7 +117,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
 
         internal Dictionary<string, string> SetAuthenticationAuthorizationSettings(string endpoint, string usertoken, string ipAddress, string username, string password, bool isLocalAuthentication, string PINCodeAuth, string passwordLogin, string keyboardLogin, string jobAuthorization)
         {
-            Dictionary<string, string> jobAccountingDictionary = new Dictionary<string, string>();
+            Dictionary<string, string> authenticationSettings = new Dictionary<string, string>();
             string url = "http://" + ipAddress + ":9090";
             IPAddress addr;
             if (IPAddress.TryParse(ipAddress, out addr))
@@ -185,9 +185,9 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 }
                 req.information.user_authentication_setting.network_authentication_setting.certificate_validation_setting = new SERVER_CERTIFICATE_VALIDATION_SETTING_ENTRY();
 
-                string[] strings = { "SHA1", "SHA2" };
+                string[] certificateSigning = { "SHA1", "SHA2" };
 
-                req.information.user_authentication_setting.network_authentication_setting.certificate_validation_setting.certificate_signing = strings;
+                req.information.user_authentication_setting.network_authentication_setting.certificate_validation_setting.certificate_signing = certificateSigning;
                 req.information.user_authentication_setting.network_authentication_setting.certificate_validation_setting.certificate_verification = "LEVEL_1";
                 req.information.user_authentication_setting.network_authentication_setting.http_certificate_validation_mode = "OFF";
                 set_authentication_authorization_configurationResponse rsp = webClient.set_authentication_authorization_configuration(req);
@@ -200,14 +200,14 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                         {
                             if (rsp.error_information.user_authentication_setting != null)
                             {
-                                jobAccountingDictionary.Add("PINCODEAUTH", rsp.error_information.user_authentication_setting.pin_login);
-                                jobAccountingDictionary.Add("PASSWORD_LOGIN", rsp.error_information.user_authentication_setting.ic_card_login_method);
-                                jobAccountingDictionary.Add("KEYBOARD_LOGIN", rsp.error_information.user_authentication_setting.keybord_login);
-                                jobAccountingDictionary.Add("JOB_AUTHORIZATION_MODE", rsp.error_information.user_authentication_setting.job_authorization_mode);
-                                jobAccountingDictionary.Add("certificate signing", "sha1sha2");
+                                authenticationSettings.Add("PINCODEAUTH", rsp.error_information.user_authentication_setting.pin_login);
+                                authenticationSettings.Add("PASSWORD_LOGIN", rsp.error_information.user_authentication_setting.ic_card_login_method);
+                                authenticationSettings.Add("KEYBOARD_LOGIN", rsp.error_information.user_authentication_setting.keybord_login);
+                                authenticationSettings.Add("JOB_AUTHORIZATION_MODE", rsp.error_information.user_authentication_setting.job_authorization_mode);
+                                authenticationSettings.Add("certificate signing", "sha1sha2");
                             }
                         }
-                        return jobAccountingDictionary;
+                        return authenticationSettings;
                     }
                     else
                     {
@@ -217,7 +217,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                         }
                     }
                 }
-                jobAccountingDictionary.Add("RESULT_CODE", "RESULT_CODE_ERROR");
+                authenticationSettings.Add("RESULT_CODE", "RESULT_CODE_ERROR");
             }
             catch (Exception ex)
             {
@@ -227,8 +227,8 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 }
                 log.DebugFormat("PolicyManagerServer: AccountManagementService.SetAuthenticationAuthorizationSettings endpoint failed: {0}", endpoint);
                 log.Error("PolicyManagerServer: AccountManagementService.SetAuthenticationAuthorizationSettings:", ex);
-                jobAccountingDictionary.Add("PolicyManagerServer: Device Authentication Settings", "RESULT_CODE_ERROR");
-                return jobAccountingDictionary;
+                authenticationSettings.Add("PolicyManagerServer: Device Authentication Settings", "RESULT_CODE_ERROR");
+                return authenticationSettings;
             }
             finally
             {
@@ -238,7 +238,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 }
                 webClient = null;
             }
-            return jobAccountingDictionary;
+            return authenticationSettings;
         }
 
         EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)

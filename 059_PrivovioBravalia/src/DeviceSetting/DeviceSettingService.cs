@@ -75,9 +75,9 @@ namespace Privovio.Bravalia.DeviceSetting
                             bool checkNetwork = true;
                             bool checkHyPAS = true;
 
-                            get_system_setting_capabilityRequest setCapReq = new get_system_setting_capabilityRequest();
-                            setCapReq.type = "ALL";
-                            var capabilitiesResponse = operation.get_system_setting_capability(setCapReq);
+                            get_system_setting_capabilityRequest capabilityRequest = new get_system_setting_capabilityRequest();
+                            capabilityRequest.type = "ALL";
+                            var capabilitiesResponse = operation.get_system_setting_capability(capabilityRequest);
                             if (capabilitiesResponse.result == "SUCCESS" && capabilitiesResponse.information != null && capabilitiesResponse.information.timer_setting != null 
                                 && capabilitiesResponse.information.timer_setting.deep_sleep_setting != null)
                             {

@@ -17,8 +17,8 @@ namespace Privovio.Bravalia.AccountManagement
 
         private AuthenticationAuthorization.login_systemResponse Login(string url, string username, string password, bool isLocalAuthentication)
         {
-            IPAddress bAddress;
-            if (IPAddress.TryParse(url, out bAddress) && bAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+            IPAddress address;
+            if (IPAddress.TryParse(url, out address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
             {
                 url = "[" + url + "]";
             }
@@ -154,10 +154,10 @@ namespace Privovio.Bravalia.AccountManagement
         private static string GetIP(string ipAddress)
         {
             string wsdlServicePortUrl = "http://" + ipAddress + ":9090";
-            IPAddress bAddress;
-            if (IPAddress.TryParse(ipAddress, out bAddress) && bAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+            IPAddress address;
+            if (IPAddress.TryParse(ipAddress, out address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
             {
-                wsdlServicePortUrl = "http://[" + bAddress + "]:9090";
+                wsdlServicePortUrl = "http://[" + address + "]:9090";
             }
 
             return wsdlServicePortUrl;
@@ -171,18 +171,18 @@ namespace Privovio.Bravalia.AccountManagement
             }
 
             System.UriBuilder uriBuilder = new System.UriBuilder(endpointAddress.Uri);
-            bool flag = false;
+            bool overridden = false;
             if (host != null)
             {
                 uriBuilder.Host = host;
-                flag = true;
+                overridden = true;
             }
             if (port > 0)
             {
                 uriBuilder.Port = port;
-                flag = true;
+                overridden = true;
             }
-            if (flag)
+            if (overridden)
             {
                 return new System.ServiceModel.EndpointAddress(uriBuilder.Uri, new System.ServiceModel.Channels.AddressHeader[0]);
             }
