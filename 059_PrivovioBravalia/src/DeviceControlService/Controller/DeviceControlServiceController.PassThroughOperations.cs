@@ -1,4 +1,4 @@
-// Rest of the partial DeviceControlServiceController: the device_control members the first part leaves out, passed through to the device in the same way.
+// DeviceControlServiceController, continued: the device_control members not in DeviceControlServiceController.cs, passed through to the device in the same way.
 using System;
 using System.Threading.Tasks;
 
