@@ -1,5 +1,5 @@
 // svcutil-style server contract of the user_manager authentication_authorization service (the rest of the generated file whose
-// pieces are class1.cs, *.set_user_information.cs and *.authentication_authorization.master.cs): the service interface, the
+// pieces are *.login_system.cs, *.set_user_information.cs and *.authentication_authorization.master.cs): the service interface, the
 // message classes of its operations and the data classes, with the fields UserAccessService reads and writes.
 using System;
 using System.CodeDom.Compiler;
