@@ -209,7 +209,7 @@ namespace Teldatra.Server.Services.UserAccess
                 int deviceVersion = 1;
                 if (request.login_systemRequest.versionSpecified)
                 {
-                    deviceVersion = (int)request.login_systemRequest.version;
+                    deviceVersion = request.login_systemRequest.version;
                 }
 
                 // get IpAddress
@@ -299,7 +299,7 @@ namespace Teldatra.Server.Services.UserAccess
 
                                 // The PIN block is optional for card logins; a missing block or a
                                 // null pin_code is sent as an empty PIN.
-                                USER_PIN_INFORMATION_ENTRY userPinInfo = (USER_PIN_INFORMATION_ENTRY)cardInformation.user_pin_info;
+                                USER_PIN_INFORMATION_ENTRY userPinInfo = cardInformation.user_pin_info;
                                 string pinCode = string.Empty;
                                 if ((userPinInfo != null) && (userPinInfo.pin_code != null))
                                 {
@@ -907,11 +907,11 @@ namespace Teldatra.Server.Services.UserAccess
                 (int)DiagnosticCode.USERACCESS, "",
                 string.Format("UserAccessService" + " " + "get_service_information" + " " + "userToken {0} serial id {1}", userToken, deviceSerialNumber), "");
                 // 2. retrieve the service information.
-                Teldatra.Server.ThriftClient.FennoNoThriftClient mqClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
+                Teldatra.Server.ThriftClient.FennoNoThriftClient thriftClient = new Teldatra.Server.ThriftClient.FennoNoThriftClient();
                 // Only Cancel_on_logout and Version are taken from the back-end reply; the token
                 // is passed along but not checked here.
-                Apache.FennoNo.GetServiceInformationResponse mqResponse = mqClient.GetServiceInformation(UserAccess.UserToken(userToken));
-                mqClient.Close();
+                Apache.FennoNo.GetServiceInformationResponse serviceInformationResponse = thriftClient.GetServiceInformation(UserAccess.UserToken(userToken));
+                thriftClient.Close();
 
                 string currentSessionIpAddress = Privovio.Common.Utils.GetCurrentAccessPoint();
 
@@ -930,7 +930,7 @@ namespace Teldatra.Server.Services.UserAccess
                 // The Specified flag set just above must be true, or the serializer omits
                 // printing_cancelled_on_logout; the value itself comes from the back end's
                 // Cancel_on_logout.
-                response.printing_cancelled_on_logout = Convert.ToON_OFF_TYPE(mqResponse.Cancel_on_logout);
+                response.printing_cancelled_on_logout = Convert.ToON_OFF_TYPE(serviceInformationResponse.Cancel_on_logout);
                 if (_log.IsDebugEnabled)
                 {
                     _log.DebugFormat("UserAccessService.get_service_information: cancel_on_logout {0}",
@@ -948,7 +948,7 @@ namespace Teldatra.Server.Services.UserAccess
                 // overwrites it with INTERNAL_ERROR.
                 response.result = "SUCCESS";
 
-                response.version = mqResponse.Version;
+                response.version = serviceInformationResponse.Version;
 
                 // The lock is taken only when both token and serial are non-empty. It is keyed by
                 // serial and records the token, with the device IP left empty, and
@@ -1469,12 +1469,12 @@ namespace Teldatra.Server.Services.UserAccess
         /// (OverflowException); for example "3000000000" gives 0. The exception is swallowed
         /// silently.
         /// </summary>
-        private static int ConvertIntSafely(GetAccountingInformationResponse info, string something)
+        private static int ConvertIntSafely(GetAccountingInformationResponse info, string key)
         {
             int value = 0;
             try
             {
-                value = System.Convert.ToInt32(info.Accounts[something]);
+                value = System.Convert.ToInt32(info.Accounts[key]);
             }
             catch (Exception)
             {
