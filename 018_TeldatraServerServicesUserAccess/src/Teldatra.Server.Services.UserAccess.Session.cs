@@ -117,8 +117,8 @@ namespace Teldatra.Server.Services.UserAccess
                 token.ClientMacAddress = deviceMacAddress;
             }
 
-            string sTest = System.Configuration.ConfigurationManager.AppSettings["userAccessBaseAddress"];
-            Uri iAlphardAbsoluteUri = new Uri(sTest);
+            string userAccessBaseAddress = System.Configuration.ConfigurationManager.AppSettings["userAccessBaseAddress"];
+            Uri iAlphardAbsoluteUri = new Uri(userAccessBaseAddress);
 
             token.IssuerIpAddress = Privovio.Common.Utils.GetLocalIpAddress() + ":" + iAlphardAbsoluteUri.Port.ToString();
             _log.InfoFormat("Session.GenerateAccessToken: token.IssuerIpAddress <{0}>", token.IssuerIpAddress);

@@ -38,8 +38,7 @@ namespace Teldatra.Server.Services.UserAccess
             if ( SessionLocator.ContainsKey(token) )
 			{
                 SessionLocator.Update(token, DateTime.Now.AddMinutes(30));
-                Session session = SessionLocator[token];
-                return session;
+                return SessionLocator[token];
 			}
 
             return null;
@@ -81,13 +80,13 @@ namespace Teldatra.Server.Services.UserAccess
             {
                 if (SessionLocator.ContainsKey(token))
                 {
-                    Session xRetVal = SessionLocator[token];
-                    if (xRetVal != null)
+                    Session session = SessionLocator[token];
+                    if (session != null)
                     {
                         SessionLocator.Remove(token);
-                        xRetVal.Close();
+                        session.Close();
 
-                        return xRetVal;
+                        return session;
                     }
                 }
             }
