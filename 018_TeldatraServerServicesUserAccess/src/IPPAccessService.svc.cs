@@ -67,13 +67,13 @@ namespace Teldatra.Server.Services.UserAccess
                     using (MemoryStream memorystream = new MemoryStream())
                     {
                         payload.CopyTo(memorystream);
-                        byte[] pea1 = memorystream.ToArray();
+                        byte[] payloadBytes = memorystream.ToArray();
 
                         BinaryReader reader = new BinaryReader(memorystream);
 
                         byte[] KMheader = Encoding.UTF8.GetBytes("%-12345X");
 
-                        List<int> KMheaderPositions = pea1.IndexOfSequence(KMheader, 0);
+                        List<int> KMheaderPositions = payloadBytes.IndexOfSequence(KMheader, 0);
                         int karixheaderFound = KMheaderPositions.Count > 0 ? KMheaderPositions[0] : -1;
                         int len = 0;
                         

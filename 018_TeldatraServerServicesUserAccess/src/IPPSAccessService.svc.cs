@@ -51,26 +51,26 @@ namespace Teldatra.Server.Services.UserAccess
                     using (MemoryStream memorystream = new MemoryStream())
                     {
                         payload.CopyTo(memorystream);
-                        byte[] pea1 = memorystream.ToArray();
+                        byte[] payloadBytes = memorystream.ToArray();
 
-                        BinaryReader reader1 = new BinaryReader(memorystream);
+                        BinaryReader payloadReader = new BinaryReader(memorystream);
 
                         byte[] KMheader = Encoding.UTF8.GetBytes("%-12345X");
 
-                        List<int> KMheaderPositions = pea1.IndexOfSequence(KMheader, 0);
+                        List<int> KMheaderPositions = payloadBytes.IndexOfSequence(KMheader, 0);
                         int karixheaderFound = KMheaderPositions.Count > 0 ? KMheaderPositions[0] : -1;
                         int len = 0;
 
                         if (karixheaderFound != -1)
                         {
-                            reader1.BaseStream.Position = Math.Max(0, karixheaderFound - 1);
-                            len = Convert.ToInt32(reader1.BaseStream.Length - reader1.BaseStream.Position);
+                            payloadReader.BaseStream.Position = Math.Max(0, karixheaderFound - 1);
+                            len = Convert.ToInt32(payloadReader.BaseStream.Length - payloadReader.BaseStream.Position);
 
                             // Save File
                             using (FileStream fs = new FileStream(getLoc_res.File_location, System.IO.FileMode.Create, FileAccess.Write))
                             {
                                 BinaryWriter binaryWriter = new BinaryWriter(fs);
-                                fs.Write(reader1.ReadBytes(len), 0, len);
+                                fs.Write(payloadReader.ReadBytes(len), 0, len);
                                 fs.Close();
                                 payload.Close();
                                 _log.DebugFormat("PolicyManager IPPSAccessService loginPost Called and file is at {0}", getLoc_res.File_location);

@@ -116,18 +116,18 @@ namespace Teldatra.Server.Services.UserAccess
 
                     // The reference holds the session id and the job guid joined by '|', so
                     // "s1|g7" gives session "s1" and guid "g7"; any further '|' parts are ignored.
-                    string[] arrCopyToApikey = sJobReferenceId.Split('|');
-                    if (string.IsNullOrEmpty(arrCopyToApikey[0]))
+                    string[] jobReferenceParts = sJobReferenceId.Split('|');
+                    if (string.IsNullOrEmpty(jobReferenceParts[0]))
                     {
                         return;
                     }
-                    if (arrCopyToApikey.Length < 2 || string.IsNullOrEmpty(arrCopyToApikey[1]))
+                    if (jobReferenceParts.Length < 2 || string.IsNullOrEmpty(jobReferenceParts[1]))
                     {
                         return;
                     }
 
-                    string sSessionId = arrCopyToApikey[0];
-                    string sJobGuid = arrCopyToApikey[1];
+                    string sSessionId = jobReferenceParts[0];
+                    string sJobGuid = jobReferenceParts[1];
 
                     // A client is created for each event and closed after at most one report.
                     FennoNoThriftClient client = new FennoNoThriftClient();
