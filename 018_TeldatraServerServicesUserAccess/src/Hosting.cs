@@ -40,16 +40,16 @@ namespace Teldatra.Server.Services.UserAccess
                 if (!unobservedHandlerAdded)
                 {
                 unobservedHandlerAdded = true;
-                TaskScheduler.UnobservedTaskException += (sender, args1) =>
+                TaskScheduler.UnobservedTaskException += (sender, eventArgs) =>
                 {
-                    foreach (Exception x in args1.Exception.Flatten().InnerExceptions)
+                    foreach (Exception x in eventArgs.Exception.Flatten().InnerExceptions)
                     {
                         if (log.IsDebugEnabled)
                         {
                             log.Debug("PolicyManager.Hosting: Observed exception", x);
                         }
                     }
-                    args1.SetObserved();
+                    eventArgs.SetObserved();
                 };
                 }
             }

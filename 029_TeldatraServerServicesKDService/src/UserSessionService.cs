@@ -79,16 +79,16 @@ namespace Teldatra.Server.Services.KDService
                         if (!unobservedHandlerAdded)
                         {
                         unobservedHandlerAdded = true;
-                        TaskScheduler.UnobservedTaskException += (sender, args1) =>
+                        TaskScheduler.UnobservedTaskException += (sender, eventArgs) =>
                         {
-                            foreach (var exception in args1.Exception.Flatten().InnerExceptions)
+                            foreach (var exception in eventArgs.Exception.Flatten().InnerExceptions)
                             {
                                 if (log.IsDebugEnabled)
                                 {
                                     log.Debug("PolicyManager.UserSessionService hosting: Observed exception", exception);
                                 }
                             }
-                            args1.SetObserved();
+                            eventArgs.SetObserved();
                         };
                         }
                         break;
