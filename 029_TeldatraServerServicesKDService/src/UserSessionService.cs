@@ -62,11 +62,11 @@ namespace Teldatra.Server.Services.KDService
 
                         var ipAddress = Utils.GetLocalIpAddress(); //using test only ( currently not used)
 
-                        var quotestringSessionServiceBaseAddress = System.Configuration.ConfigurationManager.AppSettings["UserSessionServiceBaseAddress"];
+                        var sessionServiceBaseAddress = System.Configuration.ConfigurationManager.AppSettings["UserSessionServiceBaseAddress"];
 
-                        if (quotestringSessionServiceBaseAddress != null) quotestringSessionServiceBaseAddress = quotestringSessionServiceBaseAddress.Replace("localhost", listenIpAddress);
+                        if (sessionServiceBaseAddress != null) sessionServiceBaseAddress = sessionServiceBaseAddress.Replace("localhost", listenIpAddress);
 
-                        var userSessionBaseAddress = new Uri(quotestringSessionServiceBaseAddress);
+                        var userSessionBaseAddress = new Uri(sessionServiceBaseAddress);
 
                         Port = userSessionBaseAddress.Port;
 
@@ -93,11 +93,11 @@ namespace Teldatra.Server.Services.KDService
                         }
                         break;
                     }
-                    catch (AddressAlreadyInUseException ex1)
+                    catch (AddressAlreadyInUseException ex)
                     {
                         if (log.IsDebugEnabled)
                         {
-                            log.Debug("PolicyManagerServer:UserSessionServiceHosting.Start: Error during starting the service", ex1);
+                            log.Debug("PolicyManagerServer:UserSessionServiceHosting.Start: Error during starting the service", ex);
                         }
                     }
                     tryCount++;
@@ -298,9 +298,7 @@ namespace Teldatra.Server.Services.KDService
             _log.DebugFormat("PolicyManager IUserSessionService GetAbout {0}", "");
 
 
-            string response = "SUCCESS";
-
-            return response;
+            return "SUCCESS";
         }
 
         public string PostDeviceInfo(Stream payload)
