@@ -34,10 +34,10 @@ namespace Teldatra.Server.Services.MobileAccess
         public string loginPost(Stream input)
         {
             StreamReader sr = new StreamReader(input);
-            string impinput1 = sr.ReadToEnd() ?? "";
+            string postString = sr.ReadToEnd() ?? "";
             // parse getInput request
-            string idm = RetriveData(impinput1, "userID=(.*?)&");
-            string password = RetriveData(impinput1, "userPWD=(.*?)$");
+            string idm = RetriveData(postString, "userID=(.*?)&");
+            string password = RetriveData(postString, "userPWD=(.*?)$");
             //perform auhentication and get the Queue names
             _log.DebugFormat("PolicyManager MobileAccessService loginPost idm {0}", idm);
             FennoNoThriftClient connection = new FennoNoThriftClient();
@@ -65,13 +65,13 @@ namespace Teldatra.Server.Services.MobileAccess
                 parameters.VersionNumber = SERVER_VERSION_FOR_KMP;
 
                 // convert to Json
-                string josnResult = JsonConvert.SerializeObject(parameters);
-                _log.DebugFormat("PolicyManager MobileAccessService loginPost josnResult length {0}", josnResult.Length);
+                string jsonResult = JsonConvert.SerializeObject(parameters);
+                _log.DebugFormat("PolicyManager MobileAccessService loginPost josnResult length {0}", jsonResult.Length);
 
                 if (result.Result_code == QUARALORConstants.RESULTCODE_SUCCESS)
                 {
                     _log.DebugFormat("PolicyManager MobileAccessService loginPost authentication result code {0} ", QUARALORConstants.RESULTCODE_SUCCESS);
-                    return josnResult;
+                    return jsonResult;
                 }
             }
             else if (result != null)
@@ -241,9 +241,9 @@ namespace Teldatra.Server.Services.MobileAccess
                 }
             }
         }
-        private string GetDisableOperationForScanDriver(FennoNoQuota totalPageDisabledItem)
+        private string GetDisableOperationForScanDriver(FennoNoQuota scanQuota)
         {
-            if (totalPageDisabledItem.IsScanDisabled)
+            if (scanQuota.IsScanDisabled)
             {
                 return "scan";
             }
@@ -371,16 +371,16 @@ namespace Teldatra.Server.Services.MobileAccess
                 }
 
                 string hostName = System.Net.Dns.GetHostEntry("localhost").HostName;
-                string instance = ConfigurationManager.AppSettings["mobileAccessBaseAddress"].Replace("localhost", hostName);
+                string address = ConfigurationManager.AppSettings["mobileAccessBaseAddress"].Replace("localhost", hostName);
 
-                Uri baseAddress = new Uri(instance);
+                Uri baseAddress = new Uri(address);
 
                 serviceHost = new System.ServiceModel.ServiceHost(typeof(MobileAccessService), baseAddress);
                 ((WebHttpBinding)serviceHost.Description.Endpoints[0].Binding).ContentTypeMapper = new MobileAccessContentTypeMapper();
 
-                var usefuld = new UseRequestHeadersForMetadataAddressBehavior();
-                usefuld.DefaultPortsByScheme.Add("http", baseAddress.Port);
-                serviceHost.Description.Behaviors.Add(usefuld);
+                var metadataBehavior = new UseRequestHeadersForMetadataAddressBehavior();
+                metadataBehavior.DefaultPortsByScheme.Add("http", baseAddress.Port);
+                serviceHost.Description.Behaviors.Add(metadataBehavior);
 
                 serviceHost.Open();
             }
