@@ -165,7 +165,7 @@ namespace PolicyManager.XPS
 					filename = item.Name;
 
 					byte[] buffer = new byte[4096];     // 4K is optimum
-					Stream str = zip.GetInputStream(item);
+					Stream entryStream = zip.GetInputStream(item);
 
 					filename = System.IO.Path.GetFileName(filename);
 
@@ -177,10 +177,10 @@ namespace PolicyManager.XPS
 
 					using (FileStream fsOutput = System.IO.File.Create(Path.Combine(Settings.ExtractPath, filename)))
 					{
-						StreamUtils.Copy(str, fsOutput, buffer);
+						StreamUtils.Copy(entryStream, fsOutput, buffer);
 					}
 
-					str.Close();
+					entryStream.Close();
 
 					zip.BeginUpdate();
 					zip.Delete(item);
