@@ -136,11 +136,11 @@ namespace FennoNo.PlugIn.KissConnector
                 }
             }
 
-            string unixTimestampDETAILS = string.Empty;
+            string scanColorMode = string.Empty;
 
             if (deviceJobParams.IndexOf("scan_color_mode") > 0)
             {
-                unixTimestampDETAILS = deserializedJobParams.deviceJobParams.store_job_log.detail.scan_color_mode;
+                scanColorMode = deserializedJobParams.deviceJobParams.store_job_log.detail.scan_color_mode;
             }
 
             string receiveJobLog = string.Empty;
@@ -203,25 +203,25 @@ namespace FennoNo.PlugIn.KissConnector
             string jobResult = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_result;
             string accountName = (string)deserializedJobParams.deviceJobParams.store_job_log.common.account_name;
             string accountCode = (string)deserializedJobParams.deviceJobParams.store_job_log.common.account_code;
-            string unixTimestampCOMMON = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_kind;
+            string jobKind = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_kind;
             string domainName = (string)(deserializedJobParams.deviceJobParams.store_job_log.common.domain_name ?? deserializedJobParams.deviceJobParams.store_job_log.common.domian_name);
-            long timesatmpEndTime = (long)deserializedJobParams.deviceJobParams.store_job_log.common.end_time;
-            string unixTimestampDESTINATION = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_name;
+            long timestampEndTime = (long)deserializedJobParams.deviceJobParams.store_job_log.common.end_time;
+            string jobName = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_name;
             string jobReferenceId = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_reference_id;
             int pages = (int)deserializedJobParams.deviceJobParams.store_job_log.common.pages;
             int jobNumber = (int)deserializedJobParams.deviceJobParams.store_job_log.common.job_number;
-            string unixTimestampRESULTDETAIL = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_result_detail;
+            string jobResultDetail = (string)deserializedJobParams.deviceJobParams.store_job_log.common.job_result_detail;
             long timestampStartTime = (long)deserializedJobParams.deviceJobParams.store_job_log.common.start_time;
             DateTime startTime = UnixTimestampToDateTime(timestampStartTime);
-            DateTime endTime = UnixTimestampToDateTime(timesatmpEndTime);
-            int getcurrentTimeZone = GetCurrentTimeZone();
+            DateTime endTime = UnixTimestampToDateTime(timestampEndTime);
+            int timeZone = GetCurrentTimeZone();
 
-            string bodyStore = string.Format(storeJobLog,
+            return string.Format(storeJobLog,
                 jobNumber, 
-                SecurityElement.Escape(unixTimestampCOMMON), 
-                SecurityElement.Escape(unixTimestampDESTINATION), 
+                SecurityElement.Escape(jobKind), 
+                SecurityElement.Escape(jobName), 
                 SecurityElement.Escape(jobResult), 
-                SecurityElement.Escape(unixTimestampRESULTDETAIL), 
+                SecurityElement.Escape(jobResultDetail), 
                 startTime.Second.ToString(), 
                 startTime.Minute.ToString(), 
                 startTime.Hour.ToString(), 
@@ -230,7 +230,7 @@ namespace FennoNo.PlugIn.KissConnector
                 startTime.Year.ToString(), 
                 (int) startTime.DayOfWeek, 
                 startTime.DayOfYear.ToString(), 
-                getcurrentTimeZone, 
+                timeZone, 
                 endTime.Second.ToString(), 
                 endTime.Minute.ToString(), 
                 endTime.Hour.ToString(), 
@@ -239,7 +239,7 @@ namespace FennoNo.PlugIn.KissConnector
                 endTime.Year.ToString(), 
                 (int) endTime.DayOfWeek, 
                 endTime.DayOfYear.ToString(), 
-                getcurrentTimeZone, 
+                timeZone, 
                 SecurityElement.Escape(accountName), 
                 SecurityElement.Escape(accountCode), 
                 pages.ToString(), 
@@ -248,11 +248,9 @@ namespace FennoNo.PlugIn.KissConnector
                 SecurityElement.Escape(jobParamsLoginId), 
                 SecurityElement.Escape(domainName), 
                 detail, 
-                SecurityElement.Escape(unixTimestampDETAILS), 
+                SecurityElement.Escape(scanColorMode), 
                 receiveJobLog
             ).Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("\t", string.Empty);
-
-            return bodyStore;
         }
     }
 }

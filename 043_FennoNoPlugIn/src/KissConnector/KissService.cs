@@ -8,8 +8,8 @@ namespace FennoNo.PlugIn.KissConnector
     {
         private static string BuildBodyPrint(string deviceJobParams)
         {
-            int sIZE_PAGE = 0;
-            int cOUNT_PRINT = 0;
+            int copies = 0;
+            int completeCopies = 0;
             int completePages = 0;
             string colorMode = "";
             dynamic jSON_device_job_params = JsonConvert.DeserializeObject(deviceJobParams);
@@ -17,8 +17,8 @@ namespace FennoNo.PlugIn.KissConnector
             if (jSON_device_job_params.deviceJobParams.print_job_log.detail != null)
             {
                 completePages = (Int32)(jSON_device_job_params.deviceJobParams.print_job_log.detail.complete_pages);
-                cOUNT_PRINT = (Int32)(jSON_device_job_params.deviceJobParams.print_job_log.detail.complete_copies);
-                sIZE_PAGE = (Int32)(jSON_device_job_params.deviceJobParams.print_job_log.detail.copies);
+                completeCopies = (Int32)(jSON_device_job_params.deviceJobParams.print_job_log.detail.complete_copies);
+                copies = (Int32)(jSON_device_job_params.deviceJobParams.print_job_log.detail.copies);
                 colorMode = (string)jSON_device_job_params.deviceJobParams.print_job_log.detail.print_color_mode;
             }
 
@@ -85,7 +85,7 @@ namespace FennoNo.PlugIn.KissConnector
                 }
 
             }
-            string DEVICE_NUMBER = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.device_model;
+            string DEVICE_MODEL = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.device_model;
 
             string JOB_RESULT = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.job_result;
             string ACCOUNT_NAME = (string)jSON_device_job_params.deviceJobParams.print_job_log.common.account_name;
@@ -191,7 +191,7 @@ namespace FennoNo.PlugIn.KissConnector
 			</kdclog:detail>
 		</kdclog:print_job_log>";
 
-            return (string.Format(template, JOB_NUMBER, SecurityElement.Escape(JOB_KIND), SecurityElement.Escape(JOB_NAME), SecurityElement.Escape(JOB_RESULT), SecurityElement.Escape(JOB_RESULT_DETAIL), timeStampSTART_TIME.Second, timeStampSTART_TIME.Minute, timeStampSTART_TIME.Hour, timeStampSTART_TIME.Day, timeStampSTART_TIME.Month, timeStampSTART_TIME.Year, (int)(timeStampSTART_TIME.DayOfWeek), timeStampSTART_TIME.DayOfYear, timeZone, timeStampEND_TIME.Second, timeStampEND_TIME.Minute, timeStampEND_TIME.Hour, timeStampEND_TIME.Day, timeStampEND_TIME.Month, timeStampEND_TIME.Year, (int)(timeStampEND_TIME.DayOfWeek), timeStampEND_TIME.DayOfYear, timeZone, SecurityElement.Escape(ACCOUNT_NAME), SecurityElement.Escape(ACCOUNT_CODE), PAGES, SecurityElement.Escape(USER_NAME), SecurityElement.Escape(JOB_REFERENCE_ID), SecurityElement.Escape(LOGIN_ID), SecurityElement.Escape(DOMAIN_NAME), SETTING_PAGES_ADF, SecurityElement.Escape(colorMode), cOUNT_PRINT, sIZE_PAGE, completePages, SecurityElement.Escape(DEVICE_NUMBER))).Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("\t", string.Empty);
+            return (string.Format(template, JOB_NUMBER, SecurityElement.Escape(JOB_KIND), SecurityElement.Escape(JOB_NAME), SecurityElement.Escape(JOB_RESULT), SecurityElement.Escape(JOB_RESULT_DETAIL), timeStampSTART_TIME.Second, timeStampSTART_TIME.Minute, timeStampSTART_TIME.Hour, timeStampSTART_TIME.Day, timeStampSTART_TIME.Month, timeStampSTART_TIME.Year, (int)(timeStampSTART_TIME.DayOfWeek), timeStampSTART_TIME.DayOfYear, timeZone, timeStampEND_TIME.Second, timeStampEND_TIME.Minute, timeStampEND_TIME.Hour, timeStampEND_TIME.Day, timeStampEND_TIME.Month, timeStampEND_TIME.Year, (int)(timeStampEND_TIME.DayOfWeek), timeStampEND_TIME.DayOfYear, timeZone, SecurityElement.Escape(ACCOUNT_NAME), SecurityElement.Escape(ACCOUNT_CODE), PAGES, SecurityElement.Escape(USER_NAME), SecurityElement.Escape(JOB_REFERENCE_ID), SecurityElement.Escape(LOGIN_ID), SecurityElement.Escape(DOMAIN_NAME), SETTING_PAGES_ADF, SecurityElement.Escape(colorMode), completeCopies, copies, completePages, SecurityElement.Escape(DEVICE_MODEL))).Replace("\r", string.Empty).Replace("\n", string.Empty).Replace("\t", string.Empty);
         }
     }
 }
