@@ -17,7 +17,7 @@ namespace FennoNo.PlugIn.Common
         public ServiceException(string reference, string message, Exception exception = null) :
             base(message, exception)
         {
-            ErrCode = 1359;
+            ErrCode = (int)EServiceResult.EXCEPTION;
             ErrMsg = message;
             ErrRef = reference;
         }

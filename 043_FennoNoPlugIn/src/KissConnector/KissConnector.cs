@@ -204,7 +204,7 @@ namespace FennoNo.PlugIn.KissConnector
                 if (TprocesJobToImageServer != null)
                 {
                     ShouldStop = true;
-SendJobsEventsHandle[1].Set();
+SendJobsEventsHandle[(int)EventHandleType.Restart_NoPrimaryServiceAvailable].Set();
                     TprocesJobToImageServer.Join();
                     if (TimageLogStatus != null)
                     {
