@@ -301,12 +301,12 @@ namespace FennoNo.PlugIn.KissConnector
                             UniqueInfo.serial_number = "L873601283";
                             UniqueInfo.host_name = job.PrinterAddr;
                             UniqueInfo.mac_address = "00-C0-EE-AF-D3-74";
-                            ScanDeviceJobParams.Detail detail1 = new ScanDeviceJobParams.Detail();
-                            ScanDeviceJobParams.DestinationInformation dinf = new ScanDeviceJobParams.DestinationInformation();
-                            dinf.destination = new[] { "first.recipient@mail.example", "second.recipient@mail.example" };
-                            dinf.destionation_result = new[] { "OK", "OK" };
-                            dinf.address_kind = new string[] { "EMAIL_ADDRESS", "EMAIL_ADDRESS" };
-                            detail1.scan_color_mode = "FULL_COLOR";
+                            ScanDeviceJobParams.Detail scanDetail = new ScanDeviceJobParams.Detail();
+                            ScanDeviceJobParams.DestinationInformation destinationInformation = new ScanDeviceJobParams.DestinationInformation();
+                            destinationInformation.destination = new[] { "first.recipient@mail.example", "second.recipient@mail.example" };
+                            destinationInformation.destionation_result = new[] { "OK", "OK" };
+                            destinationInformation.address_kind = new string[] { "EMAIL_ADDRESS", "EMAIL_ADDRESS" };
+                            scanDetail.scan_color_mode = "FULL_COLOR";
 
                             common.job_result = "OK";
                             common.job_number = "6";
@@ -321,13 +321,13 @@ namespace FennoNo.PlugIn.KissConnector
                             common.pages = "1";
 
                             common.job_kind = "EMAIL";
-                            ScanDeviceJobParams.DeviceJobParams deviceJobParams1 = new ScanDeviceJobParams.DeviceJobParams();
-                            deviceJobParams1.sendJobLog = sendJobLog;
-                            sendJobLog.common = common; sendJobLog.detail = detail1; detail1.destination_information = dinf;
-                            deviceJobParams1.uniqueInformation = UniqueInfo;
-                            ScanDeviceJobParams.RootObject deviceJob1 = new ScanDeviceJobParams.RootObject();
-                            deviceJob1.deviceJobParams = deviceJobParams1;
-                            job.DeviceJobParams = JsonConvert.SerializeObject(deviceJob1);
+                            ScanDeviceJobParams.DeviceJobParams scanDeviceJobParams = new ScanDeviceJobParams.DeviceJobParams();
+                            scanDeviceJobParams.sendJobLog = sendJobLog;
+                            sendJobLog.common = common; sendJobLog.detail = scanDetail; scanDetail.destination_information = destinationInformation;
+                            scanDeviceJobParams.uniqueInformation = UniqueInfo;
+                            ScanDeviceJobParams.RootObject scanDeviceJob = new ScanDeviceJobParams.RootObject();
+                            scanDeviceJob.deviceJobParams = scanDeviceJobParams;
+                            job.DeviceJobParams = JsonConvert.SerializeObject(scanDeviceJob);
                             break;
                     }
                 }
