@@ -51,7 +51,7 @@ public static class PluginAPI
         Marshal.WriteIntPtr(resultJsonSize, responseBytes.Length - 1); // without zero at the end
     }
 
-    private static string AsString(this nint ptr, long len = -1) => len == (long)-1 ? Marshal.PtrToStringUTF8(ptr) : Marshal.PtrToStringUTF8(ptr, (int)len);
+    private static string AsString(this nint ptr, long len = -1) => len == -1 ? Marshal.PtrToStringUTF8(ptr) : Marshal.PtrToStringUTF8(ptr, (int)len);
 
     private static string PerformPlatformCallback(string servicesReference, string operation, string paramsJson)
     {
