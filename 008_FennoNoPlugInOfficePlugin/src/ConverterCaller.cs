@@ -67,9 +67,7 @@ namespace FennoNo.PlugIn.OfficePlugin
                 if (logic.IsPowerPointSupportedFormat) formats.Add("Document MS Office PowerPoint");
                 if (logic.UseMsOffice) formats.Add("MS Office used for conversion");
                 
-                string formats2 = string.Join(" | ", formats);
-
-                this.Log($"Convert/print document: {srcTempPath} [{formats2}]", LogRecordType.Debug);
+                this.Log($"Convert/print document: {srcTempPath} [{string.Join(" | ", formats)}]", LogRecordType.Debug);
 
                 bool convertedSucceed;
                 if (logic.UseLibreOffice)
@@ -179,12 +177,12 @@ namespace FennoNo.PlugIn.OfficePlugin
                     }
                 }
 
-                var fileExits = File.Exists(args.DstTempPath);
+                var fileExists = File.Exists(args.DstTempPath);
 
-                if (success && fileExits)
+                if (success && fileExists)
                 {
                     File.Copy(args.DstTempPath, args.DstFullPath);
-                    fileExits = File.Exists(args.DstFullPath);
+                    fileExists = File.Exists(args.DstFullPath);
 
                     this.Log("File successfully converted by MS Office.", LogRecordType.Info);
                 }

@@ -76,8 +76,7 @@ public static class MsOffice
         };
 
         // All stops at the first directory that cannot be created and returns false.
-        bool createDirResult = directoriesToCreate.All(x => VerifyOrCreateDirectory(x, args));
-        if (!createDirResult)
+        if (!directoriesToCreate.All(x => VerifyOrCreateDirectory(x, args)))
         {
             return false;
         }
