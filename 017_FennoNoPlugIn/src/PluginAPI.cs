@@ -170,13 +170,12 @@ namespace FennoNo.PlugIn
                 platformPluginCallback = (PlatformCallback)Marshal.GetDelegateForFunctionPointer(new IntPtr(addr), typeof(PlatformCallback));
 
                 pluginQuitEvent = new ManualResetEvent(false);
-                bool ev1 = pluginQuitEvent.Reset();
+                pluginQuitEvent.Reset();
                 quitThread = new Thread(new ThreadStart(QuitThreadRun));
                 quitThread.Start();
 
                 PluginDescription resultObj = GetPluginDescription();
-                string serializedResult = new SuccessResult<PluginDescription>(resultObj).ToString();
-                return serializedResult;
+                return new SuccessResult<PluginDescription>(resultObj).ToString();
             }
             catch (Exception ex)
             {

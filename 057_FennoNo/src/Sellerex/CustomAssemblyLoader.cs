@@ -44,8 +44,7 @@ public static class CustomAssemblyLoader
     {
       try
       {
-        nint ptr = LoadLibraryW($"{libs}{name}.dll");
-        return ptr;
+        return LoadLibraryW($"{libs}{name}.dll");
       }
       catch { }
 
