@@ -33,18 +33,18 @@ namespace FennoNo.BaseControllers.Network
                 if (result.ExitCode != 0) Console.WriteLine($"netstat exited with {result.ExitCode}");
 
                 // Joined as "80)|(443", which the pattern wraps in parentheses to give (80)|(443).
-                var activePortsOnOtherPorts = string.Join(")|(", portsToCheck.Select(x => x.port_number).ToArray());
+                var portsPattern = string.Join(")|(", portsToCheck.Select(x => x.port_number).ToArray());
                 var protocols = string.Join(")|(", portsToCheck.Select(x => x.protocol).ToArray());
                 
                 // The pattern matches a protocol word, whitespace, an optional local address of
                 // digits, dots, colons or commas in optional brackets, then ':' and a whole-word
                 // port. Any listed protocol pairs with any listed port here, so each exact pair is
                 // checked again below.
-                var activeLinesWithTcpProtocol = Regex.Matches(result.Output + result.Error, $@"(\b({protocols})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({activePortsOnOtherPorts})\b).+").Cast<Match>().Select(m => m.Value).ToList();
+                var activeLines = Regex.Matches(result.Output + result.Error, $@"(\b({protocols})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({portsPattern})\b).+").Cast<Match>().Select(m => m.Value).ToList();
                 
                 foreach (var item in portsToCheck)
 				{
-                    var matchingLine = activeLinesWithTcpProtocol.FirstOrDefault(x => Regex.IsMatch(x, $@"(\b({item.protocol})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({item.port_number})\b).+"));
+                    var matchingLine = activeLines.FirstOrDefault(x => Regex.IsMatch(x, $@"(\b({item.protocol})\b)(\s+)(\[?[0-9,\.,:]+\]?)?(?=:)(:)(\b({item.port_number})\b).+"));
 
                     if (matchingLine != null)
 					{
