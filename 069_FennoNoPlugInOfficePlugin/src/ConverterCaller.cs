@@ -369,8 +369,8 @@ namespace FennoNo.PlugIn.OfficePlugin
 
             //rename temporary file (srcFullPath) to temporary file with right extension (tempSrcFullPath) for converter programs
             var tmpFile = Path.GetFileNameWithoutExtension(srcFullPath);
-            var tpmDir = Path.GetTempPath();
-            var tempSrcFullPath = Path.Combine(tpmDir, tmpFile + "_" + fileGuid + "." + srcFormat);
+            var tempDir = Path.GetTempPath();
+            var tempSrcFullPath = Path.Combine(tempDir, tmpFile + "_" + fileGuid + "." + srcFormat);
             // With copy false, only the path is returned and no file is created. File.Copy without
             // overwrite throws if the generated name already exists.
             if (copy) File.Copy(srcFullPath, tempSrcFullPath);

@@ -295,13 +295,13 @@ namespace FennoNo.BaseControllers.Services
             public async Task StopWithRetriesAsync()
             {
                 int tryStop = 0;
-                bool stooped = false;
-                while (!stooped)
+                bool stopped = false;
+                while (!stopped)
                 {
                     try
                     {
                         await this.StopAsync();
-                        stooped = true;
+                        stopped = true;
                     }
                     catch (Exception ex)
                     {

@@ -6,8 +6,8 @@ namespace FennoNo.PlugIn.EWSProxy;
 
 internal class EwsProxy : Service, IEwsProxy
 {
-    const string CertificateErrroMessage = "The certificate is invalid, expired, or mismatched. Please verify the certificate details and ensure it is properly installed and trusted.";
-    const string UnavailableHostErrroMessage = "Unable to reach the server. Check the host address, network connection, or server status.";
+    const string CertificateErrorMessage = "The certificate is invalid, expired, or mismatched. Please verify the certificate details and ensure it is properly installed and trusted.";
+    const string UnavailableHostErrorMessage = "Unable to reach the server. Check the host address, network connection, or server status.";
 
     public IEnumerable<Contact> GetContacts(string server, string username, string password, string? impersonateEmail = null, DataSetFilter? dataSetFilter = null, bool secure = true, int timeout = 10000)
     {
@@ -34,10 +34,10 @@ internal class EwsProxy : Service, IEwsProxy
                 return true;
 
             case 1:
-                throw new BadRequestException(CertificateErrroMessage, result.Exception) { ErrCode = result.Code };
+                throw new BadRequestException(CertificateErrorMessage, result.Exception) { ErrCode = result.Code };
 
             case 503:
-                throw new UnavailableRemoteHostException(UnavailableHostErrroMessage, result.Exception) { ErrCode = result.Code };
+                throw new UnavailableRemoteHostException(UnavailableHostErrorMessage, result.Exception) { ErrCode = result.Code };
 
             default:
                 throw new BadRequestException(result.Exception?.Message, result.Exception) { ErrCode = result.Code };
