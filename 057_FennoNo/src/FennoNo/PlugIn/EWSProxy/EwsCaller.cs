@@ -54,14 +54,14 @@ internal static class EwsCaller
         }
         catch (Exception ex) when (ex.IsHostUnavailableException())
         {
-            return new(503, ex);
+            return new((int)WellKnownErrorCodes.UnavailableHost, ex);
         }
         catch (Exception ex)
         {
             return new((int)WellKnownErrorCodes.Unknown, ex);
         }
 
-        return new(0);
+        return new((int)WellKnownErrorCodes.Ok);
     }
 
     private static SearchFilter.SearchFilterCollection? DataSetFilter2SearchFilter(DataSetFilter? dataSetFilter)

@@ -30,13 +30,13 @@ internal class EwsProxy : Service, IEwsProxy
         TestConnectionResult result = EwsCaller.TestConnection(server, secure, username, password, impersonateEmail, timeout);
         switch (result.Code)
         {
-            case 0:
+            case (int)WellKnownErrorCodes.Ok:
                 return true;
 
-            case 1:
+            case (int)WellKnownErrorCodes.InvalidCertificate:
                 throw new BadRequestException(CertificateErrorMessage, result.Exception) { ErrCode = result.Code };
 
-            case 503:
+            case (int)WellKnownErrorCodes.UnavailableHost:
                 throw new UnavailableRemoteHostException(UnavailableHostErrorMessage, result.Exception) { ErrCode = result.Code };
 
             default:
