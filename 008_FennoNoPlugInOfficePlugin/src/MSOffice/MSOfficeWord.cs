@@ -199,12 +199,12 @@ namespace FennoNo.PlugIn.OfficePlugin.MSOffice
 				// Returning here still runs the finally block, which quits Word and releases the
 				// capture.
 				int cPidStopResult = cProcessControl.StopCaptureAndGetPID();
-				if ( cPidStopResult == -3 )
+				if ( cPidStopResult == ProcessControl.DisposedObject )
 				{
 					args.Error = "Disposed object";
 					return false;
 				}
-				else if ( cPidStopResult == -1 )
+				else if ( cPidStopResult == ProcessControl.NotFoundPID )
 				{
 					args.Error = "Process not found";
 					return false;
