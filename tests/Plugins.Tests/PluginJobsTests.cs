@@ -22,6 +22,17 @@ public class PluginJobsTests(PluginsFixture fixture)
         }
     }
 
+    /// <summary>
+    /// Puts a job file into the watched folder whole, as a finished upload lands: written outside the archive, then moved in.
+    /// The connector reads a job file as soon as it appears; on Linux a file being written is not yet locked at that moment.
+    /// </summary>
+    private static void PlaceWhole(string path, Action<string> write)
+    {
+        string staged = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".staged");
+        write(staged);
+        File.Move(staged, path);
+    }
+
     private bool LoggedSince(int count, string message) => fixture.Logs.Skip(count).Any(l => Parse(l)["message"]?.GetValue<string>() == message);
 
     [Fact]
@@ -49,7 +60,7 @@ public class PluginJobsTests(PluginsFixture fixture)
         Directory.CreateDirectory(jobFolder);
         Thread.Sleep(500); // the folder watcher starts watching the new sub-folder
         File.WriteAllBytes(Path.Combine(jobFolder, "document.pdf"), pdf);
-        File.Copy(Path.Combine(AppContext.BaseDirectory, "sample-job", "job-1.xml"), Path.Combine(jobFolder, "job-1.xml"));
+        PlaceWhole(Path.Combine(jobFolder, "job-1.xml"), staged => File.Copy(Path.Combine(AppContext.BaseDirectory, "sample-job", "job-1.xml"), staged));
 
         WaitFor(() => received != null, "the PDF at the KISS server");
         Assert.Equal(pdf, File.ReadAllBytes(received));
@@ -73,7 +84,7 @@ public class PluginJobsTests(PluginsFixture fixture)
         Directory.CreateDirectory(jobFolder);
         Thread.Sleep(500); // the folder watcher starts watching the new sub-folder
         File.Copy(Path.Combine(AppContext.BaseDirectory, "sample-job", "document.pdf"), Path.Combine(jobFolder, "document.pdf"));
-        File.WriteAllText(Path.Combine(jobFolder, "job-1.xml"), jobXml);
+        PlaceWhole(Path.Combine(jobFolder, "job-1.xml"), staged => File.WriteAllText(staged, jobXml));
 
         WaitFor(() => received != null, "the PDF at the KISS server");
         WaitFor(() => !Directory.Exists(jobFolder), "the delivered job to be removed");
