@@ -117,7 +117,7 @@ namespace FennoNo.PlugIn.OfficePlugin
             {
                 if (success)
                 {
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     fileExists = File.Exists(args.DstFullPath);
                 }
 
@@ -181,7 +181,7 @@ namespace FennoNo.PlugIn.OfficePlugin
 
                 if (success && fileExists)
                 {
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     fileExists = File.Exists(args.DstFullPath);
 
                     this.Log("File successfully converted by MS Office.", LogRecordType.Info);

@@ -106,7 +106,7 @@ namespace FennoNo.PlugIn.OfficePlugin
             {
                 if (result)
                 {
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     fileExists = File.Exists(args.DstFullPath);
                 }
 
@@ -160,7 +160,7 @@ namespace FennoNo.PlugIn.OfficePlugin
                 var fileExists = File.Exists(args.DstTempPath);
                 if (result && fileExists)
                 {
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     fileExists = File.Exists(args.DstFullPath);
                     Log($"File successfully converted by MS Office.", fennono.Log.ELogRecordType.Info);
                 }

@@ -171,10 +171,9 @@ namespace FennoNo.PlugIn.OfficePlugin
             {
                 if (ok)
                 {
-                    // File.Copy without overwrite throws IOException when the destination already
-                    // exists. The catch below turns that into false, so ConvertOffice is then
-                    // tried if LibreOffice was the first choice.
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    // An earlier output at the destination, e.g. of the same job converted
+                    // before, is overwritten.
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     dstFileExists = File.Exists(args.DstFullPath);
                 }
 
@@ -234,9 +233,8 @@ namespace FennoNo.PlugIn.OfficePlugin
 
                 if (ok && dstFileExists)
                 {
-                    // As in ConvertLibre, an existing file at DstFullPath makes File.Copy throw,
-                    // and the catch reports that as a failed conversion.
-                    File.Copy(args.DstTempPath, args.DstFullPath);
+                    // As in ConvertLibre, an existing file at DstFullPath is overwritten.
+                    File.Copy(args.DstTempPath, args.DstFullPath, true);
                     dstFileExists = File.Exists(args.DstFullPath);
                     Log("File successfully converted by MS Office.", ELogRecordType.Debug);
                 }

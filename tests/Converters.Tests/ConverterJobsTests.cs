@@ -209,6 +209,19 @@ public class ConverterJobsTests(ConvertersFixture fixture)
     }
 
     [Fact]
+    public void OfficePlugin_converts_again_over_an_earlier_output()
+    {
+        string src = fixture.MakeOdt("again.odt", "Minutes converted again"), dst = fixture.File("out/again.pdf", "earlier output");
+
+        Call(fixture.Office, "ConverterCaller", "Convert", new JsonObject
+        {
+            ["srcFullPath"] = src, ["dstFullPath"] = dst, ["srcFormat"] = "odt", ["dstFormat"] = "pdf", ["options"] = new JsonObject(),
+        });
+
+        Assert.Contains("Minutes converted again", ConvertersFixture.ReadPdf(dst).Words);
+    }
+
+    [Fact]
     public void OfficePlugin_with_no_converter_reports_the_format_unsupported()
     {
         // The example host as its own process, with a PATH where no soffice is found: neither LibreOffice nor MS Office is installed
