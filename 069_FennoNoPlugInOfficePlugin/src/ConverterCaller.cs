@@ -121,9 +121,9 @@ namespace FennoNo.PlugIn.OfficePlugin
                 Log($"Convert/print document: {tempSrcFullPath} [{executeMod}]", ELogRecordType.DebugPlugin);
 
                 // The || short-circuit makes the second converter a fallback that runs only when
-                // the first returns false. When LibreOffice was chosen, Calculate left every MS
-                // format flag false. The ConvertOffice fallback then passes its guards, logs an
-                // unsupported type and returns false.
+                // the first returns false. When LibreOffice was chosen, the ConvertOffice fallback
+                // still sees the MS format and installed flags, and returns false at once when the
+                // matching Office app is not installed.
                 if (conversionExecute.UseLibreOffice)
                 {
                     var convOk = ConvertLibre(conversionExecute, args) ||
