@@ -362,7 +362,7 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                 log.InfoFormat("Updating result field on DBInfo table from 1 to 0");
                 try
                 {
-                    string query = string.Format("UPDATE DBINFO SET RESULT = 1^[RESULT]");
+                    string query = string.Format("UPDATE DBINFO SET RESULT = 0 WHERE RESULT = 1");
                     await dbFunctionProvider.ExecuteNonQueryAsync(query, true);
                 }
                 catch (Exception ex)
