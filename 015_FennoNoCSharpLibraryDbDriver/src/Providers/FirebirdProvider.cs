@@ -102,7 +102,7 @@ public interface IDatabaseProvider
     // Creates empty database
     void CreateDatabase(string dbName, int timeout);
 
-    public static int DefaultTimeout { get; }
+    public static int DefaultTimeout { get; } = 180;
 
     Task<int> ExecuteNonQueryAsync(string query, bool execOnDb, Dictionary<string, object> parameters, int timeout);
 
