@@ -145,10 +145,11 @@ public class DriverTests : IDisposable
     }
 
     [Fact]
-    public async Task UpgradeRunsCommandsWithPlaceholdersAndStopsOnFailingOne()
+    public async Task UpgradeRunsCommandsWithPlaceholdersAndStopsOnlyOnStopIfFailOne()
     {
         var driver = LogDbToUpgrade(fb, """
-            "afterUpgrade":[{"command":"/bin/sh","commandParams":"-c \"echo %DbName% %port% > %databasefolder%/after.txt\""}]
+            "afterUpgrade":[{"command":"/bin/false"},
+                            {"command":"/bin/sh","commandParams":"-c \"echo %DbName% %port% > %databasefolder%/after.txt\""}]
             """);
         var status = await driver.GetDbUpgradeStatusAsync();
 

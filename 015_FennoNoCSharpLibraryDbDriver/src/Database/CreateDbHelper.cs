@@ -41,9 +41,9 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
             string paramsValues = string.Empty;
 
             var dbInfoLog = GetInfoTable();
-            try
+            foreach (Command cmd in commands)
             {
-                foreach (Command cmd in commands)
+                try
                 {
                     stopIfFail = cmd.stopIfFail;
 
@@ -61,14 +61,14 @@ namespace FennoNo.CSharp.Library.DbDriver.Database
                     await dbInfoLog.RegisterCommandAsync(commandValue, paramsValues, DateTime.Now, 0, "");
 
                 }
-            }
-            catch (Exception ex)
-            {
-                log.Error("Error while trying to execute the command", ex);
-                await dbInfoLog.RegisterCommandAsync(commandValue, paramsValues, DateTime.Now, stopIfFail ? 1 : 0, ex.Message);
-                if (stopIfFail)
+                catch (Exception ex)
                 {
-                    throw;
+                    log.Error("Error while trying to execute the command", ex);
+                    await dbInfoLog.RegisterCommandAsync(commandValue, paramsValues, DateTime.Now, stopIfFail ? 1 : 0, ex.Message);
+                    if (stopIfFail)
+                    {
+                        throw;
+                    }
                 }
             }
         }
