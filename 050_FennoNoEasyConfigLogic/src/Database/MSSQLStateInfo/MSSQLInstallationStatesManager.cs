@@ -54,7 +54,7 @@ namespace FennoNo.EasyConfigLogic.Database.MSSQLStateInfo
                 new StateInfo("SQL version 2017 or higher", WellKnownStateInfo.SQLServerVersion)
                 {
                     StatusToResultConverter = resultConverterNumber,
-                    UpdateStatusAsync = s => s.DriverLog.CheckFennoNoDatabaseServerConnectionAsync(),
+                    UpdateStatusAsync = async s => await ((MsSqlFennoNoDbDriver)s.DriverLog).GetMsSqlServerReleaseYearAsync() >= 2017,
                 },
                 new StateInfo("DB 'fennono'", WellKnownStateInfo.SQLDbFennoNo)
                 {
