@@ -1,7 +1,8 @@
 /*
  * Imports a PFX file into the local machine's personal certificate store. The private key goes
  * into the machine key set and is persisted, so it stays available to the service after the tool
- * exits. A CryptographicException becomes a ToolException; any other error is only printed.
+ * exits. A CryptographicException becomes a ToolException; any other error is printed and becomes
+ * one too.
  */
 using System;
 using System.Security.Cryptography.X509Certificates;
@@ -55,9 +56,10 @@ namespace PMServicePortConfigurationTool
             }
             catch (Exception e)
             {
-                // Other exceptions are only written to standard error, so Run goes on with the
-                // port changes.
+                // Other exceptions (e.g. no rights to the machine store) are written to standard
+                // error and end Run with FAILED_TO_INSTALL_PFX as well.
                 Console.Error.WriteLine(e);
+                throw new ToolException(CommonDefine.FAILED_TO_INSTALL_PFX, "Failed to install pfx." + CommonDefine.FAILED_TO_INSTALL_PFX + "\r\n- Details - " + e.Message);
             }
         }
 
