@@ -6,6 +6,8 @@ using System.Security.Cryptography.X509Certificates;
 using Certificates.BouncyCastle;
 using Certificates.Extensions;
 using CertificatesTool;
+using CertificatesTool.CmdCommand;
+using CertificatesTool.Output;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 using Org.BouncyCastle.Asn1.X509;
@@ -166,6 +168,23 @@ namespace Certificates.Tests
 
             Assert.Contains("keyCertSign", RunJson(0, "info", "keyusage").Select(x => (string)x));
             Assert.Contains("serverAuth", RunJson(0, "info", "ekeyusage").Select(x => (string)x));
+        }
+
+        [Fact]
+        public void Merge_MalformedInputGivesConvertingError()
+        {
+            CreateCa();
+            File.WriteAllText(F("bad.der"), "not a certificate");
+            var manager = new CertManager(new CaptureLoggerFactory(_log));
+            int Merge(string file)
+            {
+                var cmdApp = manager.CreateCommandLineApp(); // merge is not among CertManager's own commands: a host adds it
+                new CmdCommand_Merge(new CommandLineContext(new LoggerFactoryFactory(manager.LoggerFactory)) { FormatManager = new OutputFormatManager() }).Configure(cmdApp);
+                return manager.Start(new[] { "merge", "-i", F("ca.pem"), "-i", F(file), "-o", F("merged.pem") }, cmdApp);
+            }
+
+            Assert.Equal(0, Merge("ca.pem"));
+            Assert.Equal(WellKnownExitCodes.CertificateConvertingError, Merge("bad.der"));
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Linq;
 using CertificatesTool.Data;
 using Microsoft.Extensions.Logging;
 
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
 namespace CertificatesTool.Operation
@@ -82,13 +83,21 @@ namespace CertificatesTool.Operation
                 var previousCount = collection.Count;
 
                 var fileExtension = Path.GetExtension(certificateFile) ?? "_";
-                if (fileExtension is ".p7b" or ".der" or ".cer")
+                try
                 {
-                    collection.Import(certificateFile);
+                    if (fileExtension is ".p7b" or ".der" or ".cer")
+                    {
+                        collection.Import(certificateFile);
+                    }
+                    else
+                    {
+                        collection.ImportFromPemFile(certificateFile);
+                    }
                 }
-                else
+                catch (CryptographicException e)
                 {
-                    collection.ImportFromPemFile(certificateFile);
+                    Log.LogError(e, "Loading certificates failed. | File={File}", certificateFile);
+                    return false;
                 }
 
                 Log.LogInformation(
