@@ -89,6 +89,21 @@ namespace Device.Tests
         }
 
         [Fact]
+        public void DateAndTimeSettingsAreSetAsGiven()
+        {
+            var response = SetDeviceSetting(new Dictionary<string, string>
+            {
+                { "DATE_TIME", "2030-06-15T08:30:00" }, { "TIME_DISPLAY", "DAY_MONTH_YEAR" }, { "SUMMER_TIME", "OFF" }, { "TIME_ZONE", "TOKYO" }
+            });
+
+            Assert.Equal("SUCCESS", response.Result_code);
+            Assert.Equal("2030-06-15T08:30:00", State("device_setting/system_setting/date_time_setting/date_time_setting"));
+            Assert.Equal("DAY_MONTH_YEAR", State("device_setting/system_setting/date_time_setting/display_setting"));
+            Assert.Equal("OFF", State("device_setting/system_setting/date_time_setting/summer_time_setting"));
+            Assert.Equal("TOKYO", State("device_setting/system_setting/date_time_setting/time_zone_setting"));
+        }
+
+        [Fact]
         public void JobAccountingIsSetAndReadBack()
         {
             var response = SetDeviceSetting(new Dictionary<string, string>

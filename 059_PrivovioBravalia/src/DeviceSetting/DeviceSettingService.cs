@@ -268,11 +268,14 @@ namespace Privovio.Bravalia.DeviceSetting
                     sysSetRequest.information = new SYSTEM_SETTING_ENTRY();
                     sysSetRequest.type = "DATE_TIME";
                     sysSetRequest.information.date_time_setting = new DATE_TIME_SETTING_ENTRY();
-                    sysSetRequest.information.date_time_setting.date_time_settingSpecified = true;
-                    sysSetRequest.information.date_time_setting.date_time_setting = DateTime.Now;
-                    sysSetRequest.information.date_time_setting.display_setting = "YEAR_MONTH_DAY";
-                    sysSetRequest.information.date_time_setting.summer_time_setting = "ON";
-                    sysSetRequest.information.date_time_setting.time_zone_setting = "KUWAIT";
+                    sysSetRequest.information.date_time_setting.date_time_settingSpecified = !String.IsNullOrEmpty(dateTime);
+                    if (sysSetRequest.information.date_time_setting.date_time_settingSpecified)
+                    {
+                        sysSetRequest.information.date_time_setting.date_time_setting = DateTime.Parse(dateTime, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    sysSetRequest.information.date_time_setting.display_setting = displaySetting;
+                    sysSetRequest.information.date_time_setting.summer_time_setting = summerTime;
+                    sysSetRequest.information.date_time_setting.time_zone_setting = timeZone;
 
                     set_system_settingResponse response = operation.set_system_setting(sysSetRequest);
 
