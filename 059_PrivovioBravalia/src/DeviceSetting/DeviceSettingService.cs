@@ -184,7 +184,7 @@ namespace Privovio.Bravalia.DeviceSetting
             ServicePointManager.ServerCertificateValidationCallback =
             (sender, certificate, chain, sslPolicyErrors) => true;
 
-            login_systemResponse loginResponse = Login(ipAddress, username, password, true);
+            login_systemResponse loginResponse = Login(ipAddress, username, password, isLocalAuthentication);
             if (loginResponse.result == RESULT_CODE_TYPE.RESULT_CODE_SUCCESS)
             {
                 using (var operation = new device_settingClient("DeviceSetting"))
