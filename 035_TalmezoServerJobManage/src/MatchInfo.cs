@@ -37,8 +37,8 @@
          /// </summary>
          public int BYTES_COUNT = 0;
          /// <summary>
-         /// Holds the bytes of a partly matched begin pattern so the caller can write them out if
-         /// the match fails. It is cleared once the begin pattern completes.
+         /// Holds the bytes of a pending match (the begin pattern and the span after it) so the
+         /// caller can write them out if the match fails. It is cleared once the end pattern completes.
          /// </summary>
          public List<byte> FalseMatchingBytes = new List<byte>();
          /// <summary>
@@ -90,16 +90,16 @@
                      }
  
                      this.EndMatchingPosition++;
+                     this.FalseMatchingBytes.Add(p);
  
                      this.EndMatchState = MatchState.MATCHING;
                      return -1;
                  }
                  else
                  {
-                     // Past the window the pending span is given up. For REPLACE and REMOVE,
-                     // FalseMatchingBytes was cleared when the begin pattern completed, so this
-                     // returns 0. For ADD the list is replaced by a copy of AddMatchingBytes, so the caller
-                     // gets back the begin bytes and every byte since.
+                     // Past the window the pending span is given up, and the caller gets back the
+                     // begin bytes and every byte since. For ADD the list is replaced by a copy of
+                     // AddMatchingBytes when that one is longer.
                      if (this.BYTES_COUNT > MatchInfo.BYTES_MATCH_WINDOW)
                      {
                          if (this.AddMatchingBytes.Count > this.FalseMatchingBytes.Count)
@@ -113,8 +113,7 @@
                      else
                      {
                          // Inside the window, a byte that does not start the end pattern belongs
-                         // to the span. It is kept for ADD and dropped for REPLACE and REMOVE, and
-                         // it is held back either way.
+                         // to the span. It is held back, and also kept in AddMatchingBytes for ADD.
                          if (this.MatchReason == MatchReason.REMOVE)
                          {
  
@@ -123,6 +122,7 @@
                          {
                              this.AddMatchingBytes.Add(p);
                          }
+                         this.FalseMatchingBytes.Add(p);
                          return -1;
                      }
                  }
@@ -142,12 +142,14 @@
                          this.AddMatchingBytes.Add(p);
                      }
                      this.EndMatchingPosition++;
+                     this.FalseMatchingBytes.Add(p);
  
                      // Only a full end pattern completes the match, and IsAllMatched becomes true
-                     // from this byte.
+                     // from this byte. The held bytes now belong to the span and are not flushed.
                      if (this.EndMatchingPosition == this.EndMatchingBytes.Length)
                      {
                          this.EndMatchState = MatchState.MATCHED;
+                         this.FalseMatchingBytes.Clear();
                      }
                      return -1;
                  }
@@ -164,6 +166,7 @@
                      // A broken end pattern restarts the end search but stays inside the span, so
                      // no held bytes are returned. The mismatching byte is retried as a first
                      // end byte.
+                     this.FalseMatchingBytes.Add(p);
                      this.EndMatchingPosition = 0;
                      this.EndMatchState = MatchState.NONE;
                      if (this.EndMatchingBytes[0] == p)
@@ -190,12 +193,11 @@
  
                      this.BeginMatchingPosition++;
                      this.FalseMatchingBytes.Add(p);
-                     // On the last begin byte the held-back prefix is cleared, because those bytes
-                     // now belong to the span and will not be flushed.
+                     // On the last begin byte the held-back prefix stays held with the span that
+                     // follows, so a span whose end pattern never comes can still be flushed.
                      if (this.BeginMatchingPosition == this.BeginMatchingBytes.Length)
                      {
                          this.BeginMatchState = MatchState.MATCHED;
-                         this.FalseMatchingBytes.Clear();
                      }
  
                      return -1;

@@ -240,6 +240,21 @@ namespace Spooler.Tests
         }
 
         [Fact]
+        public void PjlJobWithLineFeedOnlyLineEndsKeepsAllItsBytes()
+        {
+            string prn = Path.Combine(m_host.DataPath, "lf.prn");
+            foreach (int pages in new[] { 10, 300 })
+            {
+                string job = "\u001b%-12345X@PJL\n@PJL SET JOBREFERENCEID=\"stale|job\"\n@PJL ENTER LANGUAGE=PCL\n" + string.Concat(Enumerable.Repeat("@page ", pages));
+                File.WriteAllText(prn, job);
+
+                new FileProcessingPipeline(PipeFileType.REGULAR, PipeCompressMethod.NONE).Process("job", prn, "moid|job");
+
+                Assert.Equal(job, File.ReadAllText(prn));
+            }
+        }
+
+        [Fact]
         public void XpsJobGetsItsReferenceIdInThePrintTicket()
         {
             string xps = Path.Combine(m_host.DataPath, "job.xps");
