@@ -41,7 +41,10 @@ public class ScopedStorage<T> : IScopedStorage<T>
     public void Persist()
     {
         if (object.Equals(Value, default(T)))
+        {
             _storage.RemoveValue(_sectionName);
+            _storage.Persist();
+        }
         else
             _storage.SetValue(_sectionName, Value, true);
     }
