@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Xml.Linq;
 using AllHypas;
 using Teldatra.Server.Device;
 using Xunit;
@@ -14,6 +17,13 @@ namespace IxmeRo.Tests
     [Collection("device")]
     public class HypasJobTests
     {
+        private readonly DeviceFixture m_Fixture;
+
+        public HypasJobTests(DeviceFixture fixture)
+        {
+            m_Fixture = fixture;
+        }
+
         /// <summary>A HyPAS package: a JAR whose manifest names the application, with 64 KB of classes (big enough for MTOM to
         /// send it as a binary attachment).</summary>
         private static string Package(string name)
@@ -129,6 +139,27 @@ namespace IxmeRo.Tests
             Assert.Equal("SUCCESS", activation.resultCode);
             Assert.Equal(number, activation.ApplicationNumber);
             Assert.Equal("RUNNING", hypas.GetInstalledApplications().Single(a => a.ApplicationNumber == number).ApplicationState);
+        }
+
+        [Fact]
+        public void ActivationAfterInstallWaitsUntilTheDeviceHasInstalled()
+        {
+            var hypas = new KMWSDLHypasController(DeviceFixture.Ip);
+            var install = hypas.Install(Package("Fax Forward"));
+            string number = hypas.CheckInstallationStatus(install.ApplicationId).ApplicationNumber;
+            XElement status;
+            lock (m_Fixture.Device.State.Sync)
+            {
+                status = m_Fixture.Device.State.At("hypas_application_management").Elements("install").Single(i => (int)i.Attribute("id") == install.ApplicationId);
+                status.SetAttributeValue("status", "INSTALLING");
+            }
+            // the device finishes installing 1.5 s later
+            using (new Timer(_ => { lock (m_Fixture.Device.State.Sync) status.SetAttributeValue("status", "COMPLETED"); }, null, 1500, Timeout.Infinite))
+            {
+                var watch = Stopwatch.StartNew();
+                Assert.Equal("SUCCESS", hypas.Activate(install.ApplicationId, "STANDIN0001", number, "", "/printers/lp1", "NOT_USED", true).resultCode);
+                Assert.InRange(watch.ElapsedMilliseconds, 1500, 4000);
+            }
         }
 
         [Fact]

@@ -148,7 +148,7 @@ namespace AllHypas
                 check_hypas_application_install_statusResponse check_hypas_application_install_statusResponse = activeClient.check_hypas_application_install_status(check_hypas_application_install_statusRequest);
                 for (int i = 0; i < 10; i++)
                 {
-                    if (check_hypas_application_install_statusResponse.result == RESULT_CODE_TYPE.SUCCESS && check_hypas_application_install_statusResponse.install_status == Teldatra.Server.Device.INSTALL_STATUS_TYPE.INSTALLING)
+                    if (check_hypas_application_install_statusResponse.result == RESULT_CODE_TYPE.SUCCESS && check_hypas_application_install_statusResponse.install_status == Teldatra.Server.Device.INSTALL_STATUS_TYPE.COMPLETED)
                     {
                         break;
                     }
