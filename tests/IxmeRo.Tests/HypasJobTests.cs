@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
@@ -54,6 +55,14 @@ namespace IxmeRo.Tests
             Assert.Equal("RUNNING", cardLogin.ApplicationState);
             Assert.Equal(APPLICATION_CATEGORY_TYPE.SECURITY, cardLogin.ApplicationCategory);
             Assert.Equal(applications.Count, hypas.GetDeviceHypasCount());
+        }
+
+        [Fact]
+        public void AControllerLeavesTheProcessCertificateCheckAlone()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            Assert.True(new KMWSDLHypasController(DeviceFixture.Ip).ContactDevice());
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using RESULT_CODE_TYPE = Teldatra.Server.Device.RESULT_CODE_TYPE;
 using BRAVALIA.PasswordEncrypt;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
+using System.ServiceModel.Security;
 using System.Net.Sockets;
 using System.Net;
 
@@ -351,9 +352,6 @@ namespace AllHypas
             {
                 DeviceIP = deviceIP;
 
-                ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(
-                (sender, certificate, chain, sslPolicyErrors) => { return true; });
-
                 login_systemResponse sysResponse = Login(deviceIP, username, password, true);
 
                 InitHttpClient(deviceIP);
@@ -417,6 +415,19 @@ namespace AllHypas
             ChannelFactory<hypas_application_managementChannel> factory = new ChannelFactory<hypas_application_managementChannel>("HypasApplicationHTTPS");
             EndpointAddress endpoint = GetEndpoint(factory.Endpoint.Address, deviceIP);
             this.wsdlServiceClientHttps = new hypas_application_managementClient(binding, endpoint);
+            //Devices are addressed by IP and present their own certificates; accept them for this channel only
+            try
+            {
+                this.wsdlServiceClientHttps.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+            }
         }
 
 
