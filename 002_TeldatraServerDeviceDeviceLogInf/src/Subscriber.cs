@@ -8,6 +8,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Security;
 using System.Xml;
 using log4net;
 using Newtonsoft.Json;
@@ -63,6 +64,19 @@ namespace Teldatra.Server.Device.DeviceLogInformation
         {
             m_manager = new SubscriptionManagerClient("LogInformationSubscriptionManager");
             m_manager.ChannelFactory.Endpoint.Address = GetEndpoint(m_manager.ChannelFactory.Endpoint.Address, deviceIP);
+            //Devices are addressed by IP and present their own certificates; accept them for this channel only
+            try
+            {
+                m_manager.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+            }
             mDeviceIP = deviceIP;
             var saved = Subscribed.Where(o => o.Key == deviceIP).FirstOrDefault();
 
@@ -236,11 +250,6 @@ namespace Teldatra.Server.Device.DeviceLogInformation
             bool status = false;
             try
             {
-                ServicePointManager.ServerCertificateValidationCallback =
-                    new RemoteCertificateValidationCallback(
-                        (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None
-                        );
-
                 GetStatusResponse GetStatusResponse = new GetStatusResponse();
                 UniqueId id = new UniqueId(new Guid(m_strIdentifier.Substring(9)));
                 GetStatusRequest GetStatusRequest = new GetStatusRequest(new Identifier(id));

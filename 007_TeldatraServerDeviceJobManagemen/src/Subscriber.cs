@@ -15,6 +15,8 @@ using Privovio.Base.Configuration;
 using Newtonsoft.Json;
 using Privovio.Common;
 using System.ServiceModel.Configuration;
+using System.ServiceModel.Security;
+using System.Security.Cryptography.X509Certificates;
 
 namespace Teldatra.Server.Device.JobManagement
 {
@@ -103,6 +105,19 @@ namespace Teldatra.Server.Device.JobManagement
             m_manager = new SubscriptionManagerClient("JobManagementSubscriptionManager");
 
             m_manager.ChannelFactory.Endpoint.Address = GetEndpoint(m_manager.ChannelFactory.Endpoint.Address, deviceIP);
+            //Devices are addressed by IP and present their own certificates; accept them for this channel only
+            try
+            {
+                m_manager.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+            }
             this.mDeviceIP = deviceIP;
 
             // check if already subscribed
@@ -209,8 +224,6 @@ namespace Teldatra.Server.Device.JobManagement
         public bool subscribeToJobStatusInformation(EndpointAddress i_EndPoint)
         {
             bool rValue = false;
-
-            System.Net.ServicePointManager.ServerCertificateValidationCallback = delegate { return true; };
 
             try
             {
@@ -339,8 +352,6 @@ namespace Teldatra.Server.Device.JobManagement
 
             try
             {
-
-            System.Net.ServicePointManager.ServerCertificateValidationCallback = delegate { return true; };
 
                 GetStatusResponse getStatusResponse = new GetStatusResponse();
                 UniqueId uid = new UniqueId(new Guid(m_strIdentifier.Substring(9)));

@@ -332,6 +332,18 @@ namespace UserAccess.Tests
         }
 
         [Fact]
+        public void SubscriptionsLeaveTheProcessCertificateCheckAlone()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = null;
+            // each second subscription asks the device for the status of the first
+            Assert.True(Teldatra.Server.Device.JobManagement.Subscriber.ForceSubscribe("127.0.0.1"));
+            Assert.True(Teldatra.Server.Device.JobManagement.Subscriber.Subscribe("127.0.0.1"));
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.ForceSubscribe("127.0.0.1"));
+            Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.Subscribe("127.0.0.1"));
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
+        }
+
+        [Fact]
         public void LogSubscriptionsOfTwoDevicesKeepTheirOwnIdentifiers()
         {
             Assert.True(Teldatra.Server.Device.DeviceLogInformation.Subscriber.ForceSubscribe("127.0.0.1"));
