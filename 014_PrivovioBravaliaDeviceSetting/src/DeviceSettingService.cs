@@ -8,6 +8,7 @@ using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
+using System.ServiceModel.Security;
 
 namespace Privovio.Bravalia.DeviceSetting
 {
@@ -70,13 +71,25 @@ namespace Privovio.Bravalia.DeviceSetting
         /// <returns></returns>
         public bool UpdateSetting(string deviceIp, string username, string password, string ip, int port, bool jobAcctModeToServer)
         {
-            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback((sender, certificate, chain, sslPolicyErrors) => true);
             login_systemResponse loginResponse = Login(deviceIp, username, password, true);
             if (loginResponse.result == RESULT_CODE_TYPE.NORMAL)
             {
                 using (var client = new device_settingClient("DeviceSetting"))
                 {
                     client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, deviceIp);
+                    //Devices are addressed by IP and present their own certificates; accept them for this channel only
+                    try
+                    {
+                        client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                        {
+                            CertificateValidationMode = X509CertificateValidationMode.None,
+                            RevocationMode = X509RevocationMode.NoCheck
+                        };
+                    }
+                    catch (NotImplementedException)
+                    {
+                        // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+                    }
                     WsseSecurity.AttachSecurityHeader(loginResponse.usertoken.token, client.InnerChannel);
 
                     try

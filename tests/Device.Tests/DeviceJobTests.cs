@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using DeviceStandIn;
 using Fenvevo.Core.Adaptors.Snmp;
 using Privovio.Bravalia.AccountManagement;
@@ -91,6 +92,7 @@ namespace Device.Tests
         [Fact]
         public void DateAndTimeSettingsAreSetAsGiven()
         {
+            ServicePointManager.ServerCertificateValidationCallback = null;
             var response = SetDeviceSetting(new Dictionary<string, string>
             {
                 { "DATE_TIME", "2030-06-15T08:30:00" }, { "TIME_DISPLAY", "DAY_MONTH_YEAR" }, { "SUMMER_TIME", "OFF" }, { "TIME_ZONE", "TOKYO" }
@@ -101,6 +103,8 @@ namespace Device.Tests
             Assert.Equal("DAY_MONTH_YEAR", State("device_setting/system_setting/date_time_setting/display_setting"));
             Assert.Equal("OFF", State("device_setting/system_setting/date_time_setting/summer_time_setting"));
             Assert.Equal("TOKYO", State("device_setting/system_setting/date_time_setting/time_zone_setting"));
+            // the device's own certificate is accepted on its channel only, not for the whole process
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
         }
 
         [Fact]

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.ServiceModel;
+using System.ServiceModel.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 
 namespace Privovio.Bravalia.DeviceSetting
@@ -44,12 +46,11 @@ namespace Privovio.Bravalia.DeviceSetting
         public Dictionary<string, string> UpdateSetting(string usertoken, string deviceIp, string username, string password, string ip, int port, bool jobAcctModeToServer, bool deactivateEnergySaver, bool isEmbedLite)
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
-            ServicePointManager.ServerCertificateValidationCallback =
-            (sender, certificate, chain, sslPolicyErrors) => true;
 
             using (var operation = new device_settingClient("DeviceSetting"))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, deviceIp);
+                AcceptDeviceCertificate(operation);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -181,8 +182,6 @@ namespace Privovio.Bravalia.DeviceSetting
         public string GetNetworkSetting(string ipAddress, string username, string password, bool isLocalAuthentication)
         {
             string networkSetting = "";
-            ServicePointManager.ServerCertificateValidationCallback =
-            (sender, certificate, chain, sslPolicyErrors) => true;
 
             login_systemResponse loginResponse = Login(ipAddress, username, password, isLocalAuthentication);
             if (loginResponse.result == RESULT_CODE_TYPE.RESULT_CODE_SUCCESS)
@@ -190,6 +189,7 @@ namespace Privovio.Bravalia.DeviceSetting
                 using (var operation = new device_settingClient("DeviceSetting"))
                 {
                     operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
+                    AcceptDeviceCertificate(operation);
                     WsseSecurity.AttachSecurityHeader(loginResponse.usertoken.token, operation.InnerChannel);
 
                     try
@@ -254,12 +254,11 @@ namespace Privovio.Bravalia.DeviceSetting
         string dateTime, string displaySetting, string summerTime, string timeZone)
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
-            ServicePointManager.ServerCertificateValidationCallback =
-            (sender, certificate, chain, sslPolicyErrors) => true;
 
             using (var operation = new device_settingClient(endpoint))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
+                AcceptDeviceCertificate(operation);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -304,8 +303,6 @@ namespace Privovio.Bravalia.DeviceSetting
         string ipv4Filter, string certificateVerification, string certificateHash, string ftpProtocol, string ftpSecurity)
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
-            ServicePointManager.ServerCertificateValidationCallback =
-            (sender, certificate, chain, sslPolicyErrors) => true;
 
             // Certificate Verification - SET [SECURE_PROTOCOLS]->[CLIENT]->[EXPIRATION_VERIFICATION]
             // Certificate Hash - SET [SECURE_PROTOCOLS]->[CERT_SETTING]
@@ -314,6 +311,7 @@ namespace Privovio.Bravalia.DeviceSetting
             using (var operation = new device_settingClient(endpoint))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
+                AcceptDeviceCertificate(operation);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -504,6 +502,23 @@ namespace Privovio.Bravalia.DeviceSetting
                     dict.Add("RESULT_CODE", "RESULT_CODE_ERROR");
                     return dict;
                 }
+            }
+        }
+
+        // Devices are addressed by IP and present their own certificates; accept them for this channel only
+        private static void AcceptDeviceCertificate(device_settingClient operation)
+        {
+            try
+            {
+                operation.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
             }
         }
 
