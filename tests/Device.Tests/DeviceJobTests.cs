@@ -110,6 +110,7 @@ namespace Device.Tests
         [Fact]
         public void JobAccountingIsSetAndReadBack()
         {
+            ServicePointManager.ServerCertificateValidationCallback = null;
             var response = SetDeviceSetting(new Dictionary<string, string>
             {
                 { "JOB_ACCOUNTING", "ON" }, { "JOB_ACCOUTNING_APPLY_LIMIT", "IMMEDIATELY" }, { "JOB_ACCOUTNING_COPY_PRINTER_COUNT", "OTHER" }, { "UNKNOWN_ID_JOB", "OFF" }
@@ -122,6 +123,8 @@ namespace Device.Tests
             Assert.Equal("STOP_NOW", settings.limit_sheet_over_cancel);
             Assert.Equal("COPY_EACH_PRINT", settings.print_counter_mode);
             Assert.Equal("OFF", settings.unknown_code_print_permission);
+            // the device's own certificate is accepted on its channel only, not for the whole process
+            Assert.Null(ServicePointManager.ServerCertificateValidationCallback);
         }
 
         [Fact]

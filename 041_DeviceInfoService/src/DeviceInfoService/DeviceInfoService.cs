@@ -4,6 +4,8 @@ using System.Net.Security;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Xml.Schema;
 using DeviceInfoService;
 using Talmezo.Server.DeviceInfoContract;
@@ -20,15 +22,12 @@ namespace DeviceInfoService
 
 		public CONSTITUTION_INFORMATION_ENTRY GetConstitution(string loginToken, string ipAddress)
 		{
-			ServicePointManager.ServerCertificateValidationCallback =((object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
-			{
-				return true;
-			});
 			using (device_informationClient client =new device_informationClient("device_information"))
 			{
 
 
 				client.ChannelFactory.Endpoint.Address = this.GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress, -1);
+				AcceptDeviceCertificate(client);
 				try
 				{
 					get_device_constitution_informationRequest request = new get_device_constitution_informationRequest();
@@ -53,6 +52,23 @@ namespace DeviceInfoService
 			}
 			return null;
 						
+		}
+
+		// Devices are addressed by IP and present their own certificates; accept them for this channel only
+		private static void AcceptDeviceCertificate(device_informationClient client)
+		{
+			try
+			{
+				client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+				{
+					CertificateValidationMode = X509CertificateValidationMode.None,
+					RevocationMode = X509RevocationMode.NoCheck
+				};
+			}
+			catch (NotImplementedException)
+			{
+				// Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+			}
 		}
 
 		private EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)
@@ -82,14 +98,11 @@ namespace DeviceInfoService
 
 		public UNIQUE_INFORMATION_ENTRY GetDeviceIdentification(string loginToken, string ipAddress)
 		{
-			ServicePointManager.ServerCertificateValidationCallback =((object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
-			{
-				return true;
-			});
 			using (device_informationClient client =new device_informationClient("device_information"))
 			{
 
 			client.ChannelFactory.Endpoint.Address = this.GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress, -1);
+			AcceptDeviceCertificate(client);
 			try
 			{
 				get_device_identification_informationRequest request = new get_device_identification_informationRequest();

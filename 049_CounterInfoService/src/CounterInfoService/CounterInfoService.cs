@@ -39,12 +39,22 @@ namespace CounterInfoService
         /// <returns>カウンター情報</returns>
         public ALL_COUNTER_ENTRY GetCounter(string loginToken, string ipAddress)
         {
-            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(
-                        (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => { return true; });
-
             using (counter_informationClient client = new counter_informationClient("counter_information"))
             {
                 client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
+                // Devices are addressed by IP and present their own certificates; accept them for this channel only
+                try
+                {
+                    client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                    {
+                        CertificateValidationMode = X509CertificateValidationMode.None,
+                        RevocationMode = X509RevocationMode.NoCheck
+                    };
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+                }
                 try
                 {
                     get_counterRequest request = new get_counterRequest();

@@ -6,6 +6,8 @@ namespace Privovio.Bravalia.AccountManagement
 	using WS = Privovio.Bravalia.AuthenticationAuthorization;
 	using AM = Privovio.Bravalia.AccountManagement.AccountManagementContract;
 	using System.ServiceModel;
+	using System.ServiceModel.Security;
+	using System.Security.Cryptography.X509Certificates;
 	using log4net;
 
     /// <summary>
@@ -66,13 +68,12 @@ namespace Privovio.Bravalia.AccountManagement
 				url = "http://[" + address + "]:9090";
 			}
 
-			ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) { return true; };
-
             WS.login_systemResponse resp = Login (url, username, password, isLocalAuthentication);
             if (resp.result == WS.RESULT_CODE_TYPE.RESULT_CODE_SUCCESS)
             {
 				using (var client = new AM.account_managementClient("account_management")) {
 					client.ChannelFactory.Endpoint.Address = GetEndpoint (client.ChannelFactory.Endpoint.Address, ipAddress);
+					AcceptDeviceCertificate(client);
 
 					//attach the login token - you would need one of these for every service
 					WS.WsseSecurity.AttachSecurityHeader(resp.usertoken.token, client.InnerChannel);
@@ -112,11 +113,10 @@ namespace Privovio.Bravalia.AccountManagement
         {
 			Dictionary<string, string> accountSettings = new Dictionary<string, string>();
 
-			ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) { return true; };
-
 			using (var client = new AM.account_managementClient("account_management"))
 			{
 				client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
+				AcceptDeviceCertificate(client);
 
 				//attach the login token - you would need one of these for every service
 				WS.WsseSecurity.AttachSecurityHeader(usertoken, client.InnerChannel);
@@ -221,6 +221,23 @@ namespace Privovio.Bravalia.AccountManagement
 			}
         }
 
+		// Devices are addressed by IP and present their own certificates; accept them for this channel only
+		private static void AcceptDeviceCertificate(AM.account_managementClient client)
+		{
+			try
+			{
+				client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+				{
+					CertificateValidationMode = X509CertificateValidationMode.None,
+					RevocationMode = X509RevocationMode.NoCheck
+				};
+			}
+			catch (NotImplementedException)
+			{
+				// Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+			}
+		}
+
 		EndpointAddress GetEndpoint (EndpointAddress endpointAddress, string host, int port = -1)
 		{
 			if (endpointAddress == null) {
@@ -253,8 +270,6 @@ namespace Privovio.Bravalia.AccountManagement
 				url = "http://[" + address + "]:9090";
 			}
 
-			ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors) { return true; };
-
 			// login method
 			WS.login_systemResponse resp = Login (url, username, password, isLocalAuthentication);
             if (resp.result == WS.RESULT_CODE_TYPE.RESULT_CODE_SUCCESS)
@@ -262,6 +277,7 @@ namespace Privovio.Bravalia.AccountManagement
 				using (var client = new AM.account_managementClient("account_management"))
 				{
 					client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
+					AcceptDeviceCertificate(client);
 
 					//attach the login token - you would need one of these for every service
 					WS.WsseSecurity.AttachSecurityHeader(resp.usertoken.token, client.InnerChannel);

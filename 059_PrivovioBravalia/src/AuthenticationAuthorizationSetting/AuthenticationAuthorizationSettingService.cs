@@ -2,6 +2,7 @@ using log4net;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Net.Sockets;
@@ -70,8 +71,6 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 }
             }
 
-            ServicePointManager.ServerCertificateValidationCallback = (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => { return true; };
-
             login_systemResponse response = Login(url, username, password, isLocalAuthentication);
 
             if (response.result == RESULT_CODE_TYPE.RESULT_CODE_OK)
@@ -80,6 +79,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                    = new Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract.authentication_authorization_settingClient("authentication_authorization_setting"))
                 {
                     webClient.ChannelFactory.Endpoint.Address = GetEndpoint(webClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+                    AcceptDeviceCertificate(webClient);
 
                     WsseSecurity.AttachSecurityHeader(response.usertoken.token, webClient.InnerChannel);
 
@@ -128,13 +128,12 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 }
             }
 
-            ServicePointManager.ServerCertificateValidationCallback = (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => { return true; };
-            
             Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract.authentication_authorization_settingClient webClient = new Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract.authentication_authorization_settingClient(endpoint);
 
             try
             {
                 webClient.ChannelFactory.Endpoint.Address = GetEndpoint(webClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
+                AcceptDeviceCertificate(webClient);
                 webClient.ChannelFactory.Endpoint.Binding.OpenTimeout = new TimeSpan(0, 0, 5);
                 webClient.ChannelFactory.Endpoint.Binding.ReceiveTimeout = new TimeSpan(0, 0, 5);
                 webClient.ChannelFactory.Endpoint.Binding.SendTimeout = new TimeSpan(0, 0, 5);
@@ -239,6 +238,23 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 webClient = null;
             }
             return authenticationSettings;
+        }
+
+        // Devices are addressed by IP and present their own certificates; accept them for this channel only
+        private static void AcceptDeviceCertificate(authentication_authorization_settingClient webClient)
+        {
+            try
+            {
+                webClient.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+            }
         }
 
         EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)

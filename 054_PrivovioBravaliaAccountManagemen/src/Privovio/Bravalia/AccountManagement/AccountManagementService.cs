@@ -4,6 +4,8 @@ using log4net;
 using System;
 using System.Net;
 using System.Net.Security;
+using System.ServiceModel.Security;
+using System.Security.Cryptography.X509Certificates;
 
 namespace Privovio.Bravalia.AccountManagement
 {
@@ -45,14 +47,13 @@ namespace Privovio.Bravalia.AccountManagement
         public AccountManagementContract.get_counterResponse GetCounter(string ipAddress, string username, string password, bool isLocalAuthentication, string code)
         {
             string wsdlServicePortUrl = GetIP(ipAddress);
-            global::System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(
-            (sender, certificate, chain, sslPolicyErrors) => true);
             var loginResponse = Login(wsdlServicePortUrl, username, password, isLocalAuthentication);
             if (loginResponse.result == AuthenticationAuthorization.RESULT_CODE_TYPE.SUCCESS)
             {
                 using (var client = new AccountManagementContract.account_managementClient("account_management"))
                 {
                     client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
+                    AcceptDeviceCertificate(client);
 
                     AuthenticationAuthorization.WsseSecurity.AttachSecurityHeader(loginResponse.usertoken.token, client.InnerChannel);
 
@@ -93,15 +94,13 @@ namespace Privovio.Bravalia.AccountManagement
 
             string wsdlServicePortUrl = GetIP(ipAddress);
 
-            global::System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(
-            (sender, certificate, chain, sslPolicyErrors) => true);
-
             var loginResponse = Login(wsdlServicePortUrl, username, password, isLocalAuthentication);
             if (loginResponse.result == AuthenticationAuthorization.RESULT_CODE_TYPE.SUCCESS)
             {
                 using (var client = new AccountManagementContract.account_managementClient("account_management"))
                 {
                     client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
+                    AcceptDeviceCertificate(client);
 
                     AuthenticationAuthorization.WsseSecurity.AttachSecurityHeader(loginResponse.usertoken.token, client.InnerChannel);
 
@@ -161,6 +160,23 @@ namespace Privovio.Bravalia.AccountManagement
             }
 
             return wsdlServicePortUrl;
+        }
+
+        // Devices are addressed by IP and present their own certificates; accept them for this channel only
+        private static void AcceptDeviceCertificate(AccountManagementContract.account_managementClient client)
+        {
+            try
+            {
+                client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
+            }
         }
 
         private System.ServiceModel.EndpointAddress GetEndpoint(System.ServiceModel.EndpointAddress endpointAddress, string host, int port = -1)
