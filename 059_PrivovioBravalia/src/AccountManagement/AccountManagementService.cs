@@ -6,8 +6,6 @@ namespace Privovio.Bravalia.AccountManagement
 	using WS = Privovio.Bravalia.AuthenticationAuthorization;
 	using AM = Privovio.Bravalia.AccountManagement.AccountManagementContract;
 	using System.ServiceModel;
-	using System.ServiceModel.Security;
-	using System.Security.Cryptography.X509Certificates;
 	using log4net;
 
     /// <summary>
@@ -73,7 +71,7 @@ namespace Privovio.Bravalia.AccountManagement
             {
 				using (var client = new AM.account_managementClient("account_management")) {
 					client.ChannelFactory.Endpoint.Address = GetEndpoint (client.ChannelFactory.Endpoint.Address, ipAddress);
-					AcceptDeviceCertificate(client);
+					DeviceSetting.DeviceSettingService.AcceptDeviceCertificate(client.ClientCredentials);
 
 					//attach the login token - you would need one of these for every service
 					WS.WsseSecurity.AttachSecurityHeader(resp.usertoken.token, client.InnerChannel);
@@ -116,7 +114,7 @@ namespace Privovio.Bravalia.AccountManagement
 			using (var client = new AM.account_managementClient("account_management"))
 			{
 				client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
-				AcceptDeviceCertificate(client);
+				DeviceSetting.DeviceSettingService.AcceptDeviceCertificate(client.ClientCredentials);
 
 				//attach the login token - you would need one of these for every service
 				WS.WsseSecurity.AttachSecurityHeader(usertoken, client.InnerChannel);
@@ -221,23 +219,6 @@ namespace Privovio.Bravalia.AccountManagement
 			}
         }
 
-		// Devices are addressed by IP and present their own certificates; accept them for this channel only
-		private static void AcceptDeviceCertificate(AM.account_managementClient client)
-		{
-			try
-			{
-				client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
-				{
-					CertificateValidationMode = X509CertificateValidationMode.None,
-					RevocationMode = X509RevocationMode.NoCheck
-				};
-			}
-			catch (NotImplementedException)
-			{
-				// Mono has no per-channel certificate check: there the device's certificate is checked as any other.
-			}
-		}
-
 		EndpointAddress GetEndpoint (EndpointAddress endpointAddress, string host, int port = -1)
 		{
 			if (endpointAddress == null) {
@@ -277,7 +258,7 @@ namespace Privovio.Bravalia.AccountManagement
 				using (var client = new AM.account_managementClient("account_management"))
 				{
 					client.ChannelFactory.Endpoint.Address = GetEndpoint(client.ChannelFactory.Endpoint.Address, ipAddress);
-					AcceptDeviceCertificate(client);
+					DeviceSetting.DeviceSettingService.AcceptDeviceCertificate(client.ClientCredentials);
 
 					//attach the login token - you would need one of these for every service
 					WS.WsseSecurity.AttachSecurityHeader(resp.usertoken.token, client.InnerChannel);

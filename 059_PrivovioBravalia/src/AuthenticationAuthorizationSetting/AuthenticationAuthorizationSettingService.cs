@@ -2,7 +2,6 @@ using log4net;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using System.ServiceModel.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Net.Sockets;
@@ -79,7 +78,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                    = new Privovio.Bravalia.DeviceSetting.AuthenticationAuthorizationSettingContract.authentication_authorization_settingClient("authentication_authorization_setting"))
                 {
                     webClient.ChannelFactory.Endpoint.Address = GetEndpoint(webClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
-                    AcceptDeviceCertificate(webClient);
+                    DeviceSetting.DeviceSettingService.AcceptDeviceCertificate(webClient.ClientCredentials);
 
                     WsseSecurity.AttachSecurityHeader(response.usertoken.token, webClient.InnerChannel);
 
@@ -133,7 +132,7 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
             try
             {
                 webClient.ChannelFactory.Endpoint.Address = GetEndpoint(webClient.ChannelFactory.Endpoint.Address, ipAddress, -1);
-                AcceptDeviceCertificate(webClient);
+                DeviceSetting.DeviceSettingService.AcceptDeviceCertificate(webClient.ClientCredentials);
                 webClient.ChannelFactory.Endpoint.Binding.OpenTimeout = new TimeSpan(0, 0, 5);
                 webClient.ChannelFactory.Endpoint.Binding.ReceiveTimeout = new TimeSpan(0, 0, 5);
                 webClient.ChannelFactory.Endpoint.Binding.SendTimeout = new TimeSpan(0, 0, 5);
@@ -238,23 +237,6 @@ namespace Privovio.Bravalia.AuthenticationAuthorizationSetting
                 webClient = null;
             }
             return authenticationSettings;
-        }
-
-        // Devices are addressed by IP and present their own certificates; accept them for this channel only
-        private static void AcceptDeviceCertificate(authentication_authorization_settingClient webClient)
-        {
-            try
-            {
-                webClient.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
-                {
-                    CertificateValidationMode = X509CertificateValidationMode.None,
-                    RevocationMode = X509RevocationMode.NoCheck
-                };
-            }
-            catch (NotImplementedException)
-            {
-                // Mono has no per-channel certificate check: there the device's certificate is checked as any other.
-            }
         }
 
         EndpointAddress GetEndpoint(EndpointAddress endpointAddress, string host, int port = -1)

@@ -50,7 +50,7 @@ namespace Privovio.Bravalia.DeviceSetting
             using (var operation = new device_settingClient("DeviceSetting"))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, deviceIp);
-                AcceptDeviceCertificate(operation);
+                AcceptDeviceCertificate(operation.ClientCredentials);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -189,7 +189,7 @@ namespace Privovio.Bravalia.DeviceSetting
                 using (var operation = new device_settingClient("DeviceSetting"))
                 {
                     operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
-                    AcceptDeviceCertificate(operation);
+                    AcceptDeviceCertificate(operation.ClientCredentials);
                     WsseSecurity.AttachSecurityHeader(loginResponse.usertoken.token, operation.InnerChannel);
 
                     try
@@ -258,7 +258,7 @@ namespace Privovio.Bravalia.DeviceSetting
             using (var operation = new device_settingClient(endpoint))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
-                AcceptDeviceCertificate(operation);
+                AcceptDeviceCertificate(operation.ClientCredentials);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -311,7 +311,7 @@ namespace Privovio.Bravalia.DeviceSetting
             using (var operation = new device_settingClient(endpoint))
             {
                 operation.ChannelFactory.Endpoint.Address = GetEndpoint(operation.ChannelFactory.Endpoint.Address, ipAddress);
-                AcceptDeviceCertificate(operation);
+                AcceptDeviceCertificate(operation.ClientCredentials);
                 WsseSecurity.AttachSecurityHeader(usertoken, operation.InnerChannel);
 
                 try
@@ -506,11 +506,11 @@ namespace Privovio.Bravalia.DeviceSetting
         }
 
         // Devices are addressed by IP and present their own certificates; accept them for this channel only
-        private static void AcceptDeviceCertificate(device_settingClient operation)
+        internal static void AcceptDeviceCertificate(System.ServiceModel.Description.ClientCredentials credentials)
         {
             try
             {
-                operation.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                credentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
                 {
                     CertificateValidationMode = X509CertificateValidationMode.None,
                     RevocationMode = X509RevocationMode.NoCheck
