@@ -7,6 +7,9 @@ using System.Security.Cryptography.X509Certificates;
 using Privovio.Base.Protection;
 using Xunit;
 
+// Mono can crash when the machine store takes the token key while other tests run: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Server.Tests
 {
     /// <summary>
