@@ -143,6 +143,7 @@ namespace Teldatra.Server.Services.UserAccess
                 _log.ErrorFormat("PolicyManager IPPAccessService loginPost GetJobLocation failed with result code {0}", getLoc_res.Result_code);
                 WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
             }
+            client.Close();
 
             _log.DebugFormat("PolicyManager IPPAccessService loginPost test {0}", "something was received");
             WebOperationContext.Current.OutgoingResponse.ContentType = "application/ipp"; ;

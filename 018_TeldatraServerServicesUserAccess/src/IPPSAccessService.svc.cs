@@ -136,6 +136,7 @@ namespace Teldatra.Server.Services.UserAccess
                 _log.ErrorFormat("PolicyManager IPPSAccessService loginPost GetJobLocation failed with result code {0}", getLoc_res.Result_code);
                 WebOperationContext.Current.OutgoingResponse.StatusCode = System.Net.HttpStatusCode.InternalServerError;
             }
+            client.Close();
 
             _log.DebugFormat("PolicyManager IPPSAccessService loginPost test {0}", "something was received");
             WebOperationContext.Current.OutgoingResponse.ContentType = "application/ipp"; ;
