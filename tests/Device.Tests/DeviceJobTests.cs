@@ -62,6 +62,16 @@ namespace Device.Tests
         }
 
         [Fact]
+        public void JobAccountingModeServerAndDeepSleepAreSetTogether()
+        {
+            var response = SetDeviceSetting(new Dictionary<string, string> { { "JOB_ACCOUTNING_ACCESS", "NETWORK" }, { "DEACTIVATE_ENERGY_SAVER", "ON" } });
+
+            Assert.Equal("SUCCESS", response.Result_code);
+            Assert.Equal("JOB_ACCOUNTING_SERVER", State("device_setting/system_setting/job_accounting_setting/mode"));
+            Assert.Equal("NOT_ALLOWED", State("device_setting/system_setting/timer_setting/deep_sleep_setting/network"));
+        }
+
+        [Fact]
         public void DeepSleepIsLeftAloneWhereTheDeviceHasItReadOnly()
         {
             foreach (var rw in device.State.At("device_setting/system_setting_capability/timer_setting/deep_sleep_setting").Descendants("read_write"))

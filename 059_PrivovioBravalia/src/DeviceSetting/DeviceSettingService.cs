@@ -120,8 +120,14 @@ namespace Privovio.Bravalia.DeviceSetting
                             if (checkNetwork)
                             {
                                 log.DebugFormat("PolicyManagerServer change network sleep rule");
-                                sysSetRequest.type = "TIMER";
-                                sysSetRequest.information = new SYSTEM_SETTING_ENTRY();
+                                if (sysSetRequest.type == null)
+                                {
+                                    sysSetRequest.type = "TIMER";
+                                }
+                                if (sysSetRequest.information == null)
+                                {
+                                    sysSetRequest.information = new SYSTEM_SETTING_ENTRY();
+                                }
                                 sysSetRequest.information.timer_setting = new TIMER_SETTING_ENTRY();
                                 sysSetRequest.information.timer_setting.deep_sleep_setting = new DEEP_SLEEP_SETTING_ENTRY();
                                 sysSetRequest.information.timer_setting.deep_sleep_setting.network = "NOT_ALLOWED";
