@@ -92,6 +92,12 @@ namespace Certificates.Tests
             Assert.Equal(new[] { "leaf.example.com", "127.0.0.1" }, chain[0].GetAlternativeNamesAsGeneralNames().Select(x => x.ToStringByGeneralName()));
             Assert.Equal(TimeSpan.FromDays(30), chain[0].NotAfter - chain[0].NotBefore);
 
+            // an ECDSA request is signed by the RSA CA with the CA's own key type
+            Assert.Equal(0, Run("self-signed", "-o", F("ec0.pem"), "-k", F("ec.key"), "-s", "CN=ec", "-sa", "SHA256WithECDSA", "-rb", "256"));
+            Assert.Equal(0, Run("csr", "-in", F("ec.key"), "-o", F("ec.csr"), "-s", "CN=ec.example.com", "-sa", "SHA256WithECDSA"));
+            Assert.Equal(0, Run("sign", "-in", F("ec.csr"), "-i", F("ca.pem"), "-ik", F("ca.key"), "-o", F("ec.pem"), "-d", "30"));
+            Load(F("ec.pem"))[0].Verify(Load(F("ca.pem")).Single().GetPublicKey());
+
             Assert.Equal(WellKnownExitCodes.InputParametersMismatch, Run("csr", "-in", F("leaf.key"), "-o", F("x.csr"), "-s", "CN=x", "-a", "FOO:x"));
             Assert.Equal(WellKnownExitCodes.NoTrustedOrInvalidCACertificate, Run("sign", "-in", F("leaf.csr"), "-i", F("leaf0.pem"), "-ik", F("leaf.key"), "-o", F("x.pem")));
             Assert.Equal(WellKnownExitCodes.NoTrustedOrInvalidCACertificate, Run("sign", "-in", F("leaf.csr"), "-i", F("ca.pem"), "-ik", F("ca.key"), "-o", F("x.pem"), "-d", "1000"));

@@ -10,6 +10,7 @@ using Org.BouncyCastle.Asn1.X509;
 
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
 
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
@@ -156,6 +157,11 @@ public abstract class CertificateGenerator
 
         if (!BouncyCastle.SignatureAlgorithmUtilities.TryGetAlgoritmName(cerRequest.SignatureAlgorithm.Algorithm.Id, out var algoritmName))
             throw new NotSupportedException($"Unsupported signature algorithm: {cerRequest.SignatureAlgorithm}");
+
+        // The issuer's key signs: the request's digest is kept, with the issuer's key type (RSA or ECDSA).
+        bool ecIssuer = issuerKeyPair.Private is ECPrivateKeyParameters;
+        if (ecIssuer != algoritmName.Contains("ECDSA"))
+            algoritmName = algoritmName.Substring(0, algoritmName.IndexOf("WITH") + 4) + (ecIssuer ? "ECDSA" : "RSA");
 
         var signatureFactory = new Asn1SignatureFactory(algoritmName, issuerKeyPair.Private);
 
