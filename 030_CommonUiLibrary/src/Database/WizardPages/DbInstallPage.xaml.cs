@@ -151,9 +151,13 @@ namespace CommonUiLibrary.Database.WizardPages
 
             // The account change is only attempted when a Windows account was chosen. Services are
             // not started because the install follows, and a failed change skips the install
-            // entirely.
+            // entirely; Next is enabled so that OnNextClick can try the change again.
             if (_serviceAccount.WindowsAccount is not null && !await ChangeServicesAccountAsync(false))
+            {
+                IsNextButtonEnabled = true;
+                ButtonStatesChanged?.Invoke(this, EventArgs.Empty);
                 return;
+            }
 
             try
             {

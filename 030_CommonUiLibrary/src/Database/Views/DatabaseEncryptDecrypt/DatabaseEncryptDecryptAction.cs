@@ -119,6 +119,10 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
             {
                 _log.Error(EncryptDecryptErrorMessage, e);
                 await CleanupAfterErrorAsync(message);
+                if (message.Target == EncryptDecryptTarget.All)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -237,7 +241,8 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
         private async Task CleanupAfterErrorAsync(DatabaseEncryptDecryptMessage message)
         {
             if (message.Target == EncryptDecryptTarget.MainDatabase ||
-                message.Target == EncryptDecryptTarget.LogDatabase)
+                message.Target == EncryptDecryptTarget.LogDatabase ||
+                message.Target == EncryptDecryptTarget.All)
             {
                 await EncryptDecryptHelper.EndProcessAsync();
             }
@@ -279,6 +284,7 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
             catch (Exception e)
             {
                 _log.Error(EncryptDecryptErrorMessage, e);
+                throw;
             }
 
             try
@@ -301,6 +307,7 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
             catch (Exception e)
             {
                 _log.Error(EncryptDecryptErrorMessage, e);
+                throw;
             }
 
             try
@@ -319,6 +326,7 @@ namespace CommonUiLibrary.Database.Views.DatabaseEncryptDecrypt
             catch (Exception e)
             {
                 _log.Error(EncryptDecryptErrorMessage, e);
+                throw;
             }
 
             try
